@@ -72,4 +72,31 @@ namespace ORTrade
         tsSymbolContextChangePrimaryChangeNoActivate = 6,
         tsSymbolContextChangeAlternateChangeNoActivate = 10
     }
+
+    /// <summary>
+    /// The platform object, reached by CLSID. Only the member the callers read is declared.
+    /// </summary>
+    public interface Platform
+    {
+        Application ActiveApplication { get; }
+    }
+
+    /// <summary>
+    /// The platform's active application; MacroBarData is null when it has none.
+    /// </summary>
+    public interface Application
+    {
+        ORWPMacroBarData MacroBarData { get; }
+    }
+
+    /// <summary>
+    /// The macro bar's window-linking group: a symbol can be sent to it, and its symbol changes
+    /// are raised as an event.
+    /// </summary>
+    public interface ORWPMacroBarData
+    {
+        event IORWPMacroBarDataEvents_WindowLinkingGroupSymbolContextChangedEventHandler WindowLinkingGroupSymbolContextChanged;
+
+        void ApplySymbolContextChangeToWindowLinkingGroup(string groupName, ETSSymbolContextChange eChangeType, string symbol);
+    }
 }

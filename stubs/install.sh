@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Builds the stand-ins in stubs/ and puts those that must sit where the code looks for them in place.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+
+# RegAsm.exe: into the directory RuntimeEnvironment.GetRuntimeDirectory() names under Mono.
+dotnet build stubs/RegAsm/RegAsm.csproj -nologo -v q
+runtime_dir=$(csharp -e 'print(System.Runtime.InteropServices.RuntimeEnvironment.GetRuntimeDirectory());')
+cp stubs/RegAsm/bin/Debug/net48/RegAsm.exe "$runtime_dir/RegAsm.exe"

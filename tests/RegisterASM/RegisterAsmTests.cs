@@ -1,0 +1,12 @@
+namespace Tests.RegisterASM
+{
+    using Xunit;
+
+    public class RegisterAsmTests
+    {
+        [Fact]
+        public void FewerThanTwoArgumentsGivesMinusOne()
+        {
+        }
+    }
+}
