@@ -13,8 +13,8 @@ namespace RegAsm
     {
         private static int Main(string[] args)
         {
-            string path = args.FirstOrDefault(a => !a.StartsWith("/"));
-            bool unregister = args.Any(a => string.Equals(a, "/unregister", StringComparison.OrdinalIgnoreCase) || string.Equals(a, "/u", StringComparison.OrdinalIgnoreCase));
+            string path = args.FirstOrDefault();
+            bool unregister = args.Skip(1).Any(a => string.Equals(a, "/unregister", StringComparison.OrdinalIgnoreCase) || string.Equals(a, "/u", StringComparison.OrdinalIgnoreCase));
             if (path == null)
             {
                 Console.Error.WriteLine("RegAsm : error RA0000 : No input file has been specified");
@@ -33,7 +33,7 @@ namespace RegAsm
             }
 
             RegistryKey clsidRoot = Registry.ClassesRoot.CreateSubKey("CLSID");
-            foreach (Type type in assembly.GetExportedTypes().Where(t => t.IsClass && !t.IsAbstract && Marshal.IsTypeVisibleFromCom(t)))
+            foreach (Type type in assembly.GetExportedTypes().Where(t => t.IsClass && !t.IsAbstract && IsComVisible(t)))
             {
                 var guid = (GuidAttribute)Attribute.GetCustomAttribute(type, typeof(GuidAttribute));
                 if (guid == null)
@@ -90,6 +90,15 @@ namespace RegAsm
 
             Console.WriteLine(unregister ? "Types un-registered successfully" : "Types registered successfully");
             return 0;
+        }
+
+        // Marshal.IsTypeVisibleFromCom is not implemented by Mono: the type's ComVisible wins, then
+        // the assembly's, and a public type is visible by default.
+        private static bool IsComVisible(Type type)
+        {
+            var visible = (ComVisibleAttribute)Attribute.GetCustomAttribute(type, typeof(ComVisibleAttribute), false)
+                ?? (ComVisibleAttribute)Attribute.GetCustomAttribute(type.Assembly, typeof(ComVisibleAttribute));
+            return visible == null || visible.Value;
         }
     }
 }
