@@ -7,3 +7,10 @@ cd "$(dirname "$0")/.."
 dotnet build stubs/RegAsm/RegAsm.csproj -nologo -v q
 runtime_dir=$(csharp -e 'print(System.Runtime.InteropServices.RuntimeEnvironment.GetRuntimeDirectory());')
 cp stubs/RegAsm/bin/Debug/net48/RegAsm.exe "$runtime_dir/RegAsm.exe"
+
+# kernel32/advapi32 calls of TSSinglePatchInstaller (stubs/WinApi): a native library that the
+# program's App.config maps with <dllmap>, found by the dynamic loader in /usr/local/lib.
+gcc -shared -fPIC -O2 -o /usr/local/lib/libwinapi-standin.so stubs/WinApi/winapi.c
+ldconfig
+# TSPreRequisiteInstaller.exe: run by bare name, so it goes on the PATH.
+install -m 755 stubs/TSPreRequisiteInstaller/TSPreRequisiteInstaller.exe /usr/local/bin/

@@ -36,7 +36,7 @@ namespace TSSinglePatchInstaller
             // NullReferenceException.
             string _stemActiveVersion = _activeVersion.Substring(0, endIndex);
 
-            Version v_ActiveVersion = new Version(_stemActiveVersion);
+            Version v_ActiveVersion = new Version(_stemActiveVersion + ".00");
             Version v_904 = new Version("9.04.00");
             Version v_901 = new Version("9.01.00");
             Version v_905 = new Version("9.05.00");
@@ -288,7 +288,7 @@ namespace TSSinglePatchInstaller
             // Without a BRANCHNAME row, this sentence is kept. Example output with one row:
             // "BRANCHNAME   x\nREGLCID   1041\nUPGRADEDFROM   9.04.1048", with no trailing
             // newline.
-            string strToReturn = "Branch information is not present in this update";
+            string strToReturn = "Branch information is not present in this update\n";
             string separator = "   ";   //three spaces, this goes here and at the bottom
 
             using (PatchPackage patch = new PatchPackage(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Patch.msp")))
