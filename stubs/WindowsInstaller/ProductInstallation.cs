@@ -40,7 +40,7 @@ namespace Microsoft.Deployment.WindowsInstaller
                 foreach (string code in products.GetSubKeyNames())
                 {
                     if (productCode == null || string.Equals(code, productCode, StringComparison.OrdinalIgnoreCase))
-                        yield return new ProductInstallation(code);
+                        yield return new ProductInstallation(productCode ?? code);
                 }
             }
         }

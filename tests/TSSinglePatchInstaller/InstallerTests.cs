@@ -26,6 +26,8 @@ namespace Tests.TSSinglePatchInstaller
         private readonly string productCode = Guid.NewGuid().ToString("B").ToUpperInvariant();
         private readonly string patchCode = Guid.NewGuid().ToString("B").ToUpperInvariant();
         private readonly string patchPath = Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "Patch.msp");
+        private readonly string rootBefore = Environment.GetEnvironmentVariable("WINDOWS_ROOT");
+        private readonly string desktopBefore = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
         private Process platform;
 
         public InstallerTests()
@@ -45,6 +47,8 @@ namespace Tests.TSSinglePatchInstaller
             Registry.CurrentUser.DeleteSubKeyTree(ProductsKey + productCode, false);
             File.Delete(patchPath);
             Directory.Delete(root, true);
+            Environment.SetEnvironmentVariable("WINDOWS_ROOT", rootBefore);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktopBefore);
         }
 
         [Fact]
