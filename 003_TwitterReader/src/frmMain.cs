@@ -140,6 +140,7 @@ namespace TwitterReader
 			link.Text = "Twitterアカウントの認証が必要です。" + LINK + "から認証してください。";
 			link.Links.Clear();
 			link.Links.Add(link.Text.IndexOf(LINK), LINK.Length, "Setting");
+			link.Dock = DockStyle.Fill;
 			link.Visible = true;
 			link.BringToFront();
 		}
