@@ -42,7 +42,7 @@ namespace TwitterReader
 
 		public static List<string>	HotWordList { get; set; }
 
-		private static string		FILE_SERVER_URL = "https://files.example/tools-download/Tools/JPEQ/";
+		private static string		FILE_SERVER_URL = ConfigurationManager.AppSettings.Get("FileServerUrl");
 
 		private static string		FILE_ENCODING = "shift_jis";
 
