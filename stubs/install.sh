@@ -7,3 +7,8 @@ cd "$(dirname "$0")/.."
 dotnet build stubs/RegAsm/RegAsm.csproj -nologo -v q
 runtime_dir=$(csharp -e 'print(System.Runtime.InteropServices.RuntimeEnvironment.GetRuntimeDirectory());')
 cp stubs/RegAsm/bin/Debug/net48/RegAsm.exe "$runtime_dir/RegAsm.exe"
+
+# libole32.so: the COM library Mono calls for Activator.CreateInstance of a CLSID type; found through
+# LD_LIBRARY_PATH=stubs/ole32/bin in the start command and the tests.
+mkdir -p stubs/ole32/bin
+gcc -shared -fPIC -O2 -Wall -o stubs/ole32/bin/libole32.so stubs/ole32/ole32.c

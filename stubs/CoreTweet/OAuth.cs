@@ -5,7 +5,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Security.Cryptography;
 using System.Xml.Linq;
 using CoreTweet.Core;
@@ -20,7 +19,6 @@ namespace CoreTweet
             public string ConsumerSecret { get; set; }
             public string RequestToken { get; set; }
             public string RequestTokenSecret { get; set; }
-            public ConnectionOptions ConnectionOptions { get; set; }
             public Uri AuthorizeUri { get; set; }
         }
 
@@ -29,10 +27,10 @@ namespace CoreTweet
             return Service.Call(root =>
             {
                 if (!root.Elements("app").Any(a => (string)a.Attribute("key") == consumerKey && (string)a.Attribute("secret") == consumerSecret))
-                    throw new TwitterException(HttpStatusCode.Unauthorized, 32, "Could not authenticate you.", null);
+                    throw new TwitterException("Could not authenticate you.", null);
                 XElement user = Service.FindUser(root, (long?)root.Attribute("signedIn") ?? 0, null);
 
-                OAuthSession session = new OAuthSession { ConsumerKey = consumerKey, ConsumerSecret = consumerSecret, RequestToken = Random(16), RequestTokenSecret = Random(16), ConnectionOptions = options };
+                OAuthSession session = new OAuthSession { ConsumerKey = consumerKey, ConsumerSecret = consumerSecret, RequestToken = Random(16), RequestTokenSecret = Random(16) };
                 string pin = (BitConverter.ToUInt32(Bytes(4), 0) % 10000000).ToString("D7");
                 root.Add(new XElement("request", new XAttribute("consumerKey", consumerKey), new XAttribute("token", session.RequestToken),
                     new XAttribute("secret", session.RequestTokenSecret), new XAttribute("pin", pin)));
@@ -54,15 +52,13 @@ namespace CoreTweet
                 XElement request = root.Elements("request").FirstOrDefault(r => (string)r.Attribute("token") == session.RequestToken &&
                     (string)r.Attribute("secret") == session.RequestTokenSecret && (string)r.Attribute("consumerKey") == session.ConsumerKey);
                 if (request == null || (string)request.Attribute("pin") != pin)
-                    throw new TwitterException(HttpStatusCode.Unauthorized, 401, "Invalid request token or PIN.", null);
+                    throw new TwitterException("Invalid request token or PIN.", null);
                 request.Remove();
 
                 XElement user = Service.FindUser(root, (long)root.Attribute("signedIn"), null);
                 Tokens tokens = Tokens.Create(session.ConsumerKey, session.ConsumerSecret, (string)user.Attribute("id") + "-" + Random(16), Random(20));
-                tokens.UserId = (long)user.Attribute("id");
-                tokens.ScreenName = (string)user.Attribute("screenName");
                 root.Add(new XElement("token", new XAttribute("consumerKey", tokens.ConsumerKey), new XAttribute("key", tokens.AccessToken),
-                    new XAttribute("secret", tokens.AccessTokenSecret), new XAttribute("user", tokens.UserId)));
+                    new XAttribute("secret", tokens.AccessTokenSecret), new XAttribute("user", (string)user.Attribute("id"))));
                 return tokens;
             });
         }

@@ -3,7 +3,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Net;
 
 namespace CoreTweet
 {
@@ -30,15 +29,11 @@ namespace CoreTweet
 
     public class TwitterException : Exception
     {
-        public TwitterException(HttpStatusCode status, int code, string message, RateLimit rateLimit) : base(message)
+        public TwitterException(string message, RateLimit rateLimit) : base(message)
         {
-            Status = status;
-            Code = code;
             RateLimit = rateLimit;
         }
 
-        public HttpStatusCode Status { get; private set; }
-        public int Code { get; private set; }
         public RateLimit RateLimit { get; private set; }
     }
 
@@ -53,7 +48,6 @@ namespace CoreTweet
 
     public class UserResponse : User
     {
-        public RateLimit RateLimit { get; set; }
     }
 
     public class MediaEntity
@@ -87,20 +81,15 @@ namespace CoreTweet
         public long Id { get; set; }
         public string Name { get; set; }
         public string Slug { get; set; }
-        public string Mode { get; set; }
     }
 
     public class ListResponse : List
     {
-        public RateLimit RateLimit { get; set; }
     }
 
     public class Embed
     {
         public string Html { get; set; }
-        public string Url { get; set; }
-        public int? Width { get; set; }
-        public RateLimit RateLimit { get; set; }
     }
 
     public class ListedResponse<T> : IEnumerable<T>
@@ -124,14 +113,12 @@ namespace CoreTweet
     /// </summary>
     public class Cursored<T> : ListedResponse<T>
     {
-        public Cursored(IEnumerable<T> items, long nextCursor, long previousCursor, RateLimit rateLimit) : base(items, rateLimit)
+        public Cursored(IEnumerable<T> items, long nextCursor, RateLimit rateLimit) : base(items, rateLimit)
         {
             NextCursor = nextCursor;
-            PreviousCursor = previousCursor;
         }
 
         public long NextCursor { get; private set; }
-        public long PreviousCursor { get; private set; }
     }
 
     public class SearchResult : ListedResponse<Status>

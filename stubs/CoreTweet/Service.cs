@@ -17,7 +17,6 @@ using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Xml.Linq;
 
 namespace CoreTweet.Core
@@ -61,7 +60,7 @@ namespace CoreTweet.Core
                     (string)t.Attribute("consumerKey") == tokens.ConsumerKey &&
                     root.Elements("app").Any(a => (string)a.Attribute("key") == tokens.ConsumerKey && (string)a.Attribute("secret") == tokens.ConsumerSecret));
                 if (token == null)
-                    throw new TwitterException(HttpStatusCode.Unauthorized, 89, "Invalid or expired token.", null);
+                    throw new TwitterException("Invalid or expired token.", null);
 
                 RateLimit limit = Count(tokens.AccessToken + " " + endpoint, endpoint);
                 XElement me = FindUser(root, (long)token.Attribute("user"), limit);
@@ -98,7 +97,7 @@ namespace CoreTweet.Core
                 Limits[key] = limit;
             }
             if (limit.Remaining == 0)
-                throw new TwitterException((HttpStatusCode)429, 88, "Rate limit exceeded", Copy(limit));
+                throw new TwitterException("Rate limit exceeded", Copy(limit));
             limit.Remaining--;
             return Copy(limit);
         }
@@ -112,7 +111,7 @@ namespace CoreTweet.Core
         {
             XElement user = root.Elements("user").FirstOrDefault(u => (long)u.Attribute("id") == id);
             if (user == null)
-                throw new TwitterException(HttpStatusCode.NotFound, 50, "User not found.", limit);
+                throw new TwitterException("User not found.", limit);
             return user;
         }
 
@@ -120,7 +119,7 @@ namespace CoreTweet.Core
         {
             XElement user = root.Elements("user").FirstOrDefault(u => string.Equals((string)u.Attribute("screenName"), screenName, StringComparison.OrdinalIgnoreCase));
             if (user == null)
-                throw new TwitterException(HttpStatusCode.NotFound, 50, "User not found.", limit);
+                throw new TwitterException("User not found.", limit);
             return user;
         }
 
@@ -132,7 +131,7 @@ namespace CoreTweet.Core
             XElement list = root.Elements("list").FirstOrDefault(l => (long)l.Attribute("id") == id &&
                 ((string)l.Attribute("owner") == (string)me.Attribute("id") || (!own && (string)l.Attribute("mode") != "private")));
             if (list == null)
-                throw new TwitterException(HttpStatusCode.NotFound, 34, "Sorry, that page does not exist.", limit);
+                throw new TwitterException("Sorry, that page does not exist.", limit);
             return list;
         }
 
@@ -152,17 +151,20 @@ namespace CoreTweet.Core
         }
 
         /// <summary>
-        /// Cuts one page out of <paramref name="all"/>: cursor -1 is the first page, and each page's
-        /// NextCursor is the offset of the next one (0 after the last).
+        /// Cuts one page out of <paramref name="all"/>, whose items are keyed by user id: cursor -1
+        /// is the first page, and each page's NextCursor is the id the next page starts at (0 after
+        /// the last), so removing items already read does not move the later pages.
         /// </summary>
-        public static Cursored<T> Page<T>(IList<T> all, long? cursor, int size, RateLimit limit)
+        public static Cursored<T> Page<T>(IList<T> all, Func<T, long> id, long? cursor, int size, RateLimit limit)
         {
-            int start = cursor.HasValue && cursor.Value > 0 ? (int)Math.Min(cursor.Value, all.Count) : 0;
+            int start = cursor.HasValue && cursor.Value > 0 ? all.Select(id).ToList().IndexOf(cursor.Value) : 0;
+            if (start < 0)
+                start = all.Count;
             int end = Math.Min(start + size, all.Count);
-            return new Cursored<T>(all.Skip(start).Take(end - start), end < all.Count ? end : 0, start > 0 ? -Math.Max(start - size, 1) : 0, limit);
+            return new Cursored<T>(all.Skip(start).Take(end - start), end < all.Count ? id(all[end]) : 0, limit);
         }
 
-        public static UserResponse ToUser(XElement user, RateLimit limit)
+        public static UserResponse ToUser(XElement user)
         {
             return new UserResponse
             {
@@ -170,20 +172,17 @@ namespace CoreTweet.Core
                 ScreenName = (string)user.Attribute("screenName"),
                 Name = (string)user.Attribute("name"),
                 ProfileImageUrl = (string)user.Attribute("image"),
-                Description = (string)user.Attribute("description"),
-                RateLimit = limit
+                Description = (string)user.Attribute("description")
             };
         }
 
-        public static ListResponse ToList(XElement list, RateLimit limit)
+        public static ListResponse ToList(XElement list)
         {
             return new ListResponse
             {
                 Id = (long)list.Attribute("id"),
                 Name = (string)list.Attribute("name"),
-                Slug = (string)list.Attribute("slug"),
-                Mode = (string)list.Attribute("mode"),
-                RateLimit = limit
+                Slug = (string)list.Attribute("slug")
             };
         }
 
@@ -192,7 +191,7 @@ namespace CoreTweet.Core
             return new Status
             {
                 Id = (long)status.Attribute("id"),
-                User = ToUser(FindUser(root, (long)status.Attribute("user"), null), null),
+                User = ToUser(FindUser(root, (long)status.Attribute("user"), null)),
                 Text = (string)status.Attribute("text"),
                 CreatedAt = DateTimeOffset.Parse((string)status.Attribute("created"), CultureInfo.InvariantCulture),
                 Entities = new Entities

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Xml.Linq;
@@ -30,8 +29,6 @@ namespace CoreTweet
         public string ConsumerSecret { get; set; }
         public string AccessToken { get; set; }
         public string AccessTokenSecret { get; set; }
-        public long UserId { get; set; }
-        public string ScreenName { get; set; }
         public ConnectionOptions ConnectionOptions { get; set; }
 
         public Account Account { get; private set; }
@@ -60,7 +57,7 @@ namespace CoreTweet.Rest
 
         public UserResponse VerifyCredentials(bool? include_entities = null, bool? skip_status = null, bool? include_email = null, bool? include_ext_alt_text = null)
         {
-            return Service.Call(tokens, "account/verify_credentials", false, (root, me, limit) => Service.ToUser(me, limit));
+            return Service.Call(tokens, "account/verify_credentials", false, (root, me, limit) => Service.ToUser(me));
         }
     }
 
@@ -78,7 +75,7 @@ namespace CoreTweet.Rest
             return Service.Call(tokens, "friends/ids", false, (root, me, limit) =>
             {
                 XElement user = string.IsNullOrEmpty(screen_name) ? me : Service.FindUser(root, screen_name, limit);
-                return Service.Page(Service.Ids(user, "friends"), cursor, Math.Min(count ?? 5000, 5000), limit);
+                return Service.Page(Service.Ids(user, "friends"), id => id, cursor, Math.Min(count ?? 5000, 5000), limit);
             });
         }
 
@@ -105,10 +102,10 @@ namespace CoreTweet.Rest
                 {
                     XElement user = root.Elements("user").FirstOrDefault(u => (long)u.Attribute("id") == id);
                     if (user != null)
-                        users.Add(Service.ToUser(user, null));
+                        users.Add(Service.ToUser(user));
                 }
                 if (users.Count == 0)
-                    throw new TwitterException(HttpStatusCode.NotFound, 17, "No user matches for specified terms.", limit);
+                    throw new TwitterException("No user matches for specified terms.", limit);
                 return new ListedResponse<User>(users, limit);
             });
         }
@@ -129,7 +126,7 @@ namespace CoreTweet.Rest
                 var users = root.Elements("user")
                     .Where(u => Service.Contains((string)u.Attribute("screenName"), q) || Service.Contains((string)u.Attribute("name"), q) || Service.Contains((string)u.Attribute("description"), q))
                     .Skip((Math.Max(page ?? 1, 1) - 1) * size).Take(size)
-                    .Select(u => (User)Service.ToUser(u, null));
+                    .Select(u => (User)Service.ToUser(u));
                 return new ListedResponse<User>(users, limit);
             });
         }
@@ -153,7 +150,7 @@ namespace CoreTweet.Rest
         public ListedResponse<List> List()
         {
             return Service.Call(tokens, "lists/list", false, (root, me, limit) =>
-                new ListedResponse<List>(root.Elements("list").Where(l => (string)l.Attribute("owner") == (string)me.Attribute("id")).Select(l => (List)Service.ToList(l, null)), limit));
+                new ListedResponse<List>(root.Elements("list").Where(l => (string)l.Attribute("owner") == (string)me.Attribute("id")).Select(l => (List)Service.ToList(l)), limit));
         }
 
         /// <summary>
@@ -173,7 +170,7 @@ namespace CoreTweet.Rest
                     new XAttribute("description", description ?? ""),
                     new XAttribute("members", ""));
                 root.Add(list);
-                return Service.ToList(list, limit);
+                return Service.ToList(list);
             });
         }
 
@@ -210,8 +207,8 @@ namespace CoreTweet.Rest
             return Service.Call(tokens, "lists/members", false, (root, me, limit) =>
             {
                 XElement list = Service.FindList(root, me, list_id, false, limit);
-                List<User> users = Service.Ids(list, "members").Select(id => (User)Service.ToUser(Service.FindUser(root, id, limit), null)).ToList();
-                return Service.Page(users, cursor, 20, limit);
+                List<User> users = Service.Ids(list, "members").Select(id => (User)Service.ToUser(Service.FindUser(root, id, limit))).ToList();
+                return Service.Page(users, user => user.Id.Value, cursor, 20, limit);
             });
         }
 
@@ -227,8 +224,8 @@ namespace CoreTweet.Rest
                 XElement list = Service.FindList(root, me, list_id, false, limit);
                 XElement user = Service.FindUser(root, user_id, limit);
                 if (!Service.Ids(list, "members").Contains(user_id))
-                    throw new TwitterException(HttpStatusCode.NotFound, 109, "The specified user is not a member of this list.", limit);
-                return Service.ToUser(user, limit);
+                    throw new TwitterException("The specified user is not a member of this list.", limit);
+                return Service.ToUser(user);
             });
         }
 
@@ -253,7 +250,7 @@ namespace CoreTweet.Rest
                         members.Add(id);
                 }
                 Service.SetIds(list, "members", members);
-                return Service.ToList(list, limit);
+                return Service.ToList(list);
             });
         }
 
@@ -264,7 +261,7 @@ namespace CoreTweet.Rest
                 XElement list = Service.FindList(root, me, list_id, true, limit);
                 Service.FindUser(root, user_id, limit);
                 Service.SetIds(list, "members", Service.Ids(list, "members").Where(id => id != user_id));
-                return Service.ToList(list, limit);
+                return Service.ToList(list);
             });
         }
     }
@@ -304,7 +301,7 @@ namespace CoreTweet.Rest
             {
                 XElement stored = root.Elements("status").FirstOrDefault(s => (long)s.Attribute("id") == id);
                 if (stored == null)
-                    throw new TwitterException(HttpStatusCode.NotFound, 144, "No status found with that ID.", limit);
+                    throw new TwitterException("No status found with that ID.", limit);
                 Status status = Service.ToStatus(root, stored);
                 string url = string.Format("https://twitter.com/{0}/status/{1}", status.User.ScreenName, status.Id);
                 XElement quote = new XElement("blockquote", new XAttribute("class", "twitter-tweet"),
@@ -318,7 +315,7 @@ namespace CoreTweet.Rest
                 string html = quote.ToString(SaveOptions.DisableFormatting);
                 if (omit_script != true)
                     html += "\n<script async src=\"" + (string)root.Attribute("widgets") + "\" charset=\"utf-8\"></script>\n";
-                return new Embed { Html = html, Url = url, Width = max_width, RateLimit = limit };
+                return new Embed { Html = html };
             });
         }
 
