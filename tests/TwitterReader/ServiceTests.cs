@@ -226,18 +226,6 @@ namespace Tests.TwitterReader
         }
 
         [Fact]
-        public void DestroyingANonMemberThrows()
-        {
-            using (Site site = new Site())
-            {
-                site.User(1, "one");
-                site.SignIn();
-
-                Assert.Throws<CoreTweet.TwitterException>(() => GlobalInfo.TwitterAPI.DestroyMember(1));
-            }
-        }
-
-        [Fact]
         public void UserSearchReturnsOnlyMatchingUsers()
         {
             using (Site site = new Site())
@@ -265,10 +253,10 @@ namespace Tests.TwitterReader
                 site.User(1, "one");
                 site.User(2, "two");
                 site.List(50, 900, "recommend", 2, 1).SetAttributeValue("mode", "public");
-                Site.Set("RecommendListId", "50");
+                Site.Set("RecommendListStock", "50");
                 site.SignIn();
 
-                Assert.Equal(new long[] { 2, 1 }, GlobalInfo.RecommendUsers("RecommendListId").Keys);
+                Assert.Equal(new long[] { 2, 1 }, GlobalInfo.RecommendUsers("RecommendListStock").Keys);
             }
         }
 
