@@ -45,8 +45,9 @@ namespace Tests.TwitterReader
                 Assert.Equal(new[] { "トヨタ", "TOYOTA", "プリウス" }, GlobalInfo.SymbolKeyword["7203"]);
                 Assert.Equal(new[] { "7203" }, GlobalInfo.SymbolKeyword.Keys.ToArray());
                 Assert.Equal(new[] { "決算", " 上方修正" }, GlobalInfo.HotWordList);
-                // No setting file beside the program: not signed in.
+                // No setting file beside the program: not signed in; no Internet Explorer key: logged.
                 Assert.Equal(-1, GlobalInfo.SettingInfo.Status);
+                Assert.Contains("GetIEVersion", File.ReadAllText(Path.Combine(site.Dir, "Log.txt")));
             }
         }
 

@@ -43,6 +43,8 @@ namespace Tests.TwitterReader
             for (int i = 0; i < settings.Length; i += 2)
                 Set(settings[i], settings[i + 1]);
             typeof(GlobalInfo).GetField("FILE_SERVER_URL", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new Uri(Dir + "/").AbsoluteUri);
+            // The program's log (002's Log, linked into TwitterReader) goes to this folder too.
+            typeof(GlobalInfo).Assembly.GetType("EvdeTia.Log").GetField("LOG_FILE").SetValue(null, Path.Combine(Dir, "Log.txt"));
             GlobalInfo.AppPath = Dir;
             GlobalInfo.SettingInfo = new SettingInfo { SETTING_FILE = Path.Combine(Dir, "Setting.xml") };
             GlobalInfo.SettingInfo.LoadValue();
