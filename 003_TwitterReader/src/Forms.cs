@@ -14,7 +14,7 @@ namespace TwitterReader
 		/// <summary>
 		/// 一度に読み込むツイート数
 		/// </summary>
-		public const int TWEET_COUNT = 50;
+		public const int TWEET_COUNT = 20;
 
 		public static frmMain			MainForm { get; set; }
 
@@ -425,9 +425,11 @@ namespace TwitterReader
 			}
 
 			// 関連URLが無いときはブラウザを隠す
-			RelateForm.wbTweetRelate.Visible = !string.IsNullOrWhiteSpace(oTweet.RelateUrl);
+			bool bRelate = !string.IsNullOrWhiteSpace(oTweet.RelateUrl);
 
-			if (RelateForm.wbTweetRelate.Visible)
+			RelateForm.wbTweetRelate.Visible = bRelate;
+
+			if (bRelate)
 				RelateForm.wbTweetRelate.Navigate(oTweet.RelateUrl);
 		}
 

@@ -10,59 +10,29 @@ namespace TwitterReader
 	public class frmRecommend : frmUserSelect
 	{
 		/// <summary>
-		/// おすすめユーザーの分類と、そのリストIDを持つ設定キー
+		/// おすすめユーザーのリストIDを持つ設定キー
 		/// </summary>
-		private static readonly string[,] RECOMMEND_LIST = { { "株式", "RecommendListStock" }, { "ニュース", "RecommendListNews" } };
-
-		private ComboBox cmbList;
+		public const string RECOMMEND_LIST_KEY = "RecommendListId";
 
 		public frmRecommend()
 		{
-			InitializeComponent();
-		}
-
-		private void InitializeComponent()
-		{
-			this.cmbList = new System.Windows.Forms.ComboBox();
-			this.SuspendLayout();
-			// 
-			// cmbList
-			// 
-			this.cmbList.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbList.Location = new System.Drawing.Point(12, 12);
-			this.cmbList.Name = "cmbList";
-			this.cmbList.Size = new System.Drawing.Size(200, 20);
-			this.cmbList.TabIndex = 0;
-			this.cmbList.SelectedIndexChanged += new System.EventHandler(this.cmbList_SelectedIndexChanged);
-			// 
-			// frmRecommend
-			// 
-			this.Controls.Add(this.cmbList);
 			this.Name = "frmRecommend";
 			this.Text = "おすすめユーザー";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmRecommend_FormClosing);
 			this.Load += new System.EventHandler(this.frmRecommend_Load);
-			this.ResumeLayout(false);
 		}
 
 		private void frmRecommend_Load(object sender, EventArgs e)
 		{
-			Size = Settings.Default.RecommandFormSize;
-
-			for (int i = 0; i < RECOMMEND_LIST.GetLength(0); i++)
-				cmbList.Items.Add(RECOMMEND_LIST[i, 0]);
-
-			cmbList.SelectedIndex = 0;
-		}
-
-		/// <summary>
-		/// 選んだ分類のおすすめユーザーを表示
-		/// </summary>
-		private void cmbList_SelectedIndexChanged(object sender, EventArgs e)
-		{
 			try
 			{
-				Forms.ShowUserList(lvUser, GlobalInfo.RecommendUsers(RECOMMEND_LIST[cmbList.SelectedIndex, 1]).Values);
+				Size = Settings.Default.RecommandFormSize;
+
+				// 検索欄が無いので一覧を上に広げる
+				lvUser.Height += lvUser.Top - 12;
+				lvUser.Top = 12;
+
+				Forms.ShowUserList(lvUser, GlobalInfo.RecommendUsers(RECOMMEND_LIST_KEY).Values);
 			}
 			catch (Exception ex)
 			{
