@@ -254,10 +254,10 @@ namespace Tests.TwitterReader
                 site.User(1, "one");
                 site.User(2, "two");
                 site.List(50, 900, "recommend", 2, 1).SetAttributeValue("mode", "public");
-                Site.Set("RecommendListStock", "50");
+                Site.Set("RecommendListId", "50");
                 site.SignIn();
 
-                Assert.Equal(new long[] { 2, 1 }, GlobalInfo.RecommendUsers("RecommendListStock").Keys);
+                Assert.Equal(new long[] { 2, 1 }, GlobalInfo.RecommendUsers("RecommendListId").Keys);
             }
         }
 
