@@ -14,3 +14,7 @@ gcc -shared -fPIC -O2 -o /usr/local/lib/libwinapi-standin.so stubs/WinApi/winapi
 ldconfig
 # TSPreRequisiteInstaller.exe: run by bare name, so it goes on the PATH.
 install -m 755 stubs/TSPreRequisiteInstaller/TSPreRequisiteInstaller.exe /usr/local/bin/
+# libole32.so: the COM library Mono calls for Activator.CreateInstance of a CLSID type; found through
+# LD_LIBRARY_PATH=stubs/ole32/bin in the start command and the tests.
+mkdir -p stubs/ole32/bin
+gcc -shared -fPIC -O2 -Wall -o stubs/ole32/bin/libole32.so stubs/ole32/ole32.c
