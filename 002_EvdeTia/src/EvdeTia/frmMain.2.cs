@@ -190,7 +190,7 @@ namespace EvdeTia
 		/// <summary>
 		/// 数量ラジオボタン連動プロパティ制御
 		/// </summary>
-		private void UpdatePriorityState()
+		private void HandleExecutionSettingControls()
 		{
 			try
 			{
@@ -236,7 +236,7 @@ namespace EvdeTia
 				}
 				hb.Height = (_y + 5);
 
-				a(this, new EventArgs());
+				frmMain_Layout(this, new EventArgs());
 			}
 			catch (Exception ex)
 			{
@@ -247,7 +247,7 @@ namespace EvdeTia
 		/// <summary>
 		/// 値段ラベルの値を指値・逆指値に反映
 		/// </summary>
-		private void SetPriceFromBoard(PriceType priceType)
+		private void SetPrice(PriceType priceType)
 		{
 			try
 			{
@@ -347,7 +347,7 @@ namespace EvdeTia
 		/// <summary>
 		/// メニュー表示関連
 		/// </summary>
-		private void ShowAutoPriceMenu(Control owner, AutoPriceMenuType menuType)
+		private void HandleAutoPriceMenu(Control owner, AutoPriceMenuType menuType)
 		{
 			try
 			{
@@ -601,7 +601,7 @@ namespace EvdeTia
 		/// <summary>
 		/// オートプライス反映処理（メニューのオートプライス選択時）
 		/// </summary>
-		private void SelectAutoPrice(AutoPriceMenuItem item)
+		private void HandleAutoPriceMenu(AutoPriceMenuItem item)
 		{
 			try
 			{
@@ -629,7 +629,7 @@ namespace EvdeTia
 		/// <summary>
 		/// 差損値反映処理（メニューの差損値選択時）
 		/// </summary>
-		private void SelectIncrement(AutoPriceIncrementMenuItem item)
+		private void HandleAutoPriceMenu(AutoPriceIncrementMenuItem item)
 		{
 			try
 			{
@@ -911,7 +911,7 @@ namespace EvdeTia
 				gw = gp.Pane8LimitAutoIncrement;
 				gy = gp.Pane8LimitAutoOtherIncrement;
 				// gw and gy are assigned first because the label text is formatted from them.
-				SelectAutoPrice((AutoPriceMenuItem)gp.Pane8LimitAutoIndex);
+				HandleAutoPriceMenu((AutoPriceMenuItem)gp.Pane8LimitAutoIndex);
 
 				// ペイン8逆指値差損値反映
 				gr = AutoPriceMenuType.Stop;
@@ -920,7 +920,7 @@ namespace EvdeTia
 				gx = gp.Pane8StopAutoIncrement;
 				gz = gp.Pane8StopAutoOtherIncrement;
 
-				SelectAutoPrice((AutoPriceMenuItem)gp.Pane8StopAutoIndex);
+				HandleAutoPriceMenu((AutoPriceMenuItem)gp.Pane8StopAutoIndex);
 
 				// ペイン5、6切替
 				d();
@@ -1089,7 +1089,7 @@ namespace EvdeTia
 		/// <summary>
 		/// 銘柄入力
 		/// </summary>
-		private void InputSymbol()
+		private void UpdateSybmolInfo()
 		{
 			try
 			{
@@ -1101,7 +1101,7 @@ namespace EvdeTia
 					case 5:   // カバードワラント（５桁銘柄）
 					case 7:   // 国内オプション
 					case 8:   // カバードワラント（８桁銘柄）
-						if (!B(hp.Text.Trim()))
+						if (!CheckPriceFormat(hp.Text.Trim()))
 							return;
 
 						// Both feeds are stopped before go is replaced, so updates for the old
@@ -1112,7 +1112,7 @@ namespace EvdeTia
 						go = new SymbolInfo();
 						// The argument-less a() is called right after go is reset and before the
 						// new request.
-						a();
+						SetEmptyInfo();
 
 						// This makes the first price update after a new symbol call InitValues
 						// once.
@@ -1198,7 +1198,7 @@ namespace EvdeTia
 					{
 						if (data.FieldValue != null)
 						{
-							A(data);
+							DispInfo(data);
 						}
 					} while (data.MoveNextField());
 				} while (data.MoveNextRow());
@@ -1311,7 +1311,7 @@ namespace EvdeTia
 					{
 						if (data.FieldValue != null)
 						{
-							A(data);
+							DispInfo(data);
 						}
 					} while (data.MoveNextField());
 				} while (data.MoveNextRow());

@@ -166,7 +166,7 @@ namespace EvdeTia
                 if (CheckPriceFormat(newSymbol) == false)
                     return;
                 hp.Text = newSymbol;
-                i();
+                UpdateSybmolInfo();
             }
             catch (Exception ex)
             {
@@ -228,7 +228,7 @@ namespace EvdeTia
                 {
                     hb.Enabled = true;
                     lv.Visible = false;
-                    i();
+                    UpdateSybmolInfo();
                     b();
                     C();
                 }
@@ -549,7 +549,7 @@ namespace EvdeTia
             }
         }
 
-        private void RunOrderThread(OrderAction oa)
+        private void SubmitOrder(OrderAction oa)
         {
             try
             {

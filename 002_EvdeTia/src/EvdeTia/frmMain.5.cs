@@ -45,7 +45,7 @@ namespace EvdeTia
                     // The fixed limit price is written only when gs is None. Otherwise the
                     // auto-price keys are written instead, so this method never sets both for the
                     // same order.
-                    if (this.gs == AutoPriceMenuItem.None)
+                    if (this.gs == AutoPriceMenuItem.Off)
                     {
                         properties.set_Property(EOROrderBarProperties.ORDERPROP_LIMITPRICE, this.ln.Value);
                     }
@@ -71,7 +71,7 @@ namespace EvdeTia
                         }
                         properties.set_Property(EOROrderBarProperties.ORDERPROP_TRAILING_STOP_VALUE, this.jh.Value);
                     }
-                    else if (this.gt == AutoPriceMenuItem.None)
+                    else if (this.gt == AutoPriceMenuItem.Off)
                     {
                         properties.set_Property(EOROrderBarProperties.ORDERPROP_STOPPRICE, this.lo.Value);
                     }
@@ -84,7 +84,7 @@ namespace EvdeTia
                 {
                     // Stop-limit sets its limit side and stop side independently, each by its own
                     // menu item (gs, gt). The trailing-stop option is not consulted for this type.
-                    if (this.gs == AutoPriceMenuItem.None)
+                    if (this.gs == AutoPriceMenuItem.Off)
                     {
                         properties.set_Property(EOROrderBarProperties.ORDERPROP_LIMITPRICE, this.ln.Value);
                     }
@@ -93,7 +93,7 @@ namespace EvdeTia
                         SetPriceForAllOtherOptions(properties, EOROrderBarProperties.ORDERPROP_AUTOPRICE, EOROrderBarProperties.ORDERPROP_INCREMENT, this.gs, this.gw.ToString());
                     }
 
-                    if (this.gt == AutoPriceMenuItem.None)
+                    if (this.gt == AutoPriceMenuItem.Off)
                     {
                         properties.set_Property(EOROrderBarProperties.ORDERPROP_STOPPRICE, this.lo.Value);
                     }

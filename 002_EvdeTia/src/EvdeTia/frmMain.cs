@@ -639,7 +639,7 @@ namespace EvdeTia
                     return;
 
                 var numeric = (NumericUpDown)sender;
-                this.UpdateAutoLimitOrStop(numeric, this._SymbolInfo.StockType, numeric.Value + (decimal)0.1);
+                this.SetNumericInfo(numeric, this._SymbolInfo.StockType, numeric.Value + (decimal)0.1);
             }
             catch (Exception ex)
             {

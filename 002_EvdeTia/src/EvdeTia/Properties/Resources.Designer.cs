@@ -90,5 +90,37 @@ namespace EvdeTia.Properties
                 return (Bitmap)ResourceManager.GetObject(ed.eu.eA(), resourceCulture);
             }
         }
+
+        internal static Bitmap PriceClear
+        {
+            get
+            {
+                return (Bitmap)ResourceManager.GetObject("PriceClear", resourceCulture);
+            }
+        }
+
+        internal static Bitmap LinkImage
+        {
+            get
+            {
+                return (Bitmap)ResourceManager.GetObject("LinkImage", resourceCulture);
+            }
+        }
+
+        internal static Bitmap Trash
+        {
+            get
+            {
+                return (Bitmap)ResourceManager.GetObject("Trash", resourceCulture);
+            }
+        }
+
+        internal static Bitmap Pin
+        {
+            get
+            {
+                return (Bitmap)ResourceManager.GetObject("Pin", resourceCulture);
+            }
+        }
     }
 }
