@@ -287,8 +287,8 @@ namespace EvdeTia
         }
 
         /// <summary>
-        /// KeyDown fires before the pressed character reaches Text, so the symbol update sees the
-        /// text as it was before this key.
+        /// Wired to the box's KeyUp (frmMain.6), so the symbol update sees the text with the key
+        /// just typed.
         /// </summary>
         private void _txtSymbol_KeyDown(object sender, KeyEventArgs e)
         {
