@@ -1,3 +1,5 @@
+extern alias Twitter;
+
 namespace Tests.TwitterReader
 {
     using System;
@@ -8,7 +10,7 @@ namespace Tests.TwitterReader
     using System.Text.RegularExpressions;
     using System.Threading;
     using System.Xml.Linq;
-    using global::TwitterReader;
+    using Twitter::TwitterReader;
     using Xunit;
 
     /// <summary>

@@ -1,3 +1,6 @@
+// TwitterReader links 002's Log, Setting and ORTrade files, so its assembly is referenced under an alias.
+extern alias Twitter;
+
 namespace Tests.TwitterReader
 {
     using System;
@@ -9,7 +12,7 @@ namespace Tests.TwitterReader
     using System.Reflection;
     using System.Text;
     using System.Xml.Linq;
-    using global::TwitterReader;
+    using Twitter::TwitterReader;
 
     [Xunit.CollectionDefinition("TwitterReader", DisableParallelization = true)]
     public class TwitterReaderCollection

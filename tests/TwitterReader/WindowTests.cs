@@ -1,3 +1,5 @@
+extern alias Twitter;
+
 namespace Tests.TwitterReader
 {
     using System;
@@ -7,7 +9,7 @@ namespace Tests.TwitterReader
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using System.Xml.Linq;
-    using global::TwitterReader;
+    using Twitter::TwitterReader;
     using WeifenLuo.WinFormsUI.Docking;
     using Xunit;
 
