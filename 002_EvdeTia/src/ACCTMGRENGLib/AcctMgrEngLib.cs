@@ -5,10 +5,11 @@ using System.Runtime.InteropServices;
 namespace ACCTMGRENGLib
 {
     /// <summary>
-    /// The GUID and the TypeIdentifier attribute let the runtime match this interface to the
-    /// platform's own type by identity. Changing the GUID breaks that match.
+    /// The GUID lets COM match this interface to the platform's own type by identity. Changing
+    /// the GUID breaks that match. (The interop types carry no TypeIdentifier: compiled into the
+    /// bar itself, that attribute would hide them from the platform stand-in and the tests.)
     /// </summary>
-    [ComImport, Guid("7CEEAB15-D59E-11D3-8394-00C04F7BDF10"), TypeIdentifier]
+    [ComImport, Guid("7CEEAB15-D59E-11D3-8394-00C04F7BDF10")]
     public interface IAccount
     {
         /// <summary>
@@ -25,7 +26,7 @@ namespace ACCTMGRENGLib
     /// This only declares the members the toolbar calls, each bound by its DispId. Adding or
     /// reordering members here does not change dispatch, but editing a DispId does.
     /// </summary>
-    [ComImport, Guid("7CEEAB25-D59E-11D3-8394-00C04F7BDF10"), TypeIdentifier]
+    [ComImport, Guid("7CEEAB25-D59E-11D3-8394-00C04F7BDF10")]
     public interface IEnumSmartPtr
     {
         /// <summary>
@@ -45,17 +46,15 @@ namespace ACCTMGRENGLib
     }
 
     /// <summary>
-    /// The scope GUID and full type name must match the platform's definition so that handlers
-    /// attach to its event source.
+    /// The signature must match the platform's definition so that handlers attach to its event
+    /// source.
     /// </summary>
-    [TypeIdentifier("7ceeab11-d59e-11d3-8394-00c04f7bdf10", "ACCTMGRENGLib._ICustomerEvents_ConnectionState2EventHandler")]
     public delegate void _ICustomerEvents_ConnectionState2EventHandler([In] [MarshalAs(UnmanagedType.BStr)] string fdcn, [In] int nConnectionState, [In] bool bSilent);
 
     /// <summary>
     /// The values are fixed by the platform. Only 1 and 2 are connected states, and -1 marks an
     /// invalid state rather than a disconnected one.
     /// </summary>
-    [TypeIdentifier("7ceeab11-d59e-11d3-8394-00c04f7bdf10", "ACCTMGRENGLib.EORConnectionState")]
     public enum EORConnectionState
     {
         /// <summary>
@@ -73,7 +72,6 @@ namespace ACCTMGRENGLib
     /// The values are not contiguous and are not listed in numeric order. Match them by name, not
     /// by position or range.
     /// </summary>
-    [TypeIdentifier("7ceeab11-d59e-11d3-8394-00c04f7bdf10", "ACCTMGRENGLib.GeneratingAppCategory")]
     public enum GeneratingAppCategory
     {
         AUTOMATION = 65,
@@ -100,14 +98,12 @@ namespace ACCTMGRENGLib
     /// The account arrives as a late-bound IDispatch object, so the handler has to cast it to
     /// IAccount itself.
     /// </summary>
-    [TypeIdentifier("7ceeab11-d59e-11d3-8394-00c04f7bdf10", "ACCTMGRENGLib._ICustomerEvents_UpdateAccountEventHandler")]
     public delegate void _ICustomerEvents_UpdateAccountEventHandler([In] [MarshalAs(UnmanagedType.IDispatch)] object IAccount);
 
     /// <summary>
     /// The mode decides how the trailing stop value property is read: as an absolute amount, a
     /// percentage or a count of minimum moves.
     /// </summary>
-    [TypeIdentifier("7ceeab11-d59e-11d3-8394-00c04f7bdf10", "ACCTMGRENGLib.EnumTrailingStop")]
     public enum EnumTrailingStop
     {
         TRAILING_STOP_NONE = 0,
@@ -120,7 +116,6 @@ namespace ACCTMGRENGLib
     /// These values are the numeric property ids the platform reads and writes. They must keep
     /// these exact numbers, so append new ones rather than renumbering.
     /// </summary>
-    [TypeIdentifier("7ceeab11-d59e-11d3-8394-00c04f7bdf10", "ACCTMGRENGLib.EOROrderBarProperties")]
     public enum EOROrderBarProperties
     {
         ORDERPROP_ACCOUNT = 0,
@@ -248,7 +243,6 @@ namespace ACCTMGRENGLib
     /// <summary>
     /// Unknown is 0, so a default or uninitialised value reads as an unknown order type.
     /// </summary>
-    [TypeIdentifier("7ceeab11-d59e-11d3-8394-00c04f7bdf10", "ACCTMGRENGLib.EOROrderType")]
     public enum EOROrderType
     {
         ORDER_TYPE_UNKNOWN = 0,

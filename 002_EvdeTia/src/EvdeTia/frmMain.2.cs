@@ -1204,17 +1204,17 @@ namespace EvdeTia
 				} while (data.MoveNextRow());
 
 				// If no field set the symbol, the price request and price setup are skipped.
-				if (go.Symbol == string.Empty)
+				if (string.IsNullOrEmpty(go.Symbol))
 					return;
 
 				// 銘柄情報問い合わせ
 				RequestPriceInfo(go.Symbol);
 
 				// スプレッド情報
-				C(go.Symbol);
+				UpdateSymbolAndAdvise(go.Symbol);
 
 				// 値段初期化
-				A(true);
+				SetEnabledControls(true);
 			} catch (Exception ex)
 			{
 				// Errors are logged rather than rethrown, so the callback always returns normally.

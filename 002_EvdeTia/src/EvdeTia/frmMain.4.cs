@@ -229,8 +229,8 @@ namespace EvdeTia
                     hb.Enabled = true;
                     lv.Visible = false;
                     UpdateSybmolInfo();
-                    b();
-                    C();
+                    UpdatePolicyControls();
+                    UpdateTaxationControls();
                 }
                 else
                 {

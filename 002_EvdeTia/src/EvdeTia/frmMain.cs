@@ -1157,9 +1157,9 @@ namespace EvdeTia
             {
                 if (((Platform)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("BECC5F4B-F57D-4B73-A151-3EA6FC8501D3")))).ActiveApplication == null)
                 {
-                    // Close does not leave this method, so execution continues to the next
-                    // statement.
+                    // The platform has no active application: the bar closes.
                     this.Close();
+                    return;
                 }
                 if (((Platform)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("BECC5F4B-F57D-4B73-A151-3EA6FC8501D3")))).ActiveApplication.MacroBarData != null)
                 {

@@ -6,7 +6,6 @@ namespace ORTrade
     /// This is a bit set. The single flags are 1 to 64, and the remaining values are OR-ed
     /// combinations of them.
     /// </summary>
-    [TypeIdentifier("7ceea81c-d59e-11d3-8394-00c04f7bdf10", "ORTrade.EORWindowLinkingLinkType")]
     public enum EORWindowLinkingLinkType
     {
         WLLINKTYPE_INVALID = 0,
@@ -46,14 +45,12 @@ namespace ORTrade
     /// <summary>
     /// The group and the interval arrive as IDispatch objects, while the symbol is a BSTR string.
     /// </summary>
-    [TypeIdentifier("7ceea81c-d59e-11d3-8394-00c04f7bdf10", "ORTrade.IORWPMacroBarDataEvents_WindowLinkingGroupSymbolContextChangedEventHandler")]
     public delegate void IORWPMacroBarDataEvents_WindowLinkingGroupSymbolContextChangedEventHandler([In] [MarshalAs(UnmanagedType.IDispatch)] object Group, [In] ETSSymbolContextChange eChangeType, [In] EORWindowLinkingLinkType WindowLinkingType, [In] [MarshalAs(UnmanagedType.BStr)] string newSymbol, [In] [MarshalAs(UnmanagedType.IDispatch)] object newInterval);
 
     /// <summary>
     /// This is a bit set. Bit 1 means activate, bit 2 means change, 4 means primary and 8 means
     /// alternate. For example, 7 is 4 | 2 | 1. Test single bits rather than comparing whole values.
     /// </summary>
-    [TypeIdentifier("7ceea81c-d59e-11d3-8394-00c04f7bdf10", "ORTrade.ETSSymbolContextChange")]
     public enum ETSSymbolContextChange
     {
         tsSymbolContextChangeUnknown = 0,
@@ -93,7 +90,7 @@ namespace ORTrade
     /// The macro bar's window-linking group: a symbol can be sent to it, and its symbol changes
     /// are raised as an event.
     /// </summary>
-    public interface ORWPMacroBarData
+    public partial interface ORWPMacroBarData
     {
         event IORWPMacroBarDataEvents_WindowLinkingGroupSymbolContextChangedEventHandler WindowLinkingGroupSymbolContextChanged;
 

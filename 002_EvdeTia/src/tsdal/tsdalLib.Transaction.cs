@@ -1,12 +1,17 @@
 namespace tsdal
 {
     /// <summary>
-    /// A data-feed transaction: started with a query string, stopped before the next symbol.
+    /// A data-feed transaction: started with a query string, stopped before the next symbol. Its
+    /// data and failures arrive as events.
     /// </summary>
     public interface transaction
     {
         void Start(string query);
         void Stop();
+
+        event _ITransactionEvents_TransactionDataReceivedEventHandler TransactionDataReceived;
+
+        event _ITransactionEvents_TransactionFailedEventHandler TransactionFailed;
     }
 
     /// <summary>

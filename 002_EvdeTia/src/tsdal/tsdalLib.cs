@@ -8,7 +8,6 @@ namespace tsdal
     /// <summary>
     /// EField enumeration
     /// </summary>
-    [TypeIdentifierAttribute("7ceeb309-d59e-11d3-8394-00c04f7bdf10", "tsdal.EField")]
     public enum EField
     {
 
@@ -651,7 +650,6 @@ namespace tsdal
     /// <summary>
     /// ETableType enumeration
     /// </summary>
-    [TypeIdentifierAttribute("7ceeb309-d59e-11d3-8394-00c04f7bdf10", "tsdal.ETableType")]
     public enum ETableType
     {
         
@@ -691,7 +689,6 @@ namespace tsdal
     /// <summary>
     /// ETransactionType enumeration
     /// </summary>
-    [TypeIdentifierAttribute("7ceeb309-d59e-11d3-8394-00c04f7bdf10", "tsdal.ETransactionType")]
     public enum ETransactionType
     {
 
@@ -732,7 +729,6 @@ namespace tsdal
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("7CEEB310-D59E-11D3-8394-00C04F7BDF10")]
 
-    [TypeIdentifierAttribute]
     [ComImport()]
     public interface ITransactionData
     {
@@ -800,13 +796,11 @@ namespace tsdal
     /// <summary>
     /// _ITransactionEvents_TransactionDataReceivedEventHandler delegate
     /// </summary>
-    [TypeIdentifierAttribute("7ceeb309-d59e-11d3-8394-00c04f7bdf10", "tsdal._ITransactionEvents_TransactionDataReceivedEventHandler")]
     public delegate void _ITransactionEvents_TransactionDataReceivedEventHandler([MarshalAs(UnmanagedType.Interface)] transaction transaction, [MarshalAs(UnmanagedType.Interface)] ITransactionData data);
 
     /// <summary>
     /// _ITransactionEvents_TransactionFailedEventHandler delegate
     /// </summary>
-    [TypeIdentifierAttribute("7ceeb309-d59e-11d3-8394-00c04f7bdf10", "tsdal._ITransactionEvents_TransactionFailedEventHandler")]
     public delegate void _ITransactionEvents_TransactionFailedEventHandler([MarshalAs(UnmanagedType.Interface)] transaction transaction, [MarshalAs(UnmanagedType.Error)] int reason);
     #endregion
 }
