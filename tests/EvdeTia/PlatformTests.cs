@@ -1,0 +1,306 @@
+namespace Tests.EvdeTia
+{
+    using System;
+    using System.Diagnostics;
+    using System.Threading;
+    using System.Windows.Forms;
+    using ACCTMGRENGLib;
+    using global::EvdeTia;
+    using PlatformStandIn;
+    using tsdal;
+    using Xunit;
+    using Const = global::EvdeTia.eng.Const;
+    using Customer = PlatformStandIn.Customer;
+
+    /// <summary>
+    /// The platform jobs: the window is handed the platform stand-in where the running platform
+    /// would be, and each test plays the platform's part by raising what the platform raises.
+    /// </summary>
+    [Collection("EvdeTia")]
+    public class PlatformTests
+    {
+        private readonly Customer _customer = new Customer();
+        private readonly MacroBarData _macroBar = new MacroBarData();
+        private readonly Account _account = new Account { IDString = "ACC-1", TaxationMethod = 2, SupportFundSources = (uint)FASupportType.Borrow };
+
+        public PlatformTests()
+        {
+            this._account.Values[Const.BD] = 1234567.6m;
+            this._account.Values[Const.Qty] = 2500m;
+            this._customer.Accounts.Add(this._account);
+            this._macroBar.Customer = this._customer;
+        }
+
+        [Fact]
+        public void ConnectionChangeEnablesTheOrderPanesAndLoadsTheAccountAndItsHoldings()
+        {
+            this.RunMain(form =>
+            {
+                Assert.False(Ui.Get<Panel>(form, "pnlMain").Enabled);
+
+                this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
+
+                Assert.True(Ui.Get<Panel>(form, "pnlMain").Enabled);
+                Assert.False(Ui.Get<Label>(form, "_lblDeal").Visible);
+                Assert.Equal("ACC-1", Ui.Get<AccountInfo>(form, "_AccountInfo").AccountID);
+                Assert.True(Ui.Get<RadioButton>(form, "_rdoFABorrow").Enabled);
+                Assert.False(Ui.Get<RadioButton>(form, "_rdoFALoan").Enabled);
+                Assert.True(Ui.Get<RadioButton>(form, "_rdoTaxFifo").Checked);
+                Assert.False(Ui.Get<RadioButton>(form, "_rdoTaxLifo").Enabled);
+                Assert.Equal(1234568m.ToString("#,0"), Ui.Get<Label>(form, "kl").Text);
+                Assert.Equal(2500m.ToString("#,0"), Ui.Get<Label>(form, "ko").Text);
+
+                // A later account update from the platform shows the new holdings.
+                this._customer.SetAccountValue(this._account, Const.Qty, 3000m);
+                Assert.Equal(3000m.ToString("#,0"), Ui.Get<Label>(form, "ko").Text);
+
+                this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_DISCONNECTED);
+
+                Assert.False(Ui.Get<Panel>(form, "pnlMain").Enabled);
+                Assert.True(Ui.Get<Label>(form, "_lblDeal").Visible);
+            });
+        }
+
+        [Fact]
+        public void TypedSymbolsDataThenPricesFillTheLabelsAndThePriceBoxStepsByItsTickAndAnErrorStopsBothFeeds()
+        {
+            this.RunMain(form =>
+            {
+                this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
+                var symbolFeed = (Transaction)Ui.Get<transaction>(form, "gj");
+                var priceFeed = (Transaction)Ui.Get<transaction>(form, "gk");
+
+                Ui.Get<TextBox>(form, "_txtSymbol").Text = "7203";
+                Ui.Call(form, "_txtSymbol_KeyDown", Ui.Get<TextBox>(form, "_txtSymbol"), new KeyEventArgs(Keys.D3));
+                Assert.Equal(1, symbolFeed.Stops);
+                Assert.Equal(1, priceFeed.Stops);
+
+                this.LoadSymbol(symbolFeed, priceFeed);
+
+                Assert.Equal("7203", Ui.Get<Label>(form, "Symbol").Text);
+                Assert.Equal("TOYOTA", Ui.Get<Label>(form, "RacingName").Text);
+                Assert.Equal("100", Ui.Get<Label>(form, "NumberOfIssues").Text);
+                Assert.Equal("3500", Ui.Get<Label>(form, "NowPrice").Text);
+                Assert.Equal("3495", Ui.Get<Label>(form, "BidPrice").Text);
+                Assert.Equal("3505", Ui.Get<Label>(form, "AskPrice").Text);
+                Assert.Equal("4200", Ui.Get<Label>(form, "UpperLimit").Text);
+                Assert.Equal(string.Format("{0} ({1})", 550.ToString("#,0"), (550 / 2950d).ToString("#,0.00")), Ui.Get<Label>(form, "hw").Text);
+                var limit = Ui.Get<NumericUpDown>(form, "_numericUpDownLimit");
+                Assert.Equal(3500m, limit.Value);
+                Assert.Equal(5m, limit.Increment);
+
+                symbolFeed.Fail(1);
+                Assert.Equal(2, symbolFeed.Stops);
+                Assert.Equal(2, priceFeed.Stops);
+            });
+        }
+
+        [Fact]
+        public void SymbolLinkedFromThePlatformsLinkingGroupIsTakenAndQueried()
+        {
+            this.RunMain(form =>
+            {
+                this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
+
+                this._macroBar.ApplySymbolContextChangeToWindowLinkingGroup("green", ORTrade.ETSSymbolContextChange.tsSymbolContextChangePrimaryActive, "6758");
+
+                Assert.Equal("6758", Ui.Get<TextBox>(form, "_txtSymbol").Text);
+                Assert.Equal(1, ((Transaction)Ui.Get<transaction>(form, "gj")).Stops);
+            });
+        }
+
+        [Theory]
+        [InlineData("_rdoLimit", true, false)]
+        [InlineData("_rdoStop", false, true)]
+        [InlineData("_rdoStopLimit", true, true)]
+        public void ClickedBidGoesIntoTheLimitOrStopPriceByTheOrderType(string orderType, bool limit, bool stop)
+        {
+            this.RunMain(form =>
+            {
+                this.ConnectWithSymbol(form);
+                Ui.Get<RadioButton>(form, orderType).Checked = true;
+
+                Ui.Raise(form, "_lblBidPrice_Click", "_lblBidPrice");
+
+                var limitBox = Ui.Get<NumericUpDown>(form, "_numericUpDownLimit");
+                var stopBox = Ui.Get<NumericUpDown>(form, "_numericUpDownStop");
+                Assert.Equal(limit, limitBox.Text == 3495.ToString("#,0"));
+                Assert.Equal(stop, stopBox.Text == 3495.ToString("#,0"));
+            });
+        }
+
+        [Theory]
+        [InlineData("_rdoFACash", EORFundSrcTypeEnum.FST_ORDER, "kk", "300 / 500", "_btnSell")]
+        [InlineData("_rdoFABorrow", EORFundSrcTypeEnum.FST_INVENTORY, "kn", "300 / 500", "_btnSellToClose")]
+        public void PositionOfTheSymbolFromTheAccountIsShownForItsFundSource(string fundSource, EORFundSrcTypeEnum source, string label, string text, string button)
+        {
+            this.RunMain(form =>
+            {
+                this.ConnectWithSymbol(form);
+                Ui.Get<RadioButton>(form, fundSource).Checked = true;
+
+                // Another symbol's position is not shown.
+                this._customer.SetPosition(this._account, new Position { Symbol = "6758", FundingSource = (int)source, Qty = 900, QuantityAvailable = 900 });
+                Assert.NotEqual(text, Ui.Get<Label>(form, label).Text);
+
+                this._customer.SetPosition(this._account, new Position { Symbol = "7203", FundingSource = (int)source, Qty = 500, QuantityAvailable = 300 });
+
+                Assert.Equal(text, Ui.Get<Label>(form, label).Text);
+                Assert.True(Ui.Get<Button>(form, button).Enabled);
+            });
+        }
+
+        [Theory]
+        [InlineData(null)]
+        [InlineData("_mnuAutoPriceImprove")]
+        public void BuyWithALimitOrderSendsItsProperties(string autoPrice)
+        {
+            this.RunMain(form =>
+            {
+                this.ConnectWithSymbol(form);
+                Ui.Get<RadioButton>(form, "_rdoLimit").Checked = true;
+                Ui.Raise(form, "_lblBidPrice_Click", "_lblBidPrice");
+                Ui.Get<NumericUpDown>(form, "_numQty").Value = 200;
+                if (autoPrice != null)
+                {
+                    Ui.Raise(form, "_mnuLimitAutoPrice_Click", "_mnuLimitAutoPrice");
+                    Ui.Raise(form, autoPrice + "_Click", autoPrice);
+                    Ui.Get<ContextMenuStrip>(form, "_cmsAutoPrice").Close();
+                }
+
+                Ui.Raise(form, "_btnBuy_Click", "_btnBuy");
+
+                var order = this.WaitForOrder();
+                Assert.Equal(EOROrderType.ORDER_TYPE_LIMIT, order[EOROrderBarProperties.ORDERPROP_ORDERTYPE]);
+                Assert.Equal(OrderAction.Buy, order[EOROrderBarProperties.ORDERPROP_ORDERACTION]);
+                Assert.Equal("7203", order[EOROrderBarProperties.ORDERPROP_SYMBOL]);
+                Assert.Equal("ACC-1", order[EOROrderBarProperties.ORDERPROP_ACCOUNT]);
+                Assert.Equal(200m, order[EOROrderBarProperties.ORDERPROP_QUANTITY]);
+                Assert.Equal(OrderCommonStrings.s_DurationFOK, order[EOROrderBarProperties.ORDERPROP_DURATION]);
+                if (autoPrice == null)
+                {
+                    Assert.Equal(3495m, order[EOROrderBarProperties.ORDERPROP_LIMITPRICE]);
+                    Assert.False(order.ContainsKey(EOROrderBarProperties.ORDERPROP_AUTOPRICE));
+                }
+                else
+                {
+                    Assert.Equal(OrderCommonStrings.s_IMPROVE, order[EOROrderBarProperties.ORDERPROP_AUTOPRICE]);
+                    Assert.Equal("1", order[EOROrderBarProperties.ORDERPROP_INCREMENT]);
+                    Assert.False(order.ContainsKey(EOROrderBarProperties.ORDERPROP_LIMITPRICE));
+                }
+            });
+        }
+
+        [Theory]
+        [InlineData(false, Const.sharesRangeMsg)]
+        [InlineData(true, Const.inputLmtPrice)]
+        public void BlankQuantityOrPriceWarnsAndSendsNothing(bool quantity, string warning)
+        {
+            this.RunMain(form =>
+            {
+                this.ConnectWithSymbol(form);
+                Ui.Get<RadioButton>(form, "_rdoLimit").Checked = true;
+                // The quantity box starts blank; with a quantity, the limit price is cleared.
+                if (quantity)
+                {
+                    Ui.Get<NumericUpDown>(form, "_numQty").Value = 200;
+                    Ui.Get<NumericUpDown>(form, "_numericUpDownLimit").Text = string.Empty;
+                }
+
+                string seen = null;
+                Ui.WhenShown(f => f.GetType().Name.Contains("MessageBox"), f =>
+                {
+                    seen = f.Text + ": " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+                    f.DialogResult = DialogResult.OK;
+                });
+                Ui.Raise(form, "_btnBuy_Click", "_btnBuy");
+
+                Assert.Equal(Const.orderResult + ": " + warning, seen);
+                Thread.Sleep(200);
+                Assert.Empty(this._customer.SentOrders);
+            });
+        }
+
+        /// <summary>
+        /// Connects, then the platform answers the symbol query for 7203 and its price query.
+        /// </summary>
+        private void ConnectWithSymbol(frmMain form)
+        {
+            this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
+            this.LoadSymbol((Transaction)Ui.Get<transaction>(form, "gj"), (Transaction)Ui.Get<transaction>(form, "gk"));
+            // The price request cannot be built here (the query builder's CLSID is hidden), so
+            // OnSymbolData stops there and the step after it, enabling the order panes, is done
+            // here.
+            Ui.Call(form, "SetEnabledControls", true);
+        }
+
+        private void LoadSymbol(Transaction symbolFeed, Transaction priceFeed)
+        {
+            symbolFeed.Send(
+                Tuple.Create(EField.tsFieldSymbolName, (object)"7203"),
+                Tuple.Create(EField.tsFieldExchangeListed, (object)"T"),
+                Tuple.Create(EField.tsFieldDescriptionEx, (object)"TOYOTA"),
+                Tuple.Create(EField.tsFieldJpUnitOfTrade, (object)100m),
+                Tuple.Create(EField.tsFieldJpTickSizeTable, (object)1),
+                Tuple.Create(EField.tsFieldNameExtenstion, (object)string.Empty));
+            priceFeed.Send(
+                Tuple.Create(EField.tsFieldJpMaxprice, (object)4200m),
+                Tuple.Create(EField.tsFieldJpMinprice, (object)2800m),
+                Tuple.Create(EField.tsFieldDailyPreviousClose, (object)2950m),
+                Tuple.Create(EField.tsFieldDailyLast, (object)3500m),
+                Tuple.Create(EField.tsFieldDailyOpen, (object)3000m),
+                Tuple.Create(EField.tsFieldDailyHigh, (object)3510m),
+                Tuple.Create(EField.tsFieldDailyLow, (object)2990m),
+                Tuple.Create(EField.tsFieldDailyVolumeTotal, (object)123400m),
+                Tuple.Create(EField.tsFieldBid, (object)3495m),
+                Tuple.Create(EField.tsFieldAsk, (object)3505m));
+        }
+
+        /// <summary>
+        /// The order is sent on a task; waits for it.
+        /// </summary>
+        private System.Collections.Generic.Dictionary<object, object> WaitForOrder()
+        {
+            var watch = Stopwatch.StartNew();
+            while (watch.Elapsed < TimeSpan.FromSeconds(10))
+            {
+                lock (this._customer.SentOrders)
+                {
+                    if (this._customer.SentOrders.Count > 0)
+                        return this._customer.SentOrders[0].Values;
+                }
+                Thread.Sleep(20);
+            }
+            throw new TimeoutException("No order was sent.");
+        }
+
+        /// <summary>
+        /// Shows a main window that has the stand-in where the platform would be; its connection
+        /// timer is stopped so that only the test plays the platform.
+        /// </summary>
+        private void RunMain(Action<frmMain> body)
+        {
+            using (var files = new AppFiles())
+            {
+                Ui.Run(() =>
+                {
+                    var form = new frmMain();
+                    Ui.Set(form, "_Platform", new PlatformStandIn.Platform { ActiveApplication = new PlatformStandIn.Application { MacroBarData = this._macroBar } });
+                    Ui.Get<SettingInfo>(form, "_SettingInfo").CONFIG_FILE = files.Config;
+                    Ui.Get<TickSizeInfo>(form, "_TickSizeInfo").CONFIG_FILE = files.TickSize;
+                    form.Show();
+                    Ui.Get<System.Windows.Forms.Timer>(form, "_tmrConnection").Enabled = false;
+                    try
+                    {
+                        body(form);
+                    }
+                    finally
+                    {
+                        form.Close();
+                        GlobalInfo.ConnectionState = EORConnectionState.STATE_DISCONNECTED;
+                    }
+                });
+            }
+        }
+    }
+}
