@@ -89,6 +89,11 @@ namespace Tests.EvdeTia
                 Assert.Equal(3500m, limit.Value);
                 Assert.Equal(5m, limit.Increment);
 
+                // Later updates move the labels only; the entered price stays.
+                priceFeed.Send(Tuple.Create(EField.tsFieldDailyLast, (object)3510m));
+                Assert.Equal("3510", Ui.Get<Label>(form, "NowPrice").Text);
+                Assert.Equal(3500m, limit.Value);
+
                 symbolFeed.Fail(1);
                 Assert.Equal(2, symbolFeed.Stops);
                 Assert.Equal(2, priceFeed.Stops);
