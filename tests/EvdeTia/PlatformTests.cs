@@ -62,6 +62,24 @@ namespace Tests.EvdeTia
         }
 
         [Fact]
+        public void ConnectionTimerFindingNoPlatformWhileConnectedResetsTheBarToDisconnected()
+        {
+            this.RunMain(form =>
+            {
+                this.ConnectWithSymbol(form);
+
+                // The timer reaches the platform by its CLSID, which fails here as it does when
+                // the platform has gone.
+                Ui.Raise(form, "_mnuPinAlwaysOnTop_Click", "lblTimer");
+
+                Assert.Equal(EORConnectionState.STATE_DISCONNECTED, GlobalInfo.ConnectionState);
+                Assert.False(Ui.Get<Panel>(form, "pnlMain").Enabled);
+                Assert.True(Ui.Get<Label>(form, "_lblDeal").Visible);
+                Assert.Equal(NoDataText.NoData, Ui.Get<Label>(form, "_lblLastPrice").Text);
+            });
+        }
+
+        [Fact]
         public void TypedSymbolsDataThenPricesFillTheLabelsAndThePriceBoxStepsByItsTickAndAnErrorStopsBothFeeds()
         {
             this.RunMain(form =>
