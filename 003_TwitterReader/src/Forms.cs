@@ -193,6 +193,12 @@ namespace TwitterReader
 
 				if (GlobalInfo.TweetIds.Count > 0)
 					dgv.Rows.Add(BlankImage, BlankImage, null, "さらに読み込む", BlankImage, null, null, null, null);
+
+				// 行の高さを内容に合わせる（Mono は追加した行を自動調整せず、余白を含めた文字の高さも確保しない）
+				dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
+
+				foreach (DataGridViewRow row in dgv.Rows)
+					row.MinimumHeight = dgv.Columns[2].DefaultCellStyle.Font.Height + 16;
 			}
 			finally
 			{
@@ -348,13 +354,18 @@ namespace TwitterReader
 			if (GlobalInfo.TweetIds == null || GlobalInfo.TweetIds.Count == 0)
 				return;
 
-			long lMaxId = GlobalInfo.TweetIds[GlobalInfo.TweetIds.Count - 1] - 1;
+			int nOld = GlobalInfo.TweetIds.Count;
+
+			long lMaxId = GlobalInfo.TweetIds[nOld - 1] - 1;
 
 			GlobalInfo.GetTweetList(TWEET_COUNT, null, lMaxId);
 
 			ShowTweetList();
 			ShowAlertList();
 			ShowHotWordList();
+
+			// 読み込んだ古いツイートの先頭を表示
+			TweetForm.dgvTweetList.FirstDisplayedScrollingRowIndex = Math.Min(nOld, TweetForm.dgvTweetList.Rows.Count - 1);
 		}
 
 
@@ -398,6 +409,10 @@ namespace TwitterReader
 
 				dgv.Rows.Add(strCode, oSymbol.Market, oSymbol.Name, oSymbol.Symbol);
 			}
+
+			// 銘柄コードの大きい文字が収まる高さ（Mono は行の高さを文字に合わせない）
+			foreach (DataGridViewRow row in dgv.Rows)
+				row.MinimumHeight = dgv.Columns[0].DefaultCellStyle.Font.Height + 8;
 
 			dgv.ClearSelection();
 		}

@@ -140,7 +140,10 @@ namespace TwitterReader
 			link.Text = "Twitterアカウントの認証が必要です。" + LINK + "から認証してください。";
 			link.Links.Clear();
 			link.Links.Add(link.Text.IndexOf(LINK), LINK.Length, "Setting");
+			// Mono draws padded or centred link text out of place, so the text is put at the top left.
 			link.Dock = DockStyle.Fill;
+			link.Padding = new Padding(0);
+			link.TextAlign = ContentAlignment.TopLeft;
 			link.Visible = true;
 			link.BringToFront();
 		}
@@ -237,7 +240,12 @@ namespace TwitterReader
 			if (Forms.IsShown(_form))
 				_form.Hide();
 			else
+			{
 				_form.Show(dockPanel);
+
+				// Mono は配置し直したパネルを描画しないため、配置の後で表示し直す
+				BeginInvoke((MethodInvoker)delegate { _form.Pane.Visible = false; _form.Pane.Visible = true; });
+			}
 		}
 
 

@@ -123,8 +123,6 @@ namespace TwitterReader
             this.grpFollow.Controls.Add(this.btnAddAll);
             this.grpFollow.Controls.Add(this.btnDelete);
             this.grpFollow.Controls.Add(this.btnColor);
-            this.grpFollow.Controls.Add(this.btnSearch);
-            this.grpFollow.Controls.Add(this.btnRecommend);
             this.grpFollow.Location = new System.Drawing.Point(12, 92);
             this.grpFollow.Name = "grpFollow";
             this.grpFollow.Size = new System.Drawing.Size(681, 190);
@@ -220,19 +218,21 @@ namespace TwitterReader
             // 
             // btnSearch
             // 
-            this.btnSearch.Location = new System.Drawing.Point(290, 132);
+            this.btnSearch.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.btnSearch.Location = new System.Drawing.Point(12, 290);
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new System.Drawing.Size(100, 23);
-            this.btnSearch.TabIndex = 5;
+            this.btnSearch.Size = new System.Drawing.Size(110, 23);
+            this.btnSearch.TabIndex = 2;
             this.btnSearch.Text = "ユーザー検索...";
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
             // btnRecommend
             // 
-            this.btnRecommend.Location = new System.Drawing.Point(290, 157);
+            this.btnRecommend.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.btnRecommend.Location = new System.Drawing.Point(128, 290);
             this.btnRecommend.Name = "btnRecommend";
-            this.btnRecommend.Size = new System.Drawing.Size(100, 23);
-            this.btnRecommend.TabIndex = 6;
+            this.btnRecommend.Size = new System.Drawing.Size(110, 23);
+            this.btnRecommend.TabIndex = 3;
             this.btnRecommend.Text = "おすすめ...";
             this.btnRecommend.Click += new System.EventHandler(this.btnRecommend_Click);
             // 
@@ -243,7 +243,7 @@ namespace TwitterReader
             this.btnClose.Location = new System.Drawing.Point(618, 290);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
-            this.btnClose.TabIndex = 2;
+            this.btnClose.TabIndex = 4;
             this.btnClose.Text = "閉じる";
             // 
             // frmSetting
@@ -255,6 +255,8 @@ namespace TwitterReader
             this.ClientSize = new System.Drawing.Size(705, 324);
             this.Controls.Add(this.grpAuth);
             this.Controls.Add(this.grpFollow);
+            this.Controls.Add(this.btnSearch);
+            this.Controls.Add(this.btnRecommend);
             this.Controls.Add(this.btnClose);
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -44,7 +44,7 @@ namespace TwitterReader
 
 			lblAuthStatus.Text = bReady ? "認証済み：@" + GlobalInfo.TwitterAPI.UserProfile.ScreenName : "未認証";
 
-			grpFollow.Enabled = bReady;
+			grpFollow.Enabled = btnSearch.Enabled = btnRecommend.Enabled = bReady;
 		}
 
 
