@@ -222,6 +222,7 @@ namespace Tests.TwitterReader
                         Call(form, "chkViewBtn_Click", control, EventArgs.Empty);
                     else
                         ((ToolStripMenuItem)control).PerformClick();
+                    Application.DoEvents();
                     shown = !shown;
 
                     Assert.Equal(shown, Forms.IsShown(content));
