@@ -60,6 +60,11 @@ namespace Tests.TwitterReader
         /// </summary>
         private static void Main(int posts, bool signedIn, Action<frmMain> test)
         {
+            Main(posts, signedIn, (form, site) => test(form));
+        }
+
+        private static void Main(int posts, bool signedIn, Action<frmMain, Site> test)
+        {
             using (Site site = Data(posts))
             {
                 if (signedIn)
@@ -70,7 +75,7 @@ namespace Tests.TwitterReader
                 {
                     form.Show();
                     Application.DoEvents();
-                    test(form);
+                    test(form, site);
                 }
             }
         }
@@ -180,6 +185,22 @@ namespace Tests.TwitterReader
                 Assert.Null(grid.Rows[grid.Rows.Count - 1].Cells[2].Value);
                 Assert.True(form.timerTweet.Enabled);
                 Assert.False(Forms.LoadingOldTweet);
+            });
+        }
+
+        [Fact]
+        public void TheTimerLoadsNewPosts()
+        {
+            Main(2, true, (form, site) =>
+            {
+                XElement data = site.Saved();
+                data.Add(new XElement("status", new XAttribute("id", 20), new XAttribute("user", 2), new XAttribute("created", "2026-12-14T10:00:00+09:00"), new XAttribute("text", "新しい投稿")));
+                data.Save(Path.Combine(site.Dir, "service.xml"));
+
+                Call(form, "timerTweet_Tick", form.timerTweet, EventArgs.Empty);
+
+                Assert.Equal(new long[] { 20, 11, 10 }, Ids(Forms.TweetForm.dgvTweetList));
+                Assert.Equal("新しい投稿", Forms.TweetForm.dgvTweetList.Rows[0].Cells[3].Value);
             });
         }
 
