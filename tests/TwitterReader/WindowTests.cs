@@ -62,6 +62,11 @@ namespace Tests.TwitterReader
         /// </summary>
         private static void Main(int posts, bool signedIn, Action<frmMain> test)
         {
+            Main(posts, signedIn, (form, site) => test(form));
+        }
+
+        private static void Main(int posts, bool signedIn, Action<frmMain, Site> test)
+        {
             using (Site site = Data(posts))
             {
                 if (signedIn)
@@ -72,7 +77,7 @@ namespace Tests.TwitterReader
                 {
                     form.Show();
                     Application.DoEvents();
-                    test(form);
+                    test(form, site);
                 }
             }
         }
@@ -185,6 +190,22 @@ namespace Tests.TwitterReader
             });
         }
 
+        [Fact]
+        public void TheTimerLoadsNewPosts()
+        {
+            Main(2, true, (form, site) =>
+            {
+                XElement data = site.Saved();
+                data.Add(new XElement("status", new XAttribute("id", 20), new XAttribute("user", 2), new XAttribute("created", "2026-12-14T10:00:00+09:00"), new XAttribute("text", "新しい投稿")));
+                data.Save(Path.Combine(site.Dir, "service.xml"));
+
+                Call(form, "timerTweet_Tick", form.timerTweet, EventArgs.Empty);
+
+                Assert.Equal(new long[] { 20, 11, 10 }, Ids(Forms.TweetForm.dgvTweetList));
+                Assert.Equal("新しい投稿", Forms.TweetForm.dgvTweetList.Rows[0].Cells[3].Value);
+            });
+        }
+
         [Theory]
         [InlineData("alert", 3)]
         [InlineData("hotword", 2)]
@@ -224,6 +245,7 @@ namespace Tests.TwitterReader
                         Call(form, "chkViewBtn_Click", control, EventArgs.Empty);
                     else
                         ((ToolStripMenuItem)control).PerformClick();
+                    Application.DoEvents();
                     shown = !shown;
 
                     Assert.Equal(shown, Forms.IsShown(content));
