@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -436,7 +437,18 @@ namespace TwitterReader
 				// ページ読込完了までローディングを表示
 				PreviewForm.wbTweetDetail.Visible = false;
 				PreviewForm.pbLoading.Visible = true;
-				PreviewForm.wbTweetDetail.DocumentText = "<html><head><meta charset=\"utf-8\"></head><body>" + oEmbed.Html + "</body></html>";
+				// 埋め込みが指すウィジェットのスクリプトは一度だけ取得し、ページに直接書き込む
+				string strHtml = oEmbed.Html;
+				Match oScript = Regex.Match(strHtml, "<script[^>]*src=\"([^\"]+)\"[^>]*></script>");
+				if (oScript.Success)
+				{
+					if (GlobalInfo.JS_Widgets == null)
+						GlobalInfo.GetJavaScript(oScript.Groups[1].Value);
+
+					strHtml = strHtml.Replace(oScript.Value, "<script>" + GlobalInfo.JS_Widgets + "</script>");
+				}
+
+				PreviewForm.wbTweetDetail.DocumentText = "<html><head><meta charset=\"utf-8\"></head><body>" + strHtml + "</body></html>";
 			}
 
 			// 関連URLが無いときはブラウザを隠す

@@ -53,6 +53,7 @@ namespace Tests.TwitterReader
             GlobalInfo.SettingInfo.LoadValue();
             GlobalInfo.AsyncStatus = new AsyncStatus();
             GlobalInfo.TwitterAPI = null;
+            GlobalInfo.JS_Widgets = null;
         }
 
         /// <summary>

@@ -158,8 +158,10 @@ namespace Tests.TwitterReader
                 Assert.Equal(new[] { "7203-T", "7203-N" }, symbols.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[3].Value));
                 Assert.Equal("7203", symbols.Rows[0].Cells[0].Value);
                 Assert.Equal("名証", symbols.Rows[1].Cells[1].Value);
-                // The preview waits for its page: the embed was given to the browser.
+                // The preview waits for its page: the embed was given to the browser, with the
+                // widgets script it names downloaded.
                 Assert.True(Forms.PreviewForm.pbLoading.Visible);
+                Assert.Equal("var widgets = 1;", GlobalInfo.JS_Widgets);
                 Assert.False(Forms.PreviewForm.wbTweetDetail.Visible);
 
                 // A post naming no symbol empties the pane; its link goes to the related-site pane.
