@@ -364,9 +364,6 @@ namespace TwitterReader
 			ShowTweetList();
 			ShowAlertList();
 			ShowHotWordList();
-
-			// 読み込んだ古いツイートの先頭を表示
-			TweetForm.dgvTweetList.FirstDisplayedScrollingRowIndex = Math.Min(nOld, TweetForm.dgvTweetList.Rows.Count - 1);
 		}
 
 
