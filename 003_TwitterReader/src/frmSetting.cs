@@ -205,6 +205,8 @@ namespace TwitterReader
 					GlobalInfo.SettingInfo.FollowsId.Remove(id);
 				}
 
+				GlobalInfo.SettingInfo.SaveValue();
+
 				ReloadFollows();
 			}
 			catch (Exception ex)

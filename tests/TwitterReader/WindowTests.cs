@@ -304,9 +304,13 @@ namespace Tests.TwitterReader
                     Assert.Equal(new long[] { 1, 2, 3 }, Members(site));
                     Assert.Equal(0, friends.Items.Count);
 
+                    GlobalInfo.SettingInfo.FollowsId[1] = System.Drawing.Color.Red;
+                    GlobalInfo.SettingInfo.SaveValue();
                     follows.Items.Cast<ListViewItem>().First(i => ((UserInfo)i.Tag).Id == 1).Selected = true;
                     Call(form, "btnDelete_Click", null, EventArgs.Empty);
                     Assert.Equal(new long[] { 2, 3 }, Members(site));
+                    // The removed user's colour is gone from the saved settings too.
+                    Assert.DoesNotContain("Id=\"1\"", File.ReadAllText(GlobalInfo.SettingInfo.SETTING_FILE));
                     Assert.Equal("@one", ((UserInfo)friends.Items.Cast<ListViewItem>().Single().Tag).ScreenName);
                 }
             }
