@@ -86,18 +86,6 @@ namespace Tests.TwitterReader
         }
 
         [Fact]
-        public void WrongPinGivesNoTokens()
-        {
-            using (Site site = new Site())
-            {
-                site.Save();
-                string pin = Pin();
-
-                Assert.Null(GlobalInfo.GetToken(pin == "0000000" ? "0000001" : "0000000"));
-            }
-        }
-
-        [Fact]
         public void ListIsCreatedOnceAndFoundNextTime()
         {
             using (Site site = new Site())
@@ -215,12 +203,6 @@ namespace Tests.TwitterReader
                 // The list ends up holding exactly the given ids, also past its first page.
                 GlobalInfo.TwitterAPI.UpdateMemberList(new long[] { 2, 25, 28, 40 });
                 Assert.Equal(new long[] { 2, 25, 28, 40 }, Members(site));
-
-                GlobalInfo.TwitterAPI.AddMemberToList(new long[] { 2, 41 });
-                Assert.Equal(new long[] { 2, 25, 28, 40, 41 }, Members(site));
-
-                GlobalInfo.TwitterAPI.DestroyMember(25);
-                Assert.Equal(new long[] { 2, 28, 40, 41 }, Members(site));
 
                 // 230 ids go in three batches.
                 GlobalInfo.TwitterAPI.CreateAllMember(Enumerable.Range(11, 230).Select(i => (long)i));

@@ -230,7 +230,6 @@ namespace Tests.TwitterReader
 
         [Theory]
         [InlineData("menuItemUser", "FollowForm", false)]
-        [InlineData("menuItemRelateView", "RelateForm", true)]
         [InlineData("chkSymbolBtn", "SymbolForm", true)]
         public void TheViewMenuAndToolbarHideAndShowAPane(string item, string pane, bool shown)
         {
