@@ -114,6 +114,7 @@ namespace TwitterReader
 				GlobalInfo.GetFriends();
 				GlobalInfo.GetFollows();
 				GlobalInfo.GetTweetList(Forms.TWEET_COUNT);
+				GlobalInfo.TwitterAPI.SummaryAcountNumber();
 			}
 			catch (Exception ex)
 			{
