@@ -230,22 +230,6 @@ namespace Tests.TwitterReader
         }
 
         [Fact]
-        public void RecommendUsersReadsTheListNamedBySetting()
-        {
-            using (Site site = new Site())
-            {
-                site.Summary();
-                site.User(1, "one");
-                site.User(2, "two");
-                site.List(50, 900, "recommend", 2, 1).SetAttributeValue("mode", "public");
-                Site.Set("RecommendListId", "50");
-                site.SignIn();
-
-                Assert.Equal(new long[] { 2, 1 }, GlobalInfo.RecommendUsers("RecommendListId").Keys);
-            }
-        }
-
-        [Fact]
         public void SummaryListGetsTheUserOnce()
         {
             using (Site site = new Site())

@@ -285,6 +285,26 @@ namespace Tests.TwitterReader
         }
 
         [Fact]
+        public void TheRecommendFormListsTheUsersOfTheListItsSettingNames()
+        {
+            using (Site site = new Site())
+            {
+                site.Summary();
+                site.User(1, "one");
+                site.User(2, "two");
+                site.List(50, 900, "recommend", 2, 1).SetAttributeValue("mode", "public");
+                Site.Set("RecommendListId", "50");
+                site.SignIn();
+                using (frmRecommend form = new frmRecommend())
+                {
+                    form.Show();
+
+                    Assert.Equal(new long[] { 2, 1 }, Field<ListView>(form, "lvUser").Items.Cast<ListViewItem>().Select(i => ((UserInfo)i.Tag).Id.Value));
+                }
+            }
+        }
+
+        [Fact]
         public void AddingAndRemovingAMemberChangesTheList()
         {
             using (Site site = Data(2))
