@@ -211,7 +211,7 @@ namespace Tests.TwitterReader
         }
 
         [Fact]
-        public void UserSearchReturnsOnlyMatchingUsers()
+        public void AsyncUserSearchAddsOnlyMatchingUsers()
         {
             using (Site site = new Site())
             {
@@ -219,8 +219,6 @@ namespace Tests.TwitterReader
                 site.User(2, "news", "Chart reader");
                 site.User(3, "other");
                 site.SignIn();
-
-                Assert.Equal(new long[] { 1, 2 }, GlobalInfo.SearchUsers("chart").Keys.OrderBy(i => i));
 
                 Dictionary<long, UserInfo> found = new Dictionary<long, UserInfo>();
                 GlobalInfo.SearchUsersAsync("other", found);

@@ -285,6 +285,26 @@ namespace Tests.TwitterReader
         }
 
         [Fact]
+        public void TheSearchFormListsTheUsersMatchingItsQuery()
+        {
+            using (Site site = new Site())
+            {
+                site.User(1, "chart_taro");
+                site.User(2, "news", "Chart reader");
+                site.User(3, "other");
+                site.SignIn();
+                using (frmSearch form = new frmSearch())
+                {
+                    form.Show();
+                    Field<TextBox>(form, "txtSearch").Text = " chart ";
+                    Call(form, "btnSearch_Click", null, EventArgs.Empty);
+
+                    Assert.Equal(new long[] { 1, 2 }, Field<ListView>(form, "lvUser").Items.Cast<ListViewItem>().Select(i => ((UserInfo)i.Tag).Id.Value).OrderBy(i => i));
+                }
+            }
+        }
+
+        [Fact]
         public void TheRecommendFormListsTheUsersOfTheListItsSettingNames()
         {
             using (Site site = new Site())
