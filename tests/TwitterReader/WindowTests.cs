@@ -192,6 +192,23 @@ namespace Tests.TwitterReader
             });
         }
 
+        [Theory]
+        [InlineData(2, true)]
+        [InlineData(3, false)]
+        public void RightClickingAPostOffersToOpenItAndItsLink(int row, bool link)
+        {
+            Main(4, true, form =>
+            {
+                DataGridView grid = Forms.TweetForm.dgvTweetList;
+
+                Call(Forms.TweetForm, "dgvTweetList_CellMouseDown", grid, new DataGridViewCellMouseEventArgs(3, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+
+                Assert.True(grid.Rows[row].Selected);
+                Assert.True(form.menuItemOpenByBrowser.Available);
+                Assert.Equal(link, form.menuItemOpenRelateSite.Available);
+            });
+        }
+
         [Fact]
         public void TheTimerLoadsNewPosts()
         {
