@@ -214,6 +214,29 @@ namespace Tests.EvdeTia
             });
         }
 
+        [Fact]
+        public void StopOrderWithATrailingPercentSendsThePercentAndItsValue()
+        {
+            this.RunMain(form =>
+            {
+                this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
+                Ui.Call(form, "SetEnabledControls", true);
+                Ui.Get<RadioButton>(form, "_rdoStop").Checked = true;
+                Ui.Get<NumericUpDown>(form, "_numQty").Value = 200;
+                Ui.Get<NumericUpDown>(form, "_numericUpDownStop").Text = "3400";
+                Ui.Get<CheckBox>(form, "_chkOCOShow").Checked = true;
+                // Choosing percent re-ranges the trailing value box, which starts again at 1.
+                Ui.Get<RadioButton>(form, "_cbTrigger").Checked = true;
+
+                Ui.Raise(form, "_btnBuy_Click", "_btnBuy");
+
+                var order = this.WaitForOrder();
+                Assert.Equal(EnumTrailingStop.TRAILING_STOP_PERCENT, order[EOROrderBarProperties.ORDERPROP_TRAILING_STOP]);
+                Assert.Equal(1m, order[EOROrderBarProperties.ORDERPROP_TRAILING_STOP_VALUE]);
+                Assert.False(order.ContainsKey(EOROrderBarProperties.ORDERPROP_STOPPRICE));
+            });
+        }
+
         [Theory]
         [InlineData(false, Const.sharesRangeMsg)]
         [InlineData(true, Const.inputLmtPrice)]

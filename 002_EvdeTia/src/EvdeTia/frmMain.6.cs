@@ -661,7 +661,7 @@ namespace EvdeTia
 			this.optObSt.TabStop = true;
 			this.optObSt.Text = "手";
 			this.optObSt.UseVisualStyleBackColor = true;
-			this.optObSt.CheckedChanged += new EventHandler(this._tmrConnectionStateChanged_Tick);
+			this.optObSt.CheckedChanged += new EventHandler(this._chkOCOShow_CheckedChanged);
 			this.OrderRepeat.AutoSize = true;
 			this.OrderRepeat.FlatAppearance.BorderSize = 0;
 			this.OrderRepeat.FlatAppearance.MouseOverBackColor = Color.Cyan;
@@ -694,7 +694,7 @@ namespace EvdeTia
 			this.optAbSt.TabIndex = 2;
 			this.optAbSt.Text = "成";
 			this.optAbSt.UseVisualStyleBackColor = true;
-			this.optAbSt.CheckedChanged += new EventHandler(this._tmrConnectionStateChanged_Tick);
+			this.optAbSt.CheckedChanged += new EventHandler(this._chkOCOShow_CheckedChanged);
 			this.GroupBox3.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.GroupBox3.FlatStyle = FlatStyle.Flat;
 			this.GroupBox3.Location = new Point(3, -6);
