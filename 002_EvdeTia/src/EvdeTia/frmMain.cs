@@ -781,6 +781,8 @@ namespace EvdeTia
             try
             {
                 this.HandleAutoPriceIncrementMenu();
+                this.HandleFATypeControls();
+                this.UpdateTransactionTypeControls();
                 this.UpdatePriceForBond();
             }
             catch (Exception ex)
