@@ -226,6 +226,8 @@ namespace Tests.EvdeTia
                 Ui.Get<RadioButton>(form, "_rdoStop").Checked = true;
                 Ui.Get<NumericUpDown>(form, "_numQty").Value = 200;
                 Ui.Get<NumericUpDown>(form, "_numericUpDownStop").Text = "3400";
+                // Trailing is offered for a stop order only.
+                Assert.True(Ui.Get<CheckBox>(form, "_chkOCOShow").Enabled);
                 Ui.Get<CheckBox>(form, "_chkOCOShow").Checked = true;
                 // Choosing percent re-ranges the trailing value box, which starts again at 1.
                 Ui.Get<RadioButton>(form, "_cbTrigger").Checked = true;
