@@ -214,6 +214,22 @@ namespace Tests.EvdeTia
             });
         }
 
+        [Fact]
+        public void OneAutoPriceCheckAtATimeAndNoneForAStopOrder()
+        {
+            RunMain((files, form) =>
+            {
+            Connected(form);
+            Ui.Get<CheckBox>(form, "_chkOCOJoin").Checked = true;
+            Assert.False(Ui.Get<CheckBox>(form, "_chkOCOSplit").Enabled);
+            Assert.False(Ui.Get<CheckBox>(form, "_chkOCOShave").Enabled);
+
+            Ui.Get<RadioButton>(form, "_rdoStop").Checked = true;
+            Assert.False(Ui.Get<CheckBox>(form, "_chkOCOJoin").Checked);
+            Assert.False(Ui.Get<CheckBox>(form, "_chkOCOJoin").Enabled);
+            });
+        }
+
         [Theory]
         [InlineData("_mnuAutoPrice1Pip", AutoPriceIncrementMenuItem.I1)]
         [InlineData("_mnuAutoPrice12Pip", AutoPriceIncrementMenuItem.I12)]

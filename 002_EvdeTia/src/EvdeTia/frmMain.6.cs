@@ -1110,7 +1110,7 @@ namespace EvdeTia
 			this.rdbtnOrderKubun1_6.TabIndex = 5;
 			this.rdbtnOrderKubun1_6.Text = "TS-逆張";
 			this.rdbtnOrderKubun1_6.UseVisualStyleBackColor = true;
-			this.rdbtnOrderKubun1_6.CheckedChanged += new EventHandler(this._numQty_ValueChanged);
+			this.rdbtnOrderKubun1_6.CheckedChanged += new EventHandler(this._rdoOrderType_CheckedChanged);
 			this.rdbtnOrderKubun1_5.AutoSize = true;
 			this.rdbtnOrderKubun1_5.FlatAppearance.BorderSize = 0;
 			this.rdbtnOrderKubun1_5.FlatAppearance.MouseOverBackColor = Color.Cyan;
@@ -1121,7 +1121,7 @@ namespace EvdeTia
 			this.rdbtnOrderKubun1_5.TabIndex = 4;
 			this.rdbtnOrderKubun1_5.Text = ed.eu.cM();
 			this.rdbtnOrderKubun1_5.UseVisualStyleBackColor = true;
-			this.rdbtnOrderKubun1_5.CheckedChanged += new EventHandler(this._numQty_ValueChanged);
+			this.rdbtnOrderKubun1_5.CheckedChanged += new EventHandler(this._rdoOrderType_CheckedChanged);
 			this.rdbtnOrderKubun1_4.AutoSize = true;
 			this.rdbtnOrderKubun1_4.FlatAppearance.BorderSize = 0;
 			this.rdbtnOrderKubun1_4.FlatAppearance.MouseOverBackColor = Color.Cyan;
@@ -1132,7 +1132,7 @@ namespace EvdeTia
 			this.rdbtnOrderKubun1_4.TabIndex = 3;
 			this.rdbtnOrderKubun1_4.Text = ed.eu.cN();
 			this.rdbtnOrderKubun1_4.UseVisualStyleBackColor = true;
-			this.rdbtnOrderKubun1_4.CheckedChanged += new EventHandler(this._numQty_ValueChanged);
+			this.rdbtnOrderKubun1_4.CheckedChanged += new EventHandler(this._rdoOrderType_CheckedChanged);
 			this.rdbtnOrderKubun1_3.AutoSize = true;
 			this.rdbtnOrderKubun1_3.FlatAppearance.BorderSize = 0;
 			this.rdbtnOrderKubun1_3.FlatAppearance.MouseOverBackColor = Color.Cyan;
@@ -1143,7 +1143,7 @@ namespace EvdeTia
 			this.rdbtnOrderKubun1_3.TabIndex = 2;
 			this.rdbtnOrderKubun1_3.Text = "Wish";
 			this.rdbtnOrderKubun1_3.UseVisualStyleBackColor = true;
-			this.rdbtnOrderKubun1_3.CheckedChanged += new EventHandler(this._numQty_ValueChanged);
+			this.rdbtnOrderKubun1_3.CheckedChanged += new EventHandler(this._rdoOrderType_CheckedChanged);
 			this.rdbtnOrderKubun1_2.AutoSize = true;
 			this.rdbtnOrderKubun1_2.FlatAppearance.BorderSize = 0;
 			this.rdbtnOrderKubun1_2.FlatAppearance.MouseOverBackColor = Color.Cyan;
@@ -1154,7 +1154,7 @@ namespace EvdeTia
 			this.rdbtnOrderKubun1_2.TabIndex = 1;
 			this.rdbtnOrderKubun1_2.Text = "FaMD";
 			this.rdbtnOrderKubun1_2.UseVisualStyleBackColor = true;
-			this.rdbtnOrderKubun1_2.CheckedChanged += new EventHandler(this._numQty_ValueChanged);
+			this.rdbtnOrderKubun1_2.CheckedChanged += new EventHandler(this._rdoOrderType_CheckedChanged);
 			this.rdbtnOrderKubun1_1.AutoSize = true;
 			this.rdbtnOrderKubun1_1.Checked = true;
 			this.rdbtnOrderKubun1_1.FlatAppearance.BorderSize = 0;
@@ -1167,7 +1167,7 @@ namespace EvdeTia
 			this.rdbtnOrderKubun1_1.TabStop = true;
 			this.rdbtnOrderKubun1_1.Text = "FaYM";
 			this.rdbtnOrderKubun1_1.UseVisualStyleBackColor = true;
-			this.rdbtnOrderKubun1_1.CheckedChanged += new EventHandler(this._numQty_ValueChanged);
+			this.rdbtnOrderKubun1_1.CheckedChanged += new EventHandler(this._rdoOrderType_CheckedChanged);
 			this.GroupBox7.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.GroupBox7.FlatStyle = FlatStyle.Flat;
 			this.GroupBox7.Location = new Point(3, -6);

@@ -582,6 +582,7 @@ namespace EvdeTia
             try
             {
                 this.HandleAutoPriceIncrementMenu();
+                this.UpdateAutoPriceCheckState();
                 this.UpdatePane13State();
                 this.UpdatePrice();
                 this.UpdatePriceForBond();
