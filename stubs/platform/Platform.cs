@@ -30,14 +30,9 @@ namespace PlatformStandIn
 
         public ACCTMGRENGLib.Customer Customer { get; set; }
 
-        /// <summary>Every transaction handed out, in order.</summary>
-        public List<Transaction> Transactions { get; } = new List<Transaction>();
-
         public tsdal.transaction CreateTransaction()
         {
-            var transaction = new Transaction();
-            this.Transactions.Add(transaction);
-            return transaction;
+            return new Transaction();
         }
 
         /// <summary>
@@ -207,18 +202,15 @@ namespace PlatformStandIn
 
         /// <summary>Every query started, in order.</summary>
         public List<string> Queries { get; } = new List<string>();
-        public bool Started { get; private set; }
         public int Stops { get; private set; }
 
         public void Start(string query)
         {
             this.Queries.Add(query);
-            this.Started = true;
         }
 
         public void Stop()
         {
-            this.Started = false;
             this.Stops++;
         }
 
