@@ -169,7 +169,8 @@ namespace Tests.EvdeTia
                 this._customer.SetPosition(this._account, new Position { Symbol = "7203", FundingSource = (int)source, Qty = 500, QuantityAvailable = 300 });
 
                 Assert.Equal(text, Ui.Get<Label>(form, label).Text);
-                // The fund source shows its own order buttons.
+                // The fund source shows its own position label and order buttons.
+                Assert.True(Ui.Get<Label>(form, label).Visible);
                 Assert.True(Ui.Get<Button>(form, button).Visible);
                 Assert.True(Ui.Get<Button>(form, button).Enabled);
             });

@@ -62,8 +62,9 @@ namespace EvdeTia
         }
 
         /// <summary>
-        /// Buy cost and sell proceeds of the order: quantity times the limit price, or the last
-        /// price when no limit price is entered. No symbol, price or quantity shows NoData.
+        /// Buy cost of the order: quantity times the limit price, or the last price when no limit
+        /// price is entered. No symbol, price or quantity shows NoData. (The cash panel's other
+        /// value, kk, shows the cash position.)
         /// </summary>
         private void UpdateCostInfo()
         {
@@ -75,13 +76,10 @@ namespace EvdeTia
                 if (string.IsNullOrWhiteSpace(this._SymbolInfo.Symbol) || price <= 0 || string.IsNullOrWhiteSpace(this._numQty.Text))
                 {
                     this._lblBuyCost.Text = NoDataText.NoData;
-                    this._lblSellProceed.Text = NoDataText.NoData;
                     return;
                 }
 
-                string amount = (price * this._numQty.Value).ToString(eng.Const.comaDecimalZero);
-                this._lblBuyCost.Text = amount;
-                this._lblSellProceed.Text = amount;
+                this._lblBuyCost.Text = (price * this._numQty.Value).ToString(eng.Const.comaDecimalZero);
             }
             catch (Exception ex)
             {

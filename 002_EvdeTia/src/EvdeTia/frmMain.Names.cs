@@ -227,7 +227,7 @@ namespace EvdeTia
         RadioButton kb { get => this._rdoExecNormal; set => this._rdoExecNormal = value; }
         RadioButton kc { get => this._rdoExecPreMarket; set => this._rdoExecPreMarket = value; }
         RadioButton kd { get => this._rdoExecNegotiated; set => this._rdoExecNegotiated = value; }
-        Label kk { get => this._lblAvailableContract; set => this._lblAvailableContract = value; }
+        Label kk { get => this._lblSellProceed; set => this._lblSellProceed = value; }
         Label kl { get => this._lblLimitValueDate; set => this._lblLimitValueDate = value; }
         Label km { get => this._lblPosition; set => this._lblPosition = value; }
         Label kn { get => this._lblRequiredMargin; set => this._lblRequiredMargin = value; }
