@@ -169,6 +169,9 @@ namespace Tests.EvdeTia
                 this._customer.SetPosition(this._account, new Position { Symbol = "7203", FundingSource = (int)source, Qty = 500, QuantityAvailable = 300 });
 
                 Assert.Equal(text, Ui.Get<Label>(form, label).Text);
+                // The fund source shows its own position label and order buttons.
+                Assert.True(Ui.Get<Label>(form, label).Visible);
+                Assert.True(Ui.Get<Button>(form, button).Visible);
                 Assert.True(Ui.Get<Button>(form, button).Enabled);
             });
         }
@@ -211,6 +214,31 @@ namespace Tests.EvdeTia
                     Assert.Equal("1", order[EOROrderBarProperties.ORDERPROP_INCREMENT]);
                     Assert.False(order.ContainsKey(EOROrderBarProperties.ORDERPROP_LIMITPRICE));
                 }
+            });
+        }
+
+        [Fact]
+        public void StopOrderWithATrailingPercentSendsThePercentAndItsValue()
+        {
+            this.RunMain(form =>
+            {
+                this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
+                Ui.Call(form, "SetEnabledControls", true);
+                Ui.Get<RadioButton>(form, "_rdoStop").Checked = true;
+                Ui.Get<NumericUpDown>(form, "_numQty").Value = 200;
+                Ui.Get<NumericUpDown>(form, "_numericUpDownStop").Text = "3400";
+                // Trailing is offered for a stop order only.
+                Assert.True(Ui.Get<CheckBox>(form, "_chkOCOShow").Enabled);
+                Ui.Get<CheckBox>(form, "_chkOCOShow").Checked = true;
+                // Choosing percent re-ranges the trailing value box, which starts again at 1.
+                Ui.Get<RadioButton>(form, "_cbTrigger").Checked = true;
+
+                Ui.Raise(form, "_btnBuy_Click", "_btnBuy");
+
+                var order = this.WaitForOrder();
+                Assert.Equal(EnumTrailingStop.TRAILING_STOP_PERCENT, order[EOROrderBarProperties.ORDERPROP_TRAILING_STOP]);
+                Assert.Equal(1m, order[EOROrderBarProperties.ORDERPROP_TRAILING_STOP_VALUE]);
+                Assert.False(order.ContainsKey(EOROrderBarProperties.ORDERPROP_STOPPRICE));
             });
         }
 

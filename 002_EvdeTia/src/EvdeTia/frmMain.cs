@@ -582,6 +582,8 @@ namespace EvdeTia
             try
             {
                 this.HandleAutoPriceIncrementMenu();
+                this.UpdateAutoPriceCheckState();
+                this.UpdatePane13State();
                 this.UpdatePrice();
                 this.UpdatePriceForBond();
             }
@@ -781,6 +783,8 @@ namespace EvdeTia
             try
             {
                 this.HandleAutoPriceIncrementMenu();
+                this.HandleFATypeControls();
+                this.UpdateTransactionTypeControls();
                 this.UpdatePriceForBond();
             }
             catch (Exception ex)
