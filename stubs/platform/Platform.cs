@@ -1,9 +1,10 @@
 // Stands in for the trading platform's COM objects that EvdeTia (002) reaches: the platform
 // (ORTrade.Platform) with its active application and macro bar (window linking), the account
 // manager (ACCTMGRENGLib.Customer: connection state, accounts, positions, orders) and the data
-// layer's transactions (tsdal.transaction: symbol and price feeds). Only the members EvdeTia
-// calls are implemented. Each object records what it is given; the Set/Send/Fail methods are how
-// a test plays the platform's part, raising the events the platform would raise.
+// layer's transactions (tsdal.transaction: symbol and price feeds) and query builder
+// (tsdal.QueryBuilder). Only the members EvdeTia calls are implemented. Each object records what
+// it is given; the Set/Send/Fail methods are how a test plays the platform's part, raising the
+// events the platform would raise.
 using ACCTMGRENGLib;
 using ORGenObjsLib;
 using ORTrade;
@@ -227,6 +228,35 @@ namespace PlatformStandIn
             var handler = this.TransactionFailed;
             if (handler != null)
                 handler(this, reason);
+        }
+    }
+
+    /// <summary>
+    /// Builds a transaction's query from what was set, in the form
+    /// "SELECT field,... FROM table (transaction type) WHERE field='value' AND ...".
+    /// </summary>
+    public class QueryBuilder : tsdal.QueryBuilder
+    {
+        private readonly List<EField> fields = new List<EField>();
+        private readonly List<string> conditions = new List<string>();
+
+        public ETableType TableType { get; set; }
+        public ETransactionType TransactionType { get; set; }
+
+        public void AddField(EField field)
+        {
+            this.fields.Add(field);
+        }
+
+        public void AddWhereString(EField field, string value)
+        {
+            this.conditions.Add(field + "='" + value + "'");
+        }
+
+        public string BuildQueryString()
+        {
+            string query = "SELECT " + string.Join(",", this.fields) + " FROM " + this.TableType + " (" + this.TransactionType + ")";
+            return this.conditions.Count == 0 ? query : query + " WHERE " + string.Join(" AND ", this.conditions);
         }
     }
 

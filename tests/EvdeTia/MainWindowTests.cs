@@ -114,9 +114,10 @@ namespace Tests.EvdeTia
         [Fact]
         public void OtherInTheSettingsAutoPriceMenuSetsTheSavedIncrementAndEscCancels()
         {
+            using (var files = new AppFiles())
             Ui.Run(() =>
             {
-                var dialog = new frmSetting { SettingInfo = new SettingInfo(), AccountInfo = new AccountInfo() };
+                var dialog = new frmSetting { SettingInfo = new SettingInfo { CONFIG_FILE = files.Config }, AccountInfo = new AccountInfo() };
                 dialog.Show();
                 Ui.Raise(dialog, "btnPane8StopAuto_Click", "btnPane8StopAuto");
                 Ui.Get<ContextMenuStrip>(dialog, "contextMenuStrip1").Close();
@@ -138,62 +139,13 @@ namespace Tests.EvdeTia
                 });
                 Ui.Raise(dialog, "toolStripMenuItem_XX_Click", "toolStripMenuItem_OtherPriceUnit");
 
-                Ui.Call(dialog, "SavePaneSetting");
+                Ui.Raise(dialog, "btnSave_Click", "btnSave");
                 Assert.True(escClosed);
-                Assert.Equal(9, dialog.SettingInfo.Pane8StopAutoIncrement);
-                Assert.Equal(9, dialog.SettingInfo.Pane8StopAutoOtherIncrement);
-                Assert.Equal((int)AutoPriceIncrementMenuItem.IOther, dialog.SettingInfo.Pane8StopAutoIncrementIndex);
-                dialog.DialogResult = DialogResult.OK;
-                dialog.Close();
-            });
-        }
-
-        [Theory]
-        [InlineData("_mnuAutoPriceJoin", AutoPriceMenuItem.Join, "aj")]
-        [InlineData("_mnuAutoPriceImprove", AutoPriceMenuItem.Improve, "aK")]
-        [InlineData("_mnuAutoPriceSplit", AutoPriceMenuItem.Split, "ak")]
-        [InlineData("_mnuAutoPriceShave", AutoPriceMenuItem.Shave, "aL")]
-        [InlineData("_mnuAutoPriceHitTake", AutoPriceMenuItem.HitTake, "al")]
-        [InlineData("_mnuAutoPriceHitTakePlus", AutoPriceMenuItem.HitTakePlus, "aM")]
-        [InlineData("_mnuAutoPriceTriggerPlus", AutoPriceMenuItem.TrrigerPlus, "am")]
-        public void LimitAutoPriceChoiceIsShownOnItsLabelAndCheckedWhenTheMenuOpensAgain(string item, AutoPriceMenuItem mode, string labelText)
-        {
-            RunMain((files, form) =>
-            {
-            Connected(form);
-            OpenMenu(form, "_mnuLimitAutoPrice");
-            Ui.Raise(form, item + "_Click", item);
-
-            var label = Ui.Get<Label>(form, "_lblLimitPriceCheck");
-            Assert.Equal(mode, Ui.Get<AutoPriceMenuItem>(form, "_LimitMenuItem"));
-            Assert.True(label.Visible);
-            Assert.Equal(labelText, label.Text);
-            Assert.False(Ui.Get<NumericUpDown>(form, "_numericUpDownLimit").Enabled);
-
-            OpenMenu(form, "_mnuLimitAutoPrice");
-            Assert.True(Ui.Get<ToolStripMenuItem>(form, item).Checked);
-            Assert.False(Ui.Get<ToolStripMenuItem>(form, "_mnuAutoPriceOff").Checked);
-            });
-        }
-
-        [Fact]
-        public void StopAutoPriceChoiceGoesToTheStopSideAndOffGivesTheBoxBack()
-        {
-            RunMain((files, form) =>
-            {
-            Connected(form);
-            Ui.Get<RadioButton>(form, "_rdoStopLimit").Checked = true;
-            OpenMenu(form, "_mnuStopAutoPrice");
-            Ui.Raise(form, "_mnuAutoPriceJoin_Click", "_mnuAutoPriceJoin");
-            Assert.Equal(AutoPriceMenuItem.Join, Ui.Get<AutoPriceMenuItem>(form, "_StopMenuItem"));
-            Assert.Equal(AutoPriceMenuItem.Off, Ui.Get<AutoPriceMenuItem>(form, "_LimitMenuItem"));
-            Assert.True(Ui.Get<Label>(form, "_lblStopPriceCheck").Visible);
-            Assert.False(Ui.Get<Label>(form, "_lblLimitPriceCheck").Visible);
-
-            OpenMenu(form, "_mnuStopAutoPrice");
-            Ui.Raise(form, "_mnuAutoPriceOff_Click", "_mnuAutoPriceOff");
-            Assert.False(Ui.Get<Label>(form, "_lblStopPriceCheck").Visible);
-            Assert.True(Ui.Get<NumericUpDown>(form, "_numericUpDownStop").Enabled);
+                var saved = new SettingInfo { CONFIG_FILE = files.Config };
+                Assert.True(saved.LoadValue());
+                Assert.Equal(9, saved.Pane8StopAutoIncrement);
+                Assert.Equal(9, saved.Pane8StopAutoOtherIncrement);
+                Assert.Equal((int)AutoPriceIncrementMenuItem.IOther, saved.Pane8StopAutoIncrementIndex);
             });
         }
 
@@ -214,22 +166,6 @@ namespace Tests.EvdeTia
             });
         }
 
-        [Fact]
-        public void OneAutoPriceCheckAtATimeAndNoneForAStopOrder()
-        {
-            RunMain((files, form) =>
-            {
-            Connected(form);
-            Ui.Get<CheckBox>(form, "_chkOCOJoin").Checked = true;
-            Assert.False(Ui.Get<CheckBox>(form, "_chkOCOSplit").Enabled);
-            Assert.False(Ui.Get<CheckBox>(form, "_chkOCOShave").Enabled);
-
-            Ui.Get<RadioButton>(form, "_rdoStop").Checked = true;
-            Assert.False(Ui.Get<CheckBox>(form, "_chkOCOJoin").Checked);
-            Assert.False(Ui.Get<CheckBox>(form, "_chkOCOJoin").Enabled);
-            });
-        }
-
         [Theory]
         [InlineData("_mnuAutoPrice1Pip", AutoPriceIncrementMenuItem.I1)]
         [InlineData("_mnuAutoPrice12Pip", AutoPriceIncrementMenuItem.I12)]
@@ -245,30 +181,6 @@ namespace Tests.EvdeTia
             OpenMenu(form, "_mnuLimitAutoPrice");
             Assert.True(Ui.Get<ToolStripMenuItem>(form, item).Checked);
             Assert.False(Ui.Get<ToolStripMenuItem>(form, "_mnuAutoPriceOtherPip").Checked);
-            });
-        }
-
-        /// <summary>
-        /// The box passes its value plus 0.1 on, so a price right at a band's upper bound already
-        /// steps by the next band's tick.
-        /// </summary>
-        [Theory]
-        [InlineData(1, 2999, 1, 0)]
-        [InlineData(1, 3000, 5, 0)]
-        [InlineData(2, 40000, 50, 0)]
-        [InlineData(3, 900, 0.1, 1)]
-        public void LimitBoxStepsByTheTickSizeOfItsPrice(int stockType, int price, double tick, int decimals)
-        {
-            RunMain((files, form) =>
-            {
-            var symbol = Ui.Get<SymbolInfo>(form, "_SymbolInfo");
-            symbol.Symbol = "1301";
-            symbol.StockType = stockType;
-            var box = Ui.Get<NumericUpDown>(form, "_numericUpDownLimit");
-            box.Value = price;
-
-            Assert.Equal((decimal)tick, box.Increment);
-            Assert.Equal(decimals, box.DecimalPlaces);
             });
         }
 
@@ -295,18 +207,9 @@ namespace Tests.EvdeTia
         }
 
         /// <summary>
-        /// Enables the order panes as they are once connected, so a box's own Enabled state shows.
-        /// </summary>
-        private static void Connected(frmMain form)
-        {
-            Ui.Get<Panel>(form, "pnlMain").Enabled = true;
-            Ui.Call(form, "SetEnabledControls", true);
-        }
-
-        /// <summary>
         /// Opens the auto-price menu from its button, then closes the menu again.
         /// </summary>
-        private static void OpenMenu(frmMain form, string button)
+        internal static void OpenMenu(frmMain form, string button)
         {
             Ui.Raise(form, button + "_Click", button);
             Ui.Get<ContextMenuStrip>(form, "_cmsAutoPrice").Close();

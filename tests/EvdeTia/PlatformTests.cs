@@ -2,6 +2,7 @@ namespace Tests.EvdeTia
 {
     using System;
     using System.Diagnostics;
+    using System.Linq;
     using System.Threading;
     using System.Windows.Forms;
     using ACCTMGRENGLib;
@@ -61,17 +62,25 @@ namespace Tests.EvdeTia
             });
         }
 
-        [Fact]
-        public void ConnectionTimerFindingNoPlatformWhileConnectedResetsTheBarToDisconnected()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ConnectionTimerClosesTheBarWithoutAnActiveApplicationAndResetsItWithoutAMacroBar(bool application)
         {
             this.RunMain(form =>
             {
                 this.ConnectWithSymbol(form);
 
-                // The timer reaches the platform by its CLSID, which fails here as it does when
-                // the platform has gone.
+                var platform = Ui.Get<PlatformStandIn.Platform>(form, "_Platform");
+                if (application)
+                    ((PlatformStandIn.Application)platform.ActiveApplication).MacroBarData = null;
+                else
+                    platform.ActiveApplication = null;
                 Ui.Raise(form, "_mnuPinAlwaysOnTop_Click", "lblTimer");
 
+                Assert.Equal(application, form.Visible);
+                if (!application)
+                    return;
                 Assert.Equal(EORConnectionState.STATE_DISCONNECTED, GlobalInfo.ConnectionState);
                 Assert.False(Ui.Get<Panel>(form, "pnlMain").Enabled);
                 Assert.True(Ui.Get<Label>(form, "_lblDeal").Visible);
@@ -80,20 +89,32 @@ namespace Tests.EvdeTia
         }
 
         [Fact]
-        public void TypedSymbolsDataThenPricesFillTheLabelsAndThePriceBoxStepsByItsTickAndAnErrorStopsBothFeeds()
+        public void TypedSymbolIsQueriedAndItsDataThenPricesFillTheLabelsThePositionAndEnableTheOrderPanesAndAnErrorStopsBothFeeds()
         {
             this.RunMain(form =>
             {
+                this._account.Positions["7203/1"] = new Position { Symbol = "7203", FundingSource = (int)EORFundSrcTypeEnum.FST_ORDER, Qty = 500, QuantityAvailable = 300 };
                 this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
                 var symbolFeed = (Transaction)Ui.Get<transaction>(form, "gj");
                 var priceFeed = (Transaction)Ui.Get<transaction>(form, "gk");
 
-                Ui.Get<TextBox>(form, "_txtSymbol").Text = "7203";
-                Ui.Call(form, "_txtSymbol_KeyDown", Ui.Get<TextBox>(form, "_txtSymbol"), new KeyEventArgs(Keys.D3));
+                TypeSymbol(form, "7203");
                 Assert.Equal(1, symbolFeed.Stops);
                 Assert.Equal(1, priceFeed.Stops);
+                Assert.Equal(
+                    "SELECT tsFieldSymbolName,tsFieldExchangeListed,tsFieldDescriptionEx,tsFieldJpUnitOfTrade,tsFieldJpTickSizeTable,tsFieldNameExtenstion FROM tsTableTypeSymbolData (tsTransactionTypeAdvise) WHERE tsFieldSymbolName='7203'",
+                    symbolFeed.Queries.Single());
+                Assert.Empty(priceFeed.Queries);
+                Assert.False(Ui.Get<Panel>(form, "pnlTrade").Enabled);
 
                 this.LoadSymbol(symbolFeed, priceFeed);
+
+                Assert.Equal(
+                    "SELECT tsFieldJpMaxprice,tsFieldJpMinprice,tsFieldDailyPreviousClose,tsFieldDailyLast,tsFieldDailyOpen,tsFieldDailyHigh,tsFieldDailyLow,tsFieldDailyVolumeTotal,tsFieldBid,tsFieldAsk FROM tsTableTypeSymbolData (tsTransactionTypeAdvise) WHERE tsFieldSymbolName='7203'",
+                    priceFeed.Queries.Single());
+                Assert.Equal("300 / 500", Ui.Get<Label>(form, "kk").Text);
+                Assert.True(Ui.Get<Panel>(form, "pnlTrade").Enabled);
+                Assert.True(Ui.Get<Panel>(form, "pnlLimit").Enabled);
 
                 Assert.Equal("7203", Ui.Get<Label>(form, "Symbol").Text);
                 Assert.Equal("TOYOTA", Ui.Get<Label>(form, "RacingName").Text);
@@ -128,7 +149,9 @@ namespace Tests.EvdeTia
                 this._macroBar.ApplySymbolContextChangeToWindowLinkingGroup("green", ORTrade.ETSSymbolContextChange.tsSymbolContextChangePrimaryActive, "6758");
 
                 Assert.Equal("6758", Ui.Get<TextBox>(form, "_txtSymbol").Text);
-                Assert.Equal(1, ((Transaction)Ui.Get<transaction>(form, "gj")).Stops);
+                var symbolFeed = (Transaction)Ui.Get<transaction>(form, "gj");
+                Assert.Equal(1, symbolFeed.Stops);
+                Assert.EndsWith("WHERE tsFieldSymbolName='6758'", symbolFeed.Queries.Single());
             });
         }
 
@@ -222,8 +245,7 @@ namespace Tests.EvdeTia
         {
             this.RunMain(form =>
             {
-                this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
-                Ui.Call(form, "SetEnabledControls", true);
+                this.ConnectWithSymbol(form);
                 Ui.Get<RadioButton>(form, "_rdoStop").Checked = true;
                 Ui.Get<NumericUpDown>(form, "_numQty").Value = 200;
                 Ui.Get<NumericUpDown>(form, "_numericUpDownStop").Text = "3400";
@@ -251,11 +273,14 @@ namespace Tests.EvdeTia
             {
                 this.ConnectWithSymbol(form);
                 Ui.Get<RadioButton>(form, "_rdoLimit").Checked = true;
-                // The quantity box starts blank; with a quantity, the limit price is cleared.
+                // The quantity box starts blank; a quantity stays for the next symbol, whose
+                // prices leave the limit price blank.
                 if (quantity)
                 {
                     Ui.Get<NumericUpDown>(form, "_numQty").Value = 200;
-                    Ui.Get<NumericUpDown>(form, "_numericUpDownLimit").Text = string.Empty;
+                    TypeSymbol(form, "6758");
+                    ((Transaction)Ui.Get<transaction>(form, "gj")).Send(Tuple.Create(EField.tsFieldSymbolName, (object)"6758"), Tuple.Create(EField.tsFieldJpTickSizeTable, (object)1));
+                    ((Transaction)Ui.Get<transaction>(form, "gk")).Send(Tuple.Create(EField.tsFieldDailyLast, (object)2000m));
                 }
 
                 string seen = null;
@@ -272,17 +297,113 @@ namespace Tests.EvdeTia
             });
         }
 
+        [Theory]
+        [InlineData("_mnuAutoPriceJoin", AutoPriceMenuItem.Join, "aj")]
+        [InlineData("_mnuAutoPriceImprove", AutoPriceMenuItem.Improve, "aK")]
+        [InlineData("_mnuAutoPriceSplit", AutoPriceMenuItem.Split, "ak")]
+        [InlineData("_mnuAutoPriceShave", AutoPriceMenuItem.Shave, "aL")]
+        [InlineData("_mnuAutoPriceHitTake", AutoPriceMenuItem.HitTake, "al")]
+        [InlineData("_mnuAutoPriceHitTakePlus", AutoPriceMenuItem.HitTakePlus, "aM")]
+        [InlineData("_mnuAutoPriceTriggerPlus", AutoPriceMenuItem.TrrigerPlus, "am")]
+        public void LimitAutoPriceChoiceIsShownOnItsLabelAndCheckedWhenTheMenuOpensAgain(string item, AutoPriceMenuItem mode, string labelText)
+        {
+            this.RunMain(form =>
+            {
+                this.ConnectWithSymbol(form);
+                MainWindowTests.OpenMenu(form, "_mnuLimitAutoPrice");
+                Ui.Raise(form, item + "_Click", item);
+
+                var label = Ui.Get<Label>(form, "_lblLimitPriceCheck");
+                Assert.Equal(mode, Ui.Get<AutoPriceMenuItem>(form, "_LimitMenuItem"));
+                Assert.True(label.Visible);
+                Assert.Equal(labelText, label.Text);
+                Assert.False(Ui.Get<NumericUpDown>(form, "_numericUpDownLimit").Enabled);
+
+                MainWindowTests.OpenMenu(form, "_mnuLimitAutoPrice");
+                Assert.True(Ui.Get<ToolStripMenuItem>(form, item).Checked);
+                Assert.False(Ui.Get<ToolStripMenuItem>(form, "_mnuAutoPriceOff").Checked);
+            });
+        }
+
+        [Fact]
+        public void StopAutoPriceChoiceGoesToTheStopSideAndOffGivesTheBoxBack()
+        {
+            this.RunMain(form =>
+            {
+                this.ConnectWithSymbol(form);
+                Ui.Get<RadioButton>(form, "_rdoStopLimit").Checked = true;
+                MainWindowTests.OpenMenu(form, "_mnuStopAutoPrice");
+                Ui.Raise(form, "_mnuAutoPriceJoin_Click", "_mnuAutoPriceJoin");
+                Assert.Equal(AutoPriceMenuItem.Join, Ui.Get<AutoPriceMenuItem>(form, "_StopMenuItem"));
+                Assert.Equal(AutoPriceMenuItem.Off, Ui.Get<AutoPriceMenuItem>(form, "_LimitMenuItem"));
+                Assert.True(Ui.Get<Label>(form, "_lblStopPriceCheck").Visible);
+                Assert.False(Ui.Get<Label>(form, "_lblLimitPriceCheck").Visible);
+
+                MainWindowTests.OpenMenu(form, "_mnuStopAutoPrice");
+                Ui.Raise(form, "_mnuAutoPriceOff_Click", "_mnuAutoPriceOff");
+                Assert.False(Ui.Get<Label>(form, "_lblStopPriceCheck").Visible);
+                Assert.True(Ui.Get<NumericUpDown>(form, "_numericUpDownStop").Enabled);
+            });
+        }
+
+        [Fact]
+        public void OneAutoPriceCheckAtATimeAndNoneForAStopOrder()
+        {
+            this.RunMain(form =>
+            {
+                this.ConnectWithSymbol(form);
+                Ui.Get<CheckBox>(form, "_chkOCOJoin").Checked = true;
+                Assert.False(Ui.Get<CheckBox>(form, "_chkOCOSplit").Enabled);
+                Assert.False(Ui.Get<CheckBox>(form, "_chkOCOShave").Enabled);
+
+                Ui.Get<RadioButton>(form, "_rdoStop").Checked = true;
+                Assert.False(Ui.Get<CheckBox>(form, "_chkOCOJoin").Checked);
+                Assert.False(Ui.Get<CheckBox>(form, "_chkOCOJoin").Enabled);
+            });
+        }
+
         /// <summary>
-        /// Connects, then the platform answers the symbol query for 7203 and its price query.
+        /// The box passes its value plus 0.1 on, so a price right at a band's upper bound already
+        /// steps by the next band's tick.
+        /// </summary>
+        [Theory]
+        [InlineData(1, 2999, 1, 0)]
+        [InlineData(1, 3000, 5, 0)]
+        [InlineData(2, 40000, 50, 0)]
+        [InlineData(3, 900, 0.1, 1)]
+        public void LimitBoxStepsByTheTickSizeOfItsPriceForTheSymbolsStockType(int stockType, int price, double tick, int decimals)
+        {
+            this.RunMain(form =>
+            {
+                this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
+                TypeSymbol(form, "1301");
+                ((Transaction)Ui.Get<transaction>(form, "gj")).Send(Tuple.Create(EField.tsFieldSymbolName, (object)"1301"), Tuple.Create(EField.tsFieldJpTickSizeTable, (object)stockType));
+                var box = Ui.Get<NumericUpDown>(form, "_numericUpDownLimit");
+                box.Value = price;
+
+                Assert.Equal((decimal)tick, box.Increment);
+                Assert.Equal(decimals, box.DecimalPlaces);
+            });
+        }
+
+        /// <summary>
+        /// Connects and types 7203, then the platform answers the symbol query and the price query.
         /// </summary>
         private void ConnectWithSymbol(frmMain form)
         {
             this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
+            TypeSymbol(form, "7203");
             this.LoadSymbol((Transaction)Ui.Get<transaction>(form, "gj"), (Transaction)Ui.Get<transaction>(form, "gk"));
-            // The price request cannot be built here (the query builder's CLSID is hidden), so
-            // OnSymbolData stops there and the step after it, enabling the order panes, is done
-            // here.
-            Ui.Call(form, "SetEnabledControls", true);
+        }
+
+        /// <summary>
+        /// Types a symbol into the symbol box; the box's KeyUp runs the symbol update.
+        /// </summary>
+        private static void TypeSymbol(frmMain form, string symbol)
+        {
+            var box = Ui.Get<TextBox>(form, "_txtSymbol");
+            box.Text = symbol;
+            Ui.Call(form, "_txtSymbol_KeyDown", box, new KeyEventArgs((Keys)symbol[symbol.Length - 1]));
         }
 
         private void LoadSymbol(Transaction symbolFeed, Transaction priceFeed)
@@ -326,8 +447,8 @@ namespace Tests.EvdeTia
         }
 
         /// <summary>
-        /// Shows a main window that has the stand-in where the platform would be; its connection
-        /// timer is stopped so that only the test plays the platform.
+        /// Shows a main window that has the stand-in where the platform and its query builder
+        /// would be.
         /// </summary>
         private void RunMain(Action<frmMain> body)
         {
@@ -337,10 +458,10 @@ namespace Tests.EvdeTia
                 {
                     var form = new frmMain();
                     Ui.Set(form, "_Platform", new PlatformStandIn.Platform { ActiveApplication = new PlatformStandIn.Application { MacroBarData = this._macroBar } });
+                    Ui.Set(form, "_QueryBuilderType", typeof(PlatformStandIn.QueryBuilder));
                     Ui.Get<SettingInfo>(form, "_SettingInfo").CONFIG_FILE = files.Config;
                     Ui.Get<TickSizeInfo>(form, "_TickSizeInfo").CONFIG_FILE = files.TickSize;
                     form.Show();
-                    Ui.Get<System.Windows.Forms.Timer>(form, "_tmrConnection").Enabled = false;
                     try
                     {
                         body(form);

@@ -154,6 +154,9 @@ namespace EvdeTia
 		{
 			try
 			{
+				// An earlier symbol's tick size (SetNumericInfo) is no floor for a percent or a
+				// symbol-less value.
+				jh.Minimum = 0;
 				if (jz.Checked == true)
 				{
 					jh.DecimalPlaces = 2;
@@ -1138,7 +1141,7 @@ namespace EvdeTia
 			{
 				// TABLEファクトリ作成
 				tsdal.QueryBuilder qBuilder =
-					(tsdal.QueryBuilder)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(ed.eu.aN())));
+					(tsdal.QueryBuilder)Activator.CreateInstance(_QueryBuilderType ?? Marshal.GetTypeFromCLSID(new Guid(ed.eu.aN())));
 
 				// 銘柄情報
 				qBuilder.TableType = tsdal.ETableType.tsTableTypeSymbolData;
@@ -1243,7 +1246,7 @@ namespace EvdeTia
 			{
 				// TABLEファクトリ作成
 				tsdal.QueryBuilder qBuilder =
-					(tsdal.QueryBuilder)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(ed.eu.aN())));
+					(tsdal.QueryBuilder)Activator.CreateInstance(_QueryBuilderType ?? Marshal.GetTypeFromCLSID(new Guid(ed.eu.aN())));
 
 				// 銘柄情報
 				qBuilder.TableType = tsdal.ETableType.tsTableTypeSymbolData;

@@ -22,6 +22,12 @@ namespace EvdeTia
         private Platform _Platform;
 
         /// <summary>
+        /// The query builder's type for the symbol and price requests. Left null, they create it
+        /// from its hidden CLSID; the tests hand in their stand-in's type here.
+        /// </summary>
+        private Type _QueryBuilderType;
+
+        /// <summary>
         /// The platform's macro bar, or null while the platform has no active application.
         /// </summary>
         private ORWPMacroBarData GetMacroBarData()
