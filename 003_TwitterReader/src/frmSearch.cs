@@ -11,6 +11,7 @@ namespace TwitterReader
 	{
 		private TextBox txtSearch;
 		private Button btnSearch;
+		private Button btnSearchTweet;
 
 		public frmSearch()
 		{
@@ -21,6 +22,7 @@ namespace TwitterReader
 		{
 			this.txtSearch = new System.Windows.Forms.TextBox();
 			this.btnSearch = new System.Windows.Forms.Button();
+			this.btnSearchTweet = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// txtSearch
@@ -28,7 +30,7 @@ namespace TwitterReader
 			this.txtSearch.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.txtSearch.Location = new System.Drawing.Point(12, 12);
 			this.txtSearch.Name = "txtSearch";
-			this.txtSearch.Size = new System.Drawing.Size(479, 19);
+			this.txtSearch.Size = new System.Drawing.Size(388, 19);
 			this.txtSearch.TabIndex = 0;
 			// 
 			// btnSearch
@@ -41,10 +43,21 @@ namespace TwitterReader
 			this.btnSearch.Text = "検索";
 			this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
 			// 
+			// btnSearchTweet
+			// 
+			this.btnSearchTweet.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+			this.btnSearchTweet.Location = new System.Drawing.Point(406, 10);
+			this.btnSearchTweet.Name = "btnSearchTweet";
+			this.btnSearchTweet.Size = new System.Drawing.Size(85, 23);
+			this.btnSearchTweet.TabIndex = 1;
+			this.btnSearchTweet.Text = "ツイート検索";
+			this.btnSearchTweet.Click += new System.EventHandler(this.btnSearchTweet_Click);
+			// 
 			// frmSearch
 			// 
 			this.AcceptButton = this.btnSearch;
 			this.Controls.Add(this.txtSearch);
+			this.Controls.Add(this.btnSearchTweet);
 			this.Controls.Add(this.btnSearch);
 			this.Name = "frmSearch";
 			this.Text = "ユーザー検索";
@@ -70,6 +83,28 @@ namespace TwitterReader
 					return;
 
 				Forms.ShowUserList(lvUser, GlobalInfo.SearchUsers(txtSearch.Text.Trim()).Values);
+			}
+			catch (Exception ex)
+			{
+				Log.OutputError(ex);
+			}
+		}
+
+		/// <summary>
+		/// 検索語でツイートを検索し、ツイート一覧に加える
+		/// </summary>
+		private void btnSearchTweet_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (string.IsNullOrWhiteSpace(txtSearch.Text))
+					return;
+
+				GlobalInfo.SearchTweets(txtSearch.Text.Trim(), Forms.TWEET_COUNT);
+
+				Forms.ShowTweetList();
+				Forms.ShowAlertList();
+				Forms.ShowHotWordList();
 			}
 			catch (Exception ex)
 			{

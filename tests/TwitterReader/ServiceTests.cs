@@ -285,21 +285,6 @@ namespace Tests.TwitterReader
         }
 
         [Fact]
-        public void TweetSearchReturnsOnlyMatchingPostsAndFillsSearchUserList()
-        {
-            using (Site site = Timeline())
-            {
-                site.Status(17, 3, "another POST 16");
-                site.SignIn();
-
-                GlobalInfo.SearchTweets("post 16");
-
-                Assert.Equal(new long[] { 17, 16 }, GlobalInfo.TweetIds);
-                Assert.Equal(new long[] { 3 }, GlobalInfo.SearchUserList.Keys);
-            }
-        }
-
-        [Fact]
         public void UserTimeLineGivesThatUsersPosts()
         {
             using (Site site = Timeline())

@@ -322,6 +322,34 @@ namespace Tests.TwitterReader
         }
 
         [Fact]
+        public void TheSearchFormsPostButtonAddsTheMatchingPostsToThePanesWithTheirAuthors()
+        {
+            Main(4, true, (form, site) =>
+            {
+                site.User(4, "four");
+                site.Status(30, 4, "トヨタの決算");
+                site.Save();
+                DataGridView grid = Forms.TweetForm.dgvTweetList;
+                using (frmSearch search = new frmSearch())
+                {
+                    search.Show();
+                    Field<TextBox>(search, "txtSearch").Text = " ";
+                    Call(search, "btnSearchTweet_Click", null, EventArgs.Empty);
+                    Assert.Equal(new long[] { 13, 12, 11, 10 }, Ids(grid));
+
+                    Field<TextBox>(search, "txtSearch").Text = "トヨタ";
+                    Call(search, "btnSearchTweet_Click", null, EventArgs.Empty);
+                }
+
+                Assert.Equal(new long[] { 30, 13, 12, 11, 10 }, Ids(grid));
+                // The author, whom the account does not follow, is drawn with the name.
+                Assert.Equal("Name four", grid.Rows[0].Cells[2].Value);
+                Assert.Equal(new[] { "30", "10" }, Forms.AlertForm.tvAlert.Nodes[0].Nodes.Cast<TreeNode>().Select(n => (string)n.Tag));
+                Assert.Equal(new[] { "30", "11" }, Forms.HotWordForm.tvHotWord.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => (string)n.Tag));
+            });
+        }
+
+        [Fact]
         public void TheRecommendFormListsTheUsersOfTheListItsSettingNames()
         {
             using (Site site = new Site())
