@@ -318,14 +318,24 @@ namespace TwitterReader
 
 
 		/// <summary>
+		/// ツイートから作る一覧（ツイート一覧・アラート・ホットワード）を表示
+		/// </summary>
+		public static void ShowTweetViews()
+		{
+			ShowTweetList();
+			ShowAlertList();
+			ShowHotWordList();
+		}
+
+
+
+		/// <summary>
 		/// 全ての一覧を表示
 		/// </summary>
 		public static void ShowAll()
 		{
-			ShowTweetList();
 			ShowFollowList();
-			ShowAlertList();
-			ShowHotWordList();
+			ShowTweetViews();
 		}
 
 
@@ -361,9 +371,7 @@ namespace TwitterReader
 
 			GlobalInfo.GetTweetList(TWEET_COUNT, null, lMaxId);
 
-			ShowTweetList();
-			ShowAlertList();
-			ShowHotWordList();
+			ShowTweetViews();
 		}
 
 
@@ -380,9 +388,7 @@ namespace TwitterReader
 
 			GlobalInfo.GetTweetList(TWEET_COUNT, lSinceId);
 
-			ShowTweetList();
-			ShowAlertList();
-			ShowHotWordList();
+			ShowTweetViews();
 		}
 
 

@@ -203,26 +203,9 @@ namespace TwitterReader
 
 
 		/// <summary>
-		/// 表示メニュー：フォームの表示/非表示の切り替え
+		/// 表示メニュー・ツールバー：フォームの表示/非表示の切り替え
 		/// </summary>
-		private void menuItemView_Click(object sender, EventArgs e)
-		{
-			try
-			{
-				ToggleView(GetViewForm(sender));
-			}
-			catch (Exception ex)
-			{
-				Log.OutputError(ex);
-			}
-		}
-
-
-
-		/// <summary>
-		/// ツールバー：フォームの表示/非表示の切り替え
-		/// </summary>
-		private void chkViewBtn_Click(object sender, EventArgs e)
+		private void ToggleView_Click(object sender, EventArgs e)
 		{
 			try
 			{

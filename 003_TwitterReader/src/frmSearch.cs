@@ -102,9 +102,7 @@ namespace TwitterReader
 
 				GlobalInfo.SearchTweets(txtSearch.Text.Trim(), Forms.TWEET_COUNT);
 
-				Forms.ShowTweetList();
-				Forms.ShowAlertList();
-				Forms.ShowHotWordList();
+				Forms.ShowTweetViews();
 			}
 			catch (Exception ex)
 			{

@@ -260,7 +260,7 @@ namespace Tests.TwitterReader
                 for (int i = 0; i < 2; i++)
                 {
                     if (control is CheckBox)
-                        Call(form, "chkViewBtn_Click", control, EventArgs.Empty);
+                        Call(control, "OnClick", EventArgs.Empty);
                     else
                         ((ToolStripMenuItem)control).PerformClick();
                     Application.DoEvents();

@@ -28,11 +28,19 @@ namespace EvdeTia
         private Type _QueryBuilderType;
 
         /// <summary>
+        /// The platform handed in (_Platform), else the running platform reached by its CLSID.
+        /// </summary>
+        private Platform GetPlatform()
+        {
+            return this._Platform ?? (Platform)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("BECC5F4B-F57D-4B73-A151-3EA6FC8501D3")));
+        }
+
+        /// <summary>
         /// The platform's macro bar, or null while the platform has no active application.
         /// </summary>
         private ORWPMacroBarData GetMacroBarData()
         {
-            Platform platform = this._Platform ?? (Platform)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("BECC5F4B-F57D-4B73-A151-3EA6FC8501D3")));
+            Platform platform = this.GetPlatform();
             return platform.ActiveApplication == null ? null : platform.ActiveApplication.MacroBarData;
         }
 

@@ -1151,8 +1151,7 @@ namespace EvdeTia
         }
 
         /// <summary>
-        /// Takes the platform handed in (_Platform), else creates the platform COM object from its
-        /// CLSID, and checks for an active application.
+        /// Takes the platform (GetPlatform) and checks for an active application.
         /// When MacroBarData is present and the bar is not connected, it re-initializes the account
         /// and connection and returns. When already connected, it returns without changes.
         /// </summary>
@@ -1160,13 +1159,14 @@ namespace EvdeTia
         {
             try
             {
-                if ((this._Platform ?? (Platform)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("BECC5F4B-F57D-4B73-A151-3EA6FC8501D3")))).ActiveApplication == null)
+                Platform platform = this.GetPlatform();
+                if (platform.ActiveApplication == null)
                 {
                     // The platform has no active application: the bar closes.
                     this.Close();
                     return;
                 }
-                if ((this._Platform ?? (Platform)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("BECC5F4B-F57D-4B73-A151-3EA6FC8501D3")))).ActiveApplication.MacroBarData != null)
+                if (platform.ActiveApplication.MacroBarData != null)
                 {
                     if (GlobalInfo.ConnectionState != EORConnectionState.STATE_CONNECTED_SIMULATOR &&
                         GlobalInfo.ConnectionState != EORConnectionState.STATE_CONNECTED_LIVE)
