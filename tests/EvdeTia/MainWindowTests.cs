@@ -93,6 +93,23 @@ namespace Tests.EvdeTia
         }
 
         [Fact]
+        public void PriorityPaneInSettingsIsOffForCashAndOnForABorrowedFundSource()
+        {
+            Ui.Run(() =>
+            {
+                var dialog = new frmSetting { SettingInfo = new SettingInfo(), AccountInfo = new AccountInfo { SupportFundSources = (uint)FASupportType.Borrow } };
+                dialog.Show();
+                var priority = Ui.Get<RadioButton>(dialog, "rdoPane10Index2");
+                Assert.False(priority.Enabled);
+
+                Ui.Get<RadioButton>(dialog, "rdoPane5Index2").Checked = true;
+
+                Assert.True(priority.Enabled);
+                dialog.Dispose();
+            });
+        }
+
+        [Fact]
         public void OtherInTheMainAutoPriceMenuOpensTheIncrementDialogAndItsNumberBecomesTheIncrement()
         {
             RunMain((files, form) =>

@@ -240,12 +240,18 @@ namespace Tests.EvdeTia
             });
         }
 
-        [Fact]
-        public void StopOrderWithATrailingPercentSendsThePercentAndItsValue()
+        /// <summary>
+        /// A trailing price starts at 5, or at the tick where the tick is larger (10 at 6000).
+        /// </summary>
+        [Theory]
+        [InlineData(true, EnumTrailingStop.TRAILING_STOP_PERCENT, 1)]
+        [InlineData(false, EnumTrailingStop.TRAILING_STOP_ABSOLUTE, 10)]
+        public void StopOrderWithATrailingValueSendsItsTypeAndValue(bool percent, EnumTrailingStop type, int value)
         {
             this.RunMain(form =>
             {
                 this.ConnectWithSymbol(form);
+                ((Transaction)Ui.Get<transaction>(form, "gk")).Send(Tuple.Create(EField.tsFieldDailyLast, (object)6000m));
                 Ui.Get<RadioButton>(form, "_rdoStop").Checked = true;
                 Ui.Get<NumericUpDown>(form, "_numQty").Value = 200;
                 Ui.Get<NumericUpDown>(form, "_numericUpDownStop").Text = "3400";
@@ -253,13 +259,15 @@ namespace Tests.EvdeTia
                 Assert.True(Ui.Get<CheckBox>(form, "_chkOCOShow").Enabled);
                 Ui.Get<CheckBox>(form, "_chkOCOShow").Checked = true;
                 // Choosing percent re-ranges the trailing value box, which starts again at 1.
-                Ui.Get<RadioButton>(form, "_cbTrigger").Checked = true;
+                Ui.Get<RadioButton>(form, "_cbTrigger").Checked = percent;
 
                 Ui.Raise(form, "_btnBuy_Click", "_btnBuy");
 
                 var order = this.WaitForOrder();
-                Assert.Equal(EnumTrailingStop.TRAILING_STOP_PERCENT, order[EOROrderBarProperties.ORDERPROP_TRAILING_STOP]);
-                Assert.Equal(1m, order[EOROrderBarProperties.ORDERPROP_TRAILING_STOP_VALUE]);
+                Assert.Equal(type, order[EOROrderBarProperties.ORDERPROP_TRAILING_STOP]);
+                Assert.Equal((decimal)value, order[EOROrderBarProperties.ORDERPROP_TRAILING_STOP_VALUE]);
+                // Nothing failed on the way.
+                Assert.Equal("", System.IO.File.Exists(Log.LOG_FILE) ? System.IO.File.ReadAllText(Log.LOG_FILE) : "");
                 Assert.False(order.ContainsKey(EOROrderBarProperties.ORDERPROP_STOPPRICE));
             });
         }

@@ -124,6 +124,21 @@ namespace Tests.EvdeTia
         }
 
         [Theory]
+        [InlineData(12.34, 2, "12.34")]
+        [InlineData(0.05, 2, "0.05")]
+        [InlineData(-3.5, 1, "-3.5")]
+        public void PriceIsFormattedWithItsDigitsAfterThePoint(double price, int digit, string text)
+        {
+            Ui.Run(() =>
+            {
+                using (var form = new frmMain())
+                {
+                    Assert.Equal(text, Ui.Call(form, "FormatPrice2DecStr", price, digit));
+                }
+            });
+        }
+
+        [Theory]
         [InlineData("1301", true)]
         [InlineData("12345678", true)]
         [InlineData("1301-T", true)]

@@ -35,13 +35,13 @@ namespace EvdeTia
                     return false;
                 }
 
-                // The list is replaced only after the file is known to exist, so a missing file
-                // keeps any earlier tables.
-                Tables = new List<TickSizeTable>();
-
                 // XMLドキュメントを読み込む
                 XmlDocument doc = new XmlDocument();
                 doc.Load(CONFIG_FILE);
+
+                // The list is replaced only after the file has loaded, so a missing or unreadable
+                // file keeps any earlier tables.
+                Tables = new List<TickSizeTable>();
 
                 // ルートを取得
                 XmlElement root = doc.DocumentElement;

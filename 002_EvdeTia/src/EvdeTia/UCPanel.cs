@@ -67,6 +67,8 @@ namespace EvdeTia
             graphics.DrawLine(pen, 1, 0, 1, num2);
             graphics.DrawLine(pen, num, 0, num, num2);
             graphics.DrawLine(pen, 0, num2, num, num2);
+            pen.Dispose();
+            graphics.Dispose();
             base.Cursor = System.Windows.Forms.Cursors.SizeAll;
         }
     }

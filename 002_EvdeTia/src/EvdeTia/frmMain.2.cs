@@ -178,10 +178,10 @@ namespace EvdeTia
 				else
 				{
 					// Tick size and decimals come from the current price, falling back to the
-					// previous-day price before any trade.
+					// previous-day price before any trade. A tick above 5 is the least value.
 					SetNumericInfo(jh, go.StockType, go.Price > 0 ? go.Price : go.PrePrice);
 					if (resetValue)
-						jh.Value = 5;
+						jh.Value = Math.Max(5, jh.Minimum);
 				}
 			}
 			catch (Exception ex)
@@ -689,6 +689,7 @@ namespace EvdeTia
 						// 入力値を反映
 						_incr = _incr_oth;
 					}
+					_autoPriceIncrement.Dispose();
 				}
 				// それ以外は、数値を反映
 				else

@@ -1167,6 +1167,13 @@ namespace EvdeTia
 					this.rdoPane10Index3.Enabled = false;
 					this.rdoPane10Index4.Enabled = false;
 				}
+				else
+				{
+					this.rdoPane10Index1.Enabled = true;
+					this.rdoPane10Index2.Enabled = true;
+					this.rdoPane10Index3.Enabled = true;
+					this.rdoPane10Index4.Enabled = true;
+				}
 			}
 			catch (System.Exception Exception)
 			{
@@ -1488,6 +1495,7 @@ namespace EvdeTia
 						}
 						intTmpIncrement = intTmpOtherIncrement;
 					}
+					frmAutoPriceIncrement.Dispose();
 				}
 				else
 				{
