@@ -805,7 +805,11 @@ namespace TwitterReader
 						if (sr == null)
 							return null;
 
-						return Image.FromStream(sr);
+						// GDI+ reads from the image's stream while the image lives, so the image
+						// gets a copy that stays open.
+						MemoryStream ms = new MemoryStream();
+						sr.CopyTo(ms);
+						return Image.FromStream(ms);
 					}
 				}
 			}
@@ -840,7 +844,9 @@ namespace TwitterReader
 						if (sr == null)
 							return null;
 
-						return Image.FromStream(sr);
+						MemoryStream ms = new MemoryStream();
+						await sr.CopyToAsync(ms);
+						return Image.FromStream(ms);
 					}
 				}
 			}
@@ -872,7 +878,9 @@ namespace TwitterReader
 						if (sr == null)
 							return null;
 
-						return Image.FromStream(sr);
+						MemoryStream ms = new MemoryStream();
+						sr.CopyTo(ms);
+						return Image.FromStream(ms);
 					}
 				}
 
@@ -1003,6 +1011,7 @@ namespace TwitterReader
 				{
 					strValue = Convert.ToString(oRegistryKeyIE.GetValue("Version"));
 				}
+				oRegistryKeyIE.Close();
 
 				if (string.IsNullOrEmpty(strValue))
 					return;

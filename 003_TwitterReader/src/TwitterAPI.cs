@@ -581,8 +581,7 @@ namespace TwitterReader
         {
             try
             {
-                // This method has no status check, so it calls the API even before CreateTokens
-                // has succeeded.
+                if ( status != 0 ) return;
                 int num = 0;
                 List<List<long>> twitter_id = new List<List<long>>();
                 List<long> twitter_list = new List<long>();
