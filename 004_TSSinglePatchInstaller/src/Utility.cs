@@ -47,8 +47,8 @@ namespace TSSinglePatchInstaller
                 return 1033;
             else if (v_ActiveVersion >= v_905) //900, 904 (upgrading from 9.04)
             {
-                // The registry is looked up under the shortened stem, not the full version string.
-                object languageValue = GetSettingsKeyValue("Language", _stemActiveVersion);
+                // The registry key is named with the full version string.
+                object languageValue = GetSettingsKeyValue("Language", _activeVersion);
                 // A missing key or value gives null, reported as -1. LoadStrings matches no case
                 // for -1, and GetPatchInfo prints "LCID was not set or removed." for it.
                 if (languageValue == null)
@@ -80,13 +80,14 @@ namespace TSSinglePatchInstaller
             // the tool. GetValue returns null when the named value is absent.
             RegistryKey regKey = Registry.CurrentUser.OpenSubKey(keyValuePath, false);
             if (regKey != null)
-                return regKey.GetValue(subValue);
+                using (regKey)
+                    return regKey.GetValue(subValue);
             else
                 return null;
         }
 
         /// <summary>
-        /// Returns the UpgradeFrom value for the version stem, or an empty string when there is
+        /// Returns the UpgradeFrom value for the active version, or an empty string when there is
         /// none. GetPatchInfo shows empty as "This version was not upgraded."
         /// </summary>
         public static string GetUpgradeVersion(string _activeVersion)
@@ -97,7 +98,7 @@ namespace TSSinglePatchInstaller
             int endIndex = _activeVersion.LastIndexOf('.');
             string _stemActiveVersion = _activeVersion.Substring(0, endIndex);
 
-            object upgradeFromValue = GetSettingsKeyValue("UpgradeFrom", _stemActiveVersion);
+            object upgradeFromValue = GetSettingsKeyValue("UpgradeFrom", _activeVersion);
             if (upgradeFromValue == null)
             {
                 return upgradedFrom;
@@ -147,7 +148,9 @@ namespace TSSinglePatchInstaller
             checkRebootReqdProcess.Start();
             // Waits with no timeout. Any nonzero exit code counts as reboot required.
             checkRebootReqdProcess.WaitForExit();
-            if (checkRebootReqdProcess.ExitCode != 0)
+            int exitCode = checkRebootReqdProcess.ExitCode;
+            checkRebootReqdProcess.Dispose();
+            if (exitCode != 0)
             {
                 return true;
             }

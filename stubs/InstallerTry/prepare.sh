@@ -41,7 +41,7 @@ BRANCHNAME${T}9.06 main
 BUILDNUM${T}1152
 MSP
 
-settings='Software\QuadaRo Technologies\QuadaRo\Versions\9.06\Platform\Settings'
+settings='Software\QuadaRo Technologies\QuadaRo\Versions\'$version'\Platform\Settings'
 if [ -n "${1:-}" ]; then language="SetValue(\"Language\", $1)"; else language='DeleteValue("Language", false)'; fi
 csharp -e "Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@\"Software\Windows Installer Stand-in\Products\\$product\").SetValue(\"LocalPackage\", \"$root/Windows/Installer/QuadaRo.msi\");
 Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@\"$settings\").$language;"

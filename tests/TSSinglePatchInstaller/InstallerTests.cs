@@ -119,7 +119,7 @@ namespace Tests.TSSinglePatchInstaller
         [InlineData("9.05.1101", null, -1)]
         public void DefaultLanguageFollowsTheVersionAndTheRegistry(string activeVersion, int? language, int expected)
         {
-            string key = VersionsKey + activeVersion.Substring(0, 4) + @"\Platform\Settings";
+            string key = VersionsKey + activeVersion + @"\Platform\Settings";
             bool existed = Registry.CurrentUser.OpenSubKey(key) != null;
             using (RegistryKey settings = Registry.CurrentUser.CreateSubKey(key))
             {
@@ -139,7 +139,26 @@ namespace Tests.TSSinglePatchInstaller
                 }
             }
             if (!existed)
-                Registry.CurrentUser.DeleteSubKeyTree(VersionsKey + activeVersion.Substring(0, 4), false);
+                Registry.CurrentUser.DeleteSubKeyTree(VersionsKey + activeVersion, false);
+        }
+
+        [Fact]
+        public void PatchInfoShowsTheLanguageAndTheUpgradeStoredForTheActiveVersion()
+        {
+            Prepare(Version, Version, "BUILDNUM\t2002");
+            using (RegistryKey settings = Registry.CurrentUser.CreateSubKey(VersionsKey + Version + @"\Platform\Settings"))
+            {
+                settings.SetValue("Language", 1041, RegistryValueKind.DWord);
+                settings.SetValue("UpgradeFrom", "9.04.1048");
+            }
+            try
+            {
+                RunForm(new string[0], f => Assert.EndsWith("REGLCID   1041\nUPGRADEDFROM   9.04.1048", Find<RichTextBox>(f, "rtbPatchInfo").Text));
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(VersionsKey + Version, false);
+            }
         }
 
         [Fact]
