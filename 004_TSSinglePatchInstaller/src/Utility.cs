@@ -94,10 +94,6 @@ namespace TSSinglePatchInstaller
         {
             string upgradedFrom = string.Empty;
 
-            //this parses out only the first 2 digits of the version
-            int endIndex = _activeVersion.LastIndexOf('.');
-            string _stemActiveVersion = _activeVersion.Substring(0, endIndex);
-
             object upgradeFromValue = GetSettingsKeyValue("UpgradeFrom", _activeVersion);
             if (upgradeFromValue == null)
             {

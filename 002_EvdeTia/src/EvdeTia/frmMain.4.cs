@@ -73,8 +73,9 @@ namespace EvdeTia
                 // Scales the magnitude to whole units of 10^-digit, so price 12.34 with digit 2
                 // gives 1234.
                 string PriceStr = Math.Round(Math.Abs(price) * Math.Pow(10, digit), 0).ToString();
-                if (PriceStr.IndexOf(eng.Const.point) >= 0)
-                    PriceStr = PriceStr.Substring(0, PriceStr.IndexOf(eng.Const.point));
+                int pointIndex = PriceStr.IndexOf(eng.Const.point);
+                if (pointIndex >= 0)
+                    PriceStr = PriceStr.Substring(0, pointIndex);
                 int Zero = digit - PriceStr.Length;
                 for (int index = 0; index < Zero; index++)
                 {
