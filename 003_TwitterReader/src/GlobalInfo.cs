@@ -347,9 +347,7 @@ namespace TwitterReader
 
 				foreach (CoreTweet.User user in lstUser)
 				{
-					UserInfo oUserInfo = null;
-
-					oUserInfo = new UserInfo();
+					UserInfo oUserInfo = new UserInfo();
 
 					Color oColor = Color.White;
 
@@ -499,7 +497,7 @@ namespace TwitterReader
 
 
 
-		public static Dictionary<long, UserInfo> RecommendUsers(string _list_name)
+		public static Dictionary<long, UserInfo> RecommendUsers(string _list_key)
 		{
 			Dictionary<long, UserInfo> oUserList = new Dictionary<long, UserInfo>();
 
@@ -511,7 +509,7 @@ namespace TwitterReader
 				if (TwitterAPI.Status != 0)
 					return oUserList;
 
-				foreach (CoreTweet.User user in TwitterAPI.GetRecommendUser(_list_name))
+				foreach (CoreTweet.User user in TwitterAPI.GetRecommendUser(_list_key))
 				{
 					UserInfo oUserInfo = new UserInfo();
 

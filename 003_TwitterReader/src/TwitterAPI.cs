@@ -32,7 +32,6 @@ namespace TwitterReader
 
         public TwitterAPI(AppInfo _AppInfo)
         {
-            AppInfo = new AppInfo();
             AppInfo = _AppInfo;
             ListId = 0;
         }
@@ -723,7 +722,7 @@ namespace TwitterReader
             }
         }
 
-        public List<User> GetRecommendUser(string _list_name)
+        public List<User> GetRecommendUser(string _list_key)
         {
             try
             {
@@ -750,9 +749,9 @@ namespace TwitterReader
                 TokenSum.ConnectionOptions.UseProxy = false;
 
                 long sumlist;
-                // _list_name is the key of an app setting that holds a list id. A missing,
+                // _list_key is the key of an app setting that holds a list id. A missing,
                 // non-numeric or 0 value returns null.
-                if ( !long.TryParse(System.Configuration.ConfigurationManager.AppSettings.Get(_list_name), out sumlist) )
+                if ( !long.TryParse(System.Configuration.ConfigurationManager.AppSettings.Get(_list_key), out sumlist) )
                 {
                     return null;
                 }

@@ -158,7 +158,7 @@ namespace TwitterReader
                 if (_tsPlatform == null) return;
 
                 //アクティブなアプリケーションを取得
-                ORTrade.Application _tsApp = (ORTrade.Application)_tsPlatform.ActiveApplication;
+                ORTrade.Application _tsApp = _tsPlatform.ActiveApplication;
                 if (_tsApp == null) return;
 
                 //銘柄データのコンテナを取得
