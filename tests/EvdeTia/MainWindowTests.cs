@@ -123,8 +123,8 @@ namespace Tests.EvdeTia
             Ui.Raise(form, "_mnuAutoPriceOtherPip_Click", "_mnuAutoPriceOtherPip");
 
             Assert.Equal(AutoPriceIncrementMenuItem.IOther, Ui.Get<AutoPriceIncrementMenuItem>(form, "_LimitIncrementMenuItem"));
-            Assert.Equal(7, Ui.Get<int>(form, "gw"));
-            Assert.Equal(7, Ui.Get<int>(form, "gy"));
+            Assert.Equal(7, Ui.Get<int>(form, "_LimitPriceIncValue"));
+            Assert.Equal(7, Ui.Get<int>(form, "_LimitPriceCheckValue"));
             });
         }
 
@@ -193,7 +193,7 @@ namespace Tests.EvdeTia
             {
             OpenMenu(form, "_mnuLimitAutoPrice");
             Ui.Raise(form, item + "_Click", item);
-            Assert.Equal((int)increment, Ui.Get<int>(form, "gw"));
+            Assert.Equal((int)increment, Ui.Get<int>(form, "_LimitPriceIncValue"));
 
             OpenMenu(form, "_mnuLimitAutoPrice");
             Assert.True(Ui.Get<ToolStripMenuItem>(form, item).Checked);

@@ -48,12 +48,12 @@ namespace Tests.EvdeTia
                 Assert.False(Ui.Get<RadioButton>(form, "_rdoFALoan").Enabled);
                 Assert.True(Ui.Get<RadioButton>(form, "_rdoTaxFifo").Checked);
                 Assert.False(Ui.Get<RadioButton>(form, "_rdoTaxLifo").Enabled);
-                Assert.Equal(1234568m.ToString("#,0"), Ui.Get<Label>(form, "kl").Text);
-                Assert.Equal(2500m.ToString("#,0"), Ui.Get<Label>(form, "ko").Text);
+                Assert.Equal(1234568m.ToString("#,0"), Ui.Get<Label>(form, "_lblLimitValueDate").Text);
+                Assert.Equal(2500m.ToString("#,0"), Ui.Get<Label>(form, "_lblStopValueDate").Text);
 
                 // A later account update from the platform shows the new holdings.
                 this._customer.SetAccountValue(this._account, Const.Qty, 3000m);
-                Assert.Equal(3000m.ToString("#,0"), Ui.Get<Label>(form, "ko").Text);
+                Assert.Equal(3000m.ToString("#,0"), Ui.Get<Label>(form, "_lblStopValueDate").Text);
 
                 this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_DISCONNECTED);
 
@@ -76,7 +76,7 @@ namespace Tests.EvdeTia
                     ((PlatformStandIn.Application)platform.ActiveApplication).MacroBarData = null;
                 else
                     platform.ActiveApplication = null;
-                Ui.Raise(form, "_mnuPinAlwaysOnTop_Click", "lblTimer");
+                Ui.Raise(form, "_mnuPinAlwaysOnTop_Click", "_tmrConnection");
 
                 Assert.Equal(application, form.Visible);
                 if (!application)
@@ -95,8 +95,8 @@ namespace Tests.EvdeTia
             {
                 this._account.Positions["7203/1"] = new Position { Symbol = "7203", FundingSource = (int)EORFundSrcTypeEnum.FST_ORDER, Qty = 500, QuantityAvailable = 300 };
                 this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
-                var symbolFeed = (Transaction)Ui.Get<transaction>(form, "gj");
-                var priceFeed = (Transaction)Ui.Get<transaction>(form, "gk");
+                var symbolFeed = (Transaction)Ui.Get<transaction>(form, "_RegPolicyTransaction");
+                var priceFeed = (Transaction)Ui.Get<transaction>(form, "_BondInfoTransaction");
 
                 TypeSymbol(form, "7203");
                 Assert.Equal(1, symbolFeed.Stops);
@@ -112,25 +112,25 @@ namespace Tests.EvdeTia
                 Assert.Equal(
                     "SELECT tsFieldJpMaxprice,tsFieldJpMinprice,tsFieldDailyPreviousClose,tsFieldDailyLast,tsFieldDailyOpen,tsFieldDailyHigh,tsFieldDailyLow,tsFieldDailyVolumeTotal,tsFieldBid,tsFieldAsk FROM tsTableTypeSymbolData (tsTransactionTypeAdvise) WHERE tsFieldSymbolName='7203'",
                     priceFeed.Queries.Single());
-                Assert.Equal("300 / 500", Ui.Get<Label>(form, "kk").Text);
+                Assert.Equal("300 / 500", Ui.Get<Label>(form, "_lblSellProceed").Text);
                 Assert.True(Ui.Get<Panel>(form, "pnlTrade").Enabled);
                 Assert.True(Ui.Get<Panel>(form, "pnlLimit").Enabled);
 
-                Assert.Equal("7203", Ui.Get<Label>(form, "Symbol").Text);
-                Assert.Equal("TOYOTA", Ui.Get<Label>(form, "RacingName").Text);
-                Assert.Equal("100", Ui.Get<Label>(form, "NumberOfIssues").Text);
-                Assert.Equal("3500", Ui.Get<Label>(form, "NowPrice").Text);
-                Assert.Equal("3495", Ui.Get<Label>(form, "BidPrice").Text);
-                Assert.Equal("3505", Ui.Get<Label>(form, "AskPrice").Text);
-                Assert.Equal("4200", Ui.Get<Label>(form, "UpperLimit").Text);
-                Assert.Equal(string.Format("{0} ({1})", 550.ToString("#,0"), (550 / 2950d).ToString("#,0.00")), Ui.Get<Label>(form, "hw").Text);
+                Assert.Equal("7203", Ui.Get<Label>(form, "_lblSymbol").Text);
+                Assert.Equal("TOYOTA", Ui.Get<Label>(form, "_lblTitle").Text);
+                Assert.Equal("100", Ui.Get<Label>(form, "_lblStopHeader").Text);
+                Assert.Equal("3500", Ui.Get<Label>(form, "_lblLastPrice").Text);
+                Assert.Equal("3495", Ui.Get<Label>(form, "_lblBidPrice").Text);
+                Assert.Equal("3505", Ui.Get<Label>(form, "_lblAskPrice").Text);
+                Assert.Equal("4200", Ui.Get<Label>(form, "_lblStopPeso").Text);
+                Assert.Equal(string.Format("{0} ({1})", 550.ToString("#,0"), (550 / 2950d).ToString("#,0.00")), Ui.Get<Label>(form, "_lblLastNet").Text);
                 var limit = Ui.Get<NumericUpDown>(form, "_numericUpDownLimit");
                 Assert.Equal(3500m, limit.Value);
                 Assert.Equal(5m, limit.Increment);
 
                 // Later updates move the labels only; the entered price stays.
                 priceFeed.Send(Tuple.Create(EField.tsFieldDailyLast, (object)3510m));
-                Assert.Equal("3510", Ui.Get<Label>(form, "NowPrice").Text);
+                Assert.Equal("3510", Ui.Get<Label>(form, "_lblLastPrice").Text);
                 Assert.Equal(3500m, limit.Value);
 
                 symbolFeed.Fail(1);
@@ -149,7 +149,7 @@ namespace Tests.EvdeTia
                 this._macroBar.ApplySymbolContextChangeToWindowLinkingGroup("green", ORTrade.ETSSymbolContextChange.tsSymbolContextChangePrimaryActive, "6758");
 
                 Assert.Equal("6758", Ui.Get<TextBox>(form, "_txtSymbol").Text);
-                var symbolFeed = (Transaction)Ui.Get<transaction>(form, "gj");
+                var symbolFeed = (Transaction)Ui.Get<transaction>(form, "_RegPolicyTransaction");
                 Assert.Equal(1, symbolFeed.Stops);
                 Assert.EndsWith("WHERE tsFieldSymbolName='6758'", symbolFeed.Queries.Single());
             });
@@ -176,8 +176,8 @@ namespace Tests.EvdeTia
         }
 
         [Theory]
-        [InlineData("_rdoFACash", EORFundSrcTypeEnum.FST_ORDER, "kk", "300 / 500", "_btnSell")]
-        [InlineData("_rdoFABorrow", EORFundSrcTypeEnum.FST_INVENTORY, "kn", "300 / 500", "_btnSellToClose")]
+        [InlineData("_rdoFACash", EORFundSrcTypeEnum.FST_ORDER, "_lblSellProceed", "300 / 500", "_btnSell")]
+        [InlineData("_rdoFABorrow", EORFundSrcTypeEnum.FST_INVENTORY, "_lblRequiredMargin", "300 / 500", "_btnSellToClose")]
         public void PositionOfTheSymbolFromTheAccountIsShownForItsFundSource(string fundSource, EORFundSrcTypeEnum source, string label, string text, string button)
         {
             this.RunMain(form =>
@@ -251,7 +251,7 @@ namespace Tests.EvdeTia
             this.RunMain(form =>
             {
                 this.ConnectWithSymbol(form);
-                ((Transaction)Ui.Get<transaction>(form, "gk")).Send(Tuple.Create(EField.tsFieldDailyLast, (object)6000m));
+                ((Transaction)Ui.Get<transaction>(form, "_BondInfoTransaction")).Send(Tuple.Create(EField.tsFieldDailyLast, (object)6000m));
                 Ui.Get<RadioButton>(form, "_rdoStop").Checked = true;
                 Ui.Get<NumericUpDown>(form, "_numQty").Value = 200;
                 Ui.Get<NumericUpDown>(form, "_numericUpDownStop").Text = "3400";
@@ -287,8 +287,8 @@ namespace Tests.EvdeTia
                 {
                     Ui.Get<NumericUpDown>(form, "_numQty").Value = 200;
                     TypeSymbol(form, "6758");
-                    ((Transaction)Ui.Get<transaction>(form, "gj")).Send(Tuple.Create(EField.tsFieldSymbolName, (object)"6758"), Tuple.Create(EField.tsFieldJpTickSizeTable, (object)1));
-                    ((Transaction)Ui.Get<transaction>(form, "gk")).Send(Tuple.Create(EField.tsFieldDailyLast, (object)2000m));
+                    ((Transaction)Ui.Get<transaction>(form, "_RegPolicyTransaction")).Send(Tuple.Create(EField.tsFieldSymbolName, (object)"6758"), Tuple.Create(EField.tsFieldJpTickSizeTable, (object)1));
+                    ((Transaction)Ui.Get<transaction>(form, "_BondInfoTransaction")).Send(Tuple.Create(EField.tsFieldDailyLast, (object)2000m));
                 }
 
                 string seen = null;
@@ -385,7 +385,7 @@ namespace Tests.EvdeTia
             {
                 this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
                 TypeSymbol(form, "1301");
-                ((Transaction)Ui.Get<transaction>(form, "gj")).Send(Tuple.Create(EField.tsFieldSymbolName, (object)"1301"), Tuple.Create(EField.tsFieldJpTickSizeTable, (object)stockType));
+                ((Transaction)Ui.Get<transaction>(form, "_RegPolicyTransaction")).Send(Tuple.Create(EField.tsFieldSymbolName, (object)"1301"), Tuple.Create(EField.tsFieldJpTickSizeTable, (object)stockType));
                 var box = Ui.Get<NumericUpDown>(form, "_numericUpDownLimit");
                 box.Value = price;
 
@@ -401,7 +401,7 @@ namespace Tests.EvdeTia
         {
             this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
             TypeSymbol(form, "7203");
-            this.LoadSymbol((Transaction)Ui.Get<transaction>(form, "gj"), (Transaction)Ui.Get<transaction>(form, "gk"));
+            this.LoadSymbol((Transaction)Ui.Get<transaction>(form, "_RegPolicyTransaction"), (Transaction)Ui.Get<transaction>(form, "_BondInfoTransaction"));
         }
 
         /// <summary>

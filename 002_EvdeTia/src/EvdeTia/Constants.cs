@@ -24,11 +24,6 @@ namespace EvdeTia
         Loan = 4
     }
 
-    public delegate void ee(string symbol);
-    public delegate void ef(ACCTMGRENGLib.IAccount account);
-    public delegate void eg();
-    public delegate void eh(ACCTMGRENGLib.PositionInfo position);
-
     /// <summary>
     /// Message boxes that stay above a pinned (TopMost) window.
     /// </summary>

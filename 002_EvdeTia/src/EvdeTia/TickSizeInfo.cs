@@ -10,11 +10,11 @@ namespace EvdeTia
         #region properties
 
         public string CONFIG_FILE = Application.StartupPath + Setting.TICKSIZE_FILE;
-        List<TickSizeTable> fw;
+        List<TickSizeTable> tables;
         public List<TickSizeTable> Tables
         {
-            get { return fw; }
-            set { fw = value; }
+            get { return tables; }
+            set { tables = value; }
         }
 
         #endregion

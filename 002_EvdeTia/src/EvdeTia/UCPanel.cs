@@ -10,11 +10,11 @@ namespace EvdeTia
         public int index;
         public int location;
         public bool visible;
-        public PanelCollect(int i, int l, bool v)
+        public PanelCollect(int index, int location, bool visible)
         {
-            this.index = i;
-            this.location = l;
-            this.visible = v;
+            this.index = index;
+            this.location = location;
+            this.visible = visible;
         }
     }
 

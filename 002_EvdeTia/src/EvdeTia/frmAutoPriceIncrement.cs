@@ -7,11 +7,11 @@ namespace EvdeTia
     {
         #region Properties
 
-        private int ga = 0;
+        private int increment = 0;
         public int Increment
         {
-            get { return ga; }
-            set { ga = value; }
+            get { return increment; }
+            set { increment = value; }
         }
 
         #endregion

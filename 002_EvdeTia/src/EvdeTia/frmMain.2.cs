@@ -17,83 +17,83 @@ namespace EvdeTia
 		/// </summary>
 		private void UpdateAutoPriceCheckState()
 		{
-			// Keeps jl, jk and jj mutually exclusive. Checking one disables the other two. The
+			// Keeps _chkOCOJoin, _chkOCOSplit and _chkOCOShave mutually exclusive. Checking one disables the other two. The
 			// market-type radios are tested first and take priority. If no branch matches, nothing
 			// changes.
 			try
 			{
 				// 成行はオートプライスなし
-				if (jw.Checked == true
-					|| jv.Checked == true
-					|| js.Checked == true
-					|| ls.Checked == true)
+				if (_rdoGTC.Checked == true
+					|| _rdoIOC.Checked == true
+					|| _rdoDay.Checked == true
+					|| _rdoStop.Checked == true)
 				{
-					jl.Checked = false;
-					jk.Checked = false;
-					jj.Checked = false;
+					_chkOCOJoin.Checked = false;
+					_chkOCOSplit.Checked = false;
+					_chkOCOShave.Checked = false;
 
-					jl.Enabled = false;
-					jk.Enabled = false;
-					jj.Enabled = false;
+					_chkOCOJoin.Enabled = false;
+					_chkOCOSplit.Enabled = false;
+					_chkOCOShave.Enabled = false;
 
 					return;
 				}
 
 				// 指値通常指定の場合、オートプライス指定OK
-				if (lp.Checked == true)
+				if (_rdoLimit.Checked == true)
 				{
-					jl.Enabled = true;
-					jk.Enabled = true;
-					jj.Enabled = true;
+					_chkOCOJoin.Enabled = true;
+					_chkOCOSplit.Enabled = true;
+					_chkOCOShave.Enabled = true;
 
-					if (jl.Checked == true)
+					if (_chkOCOJoin.Checked == true)
 					{
-						jk.Enabled = false;
-						jj.Enabled = false;
+						_chkOCOSplit.Enabled = false;
+						_chkOCOShave.Enabled = false;
 					}
-					if (jk.Checked == true)
+					if (_chkOCOSplit.Checked == true)
 					{
-						jl.Enabled = false;
-						jj.Enabled = false;
+						_chkOCOJoin.Enabled = false;
+						_chkOCOShave.Enabled = false;
 					}
-					if (jj.Checked == true)
+					if (_chkOCOShave.Checked == true)
 					{
-						jl.Enabled = false;
-						jk.Enabled = false;
+						_chkOCOJoin.Enabled = false;
+						_chkOCOSplit.Enabled = false;
 					}
 
 					return;
 				}
 
 				// 指値板寄せの場合、Shove不可
-				if (lq.Checked == true)
+				if (_rdoMarket.Checked == true)
 				{
-					// jj is unavailable here, so a checked jj is cleared rather than just
+					// _chkOCOShave is unavailable here, so a checked _chkOCOShave is cleared rather than just
 					// disabled.
-					jj.Checked = false;
+					_chkOCOShave.Checked = false;
 
-					jj.Enabled = false;
-					jl.Enabled = true;
-					jk.Enabled = true;
+					_chkOCOShave.Enabled = false;
+					_chkOCOJoin.Enabled = true;
+					_chkOCOSplit.Enabled = true;
 
-					if (jl.Checked == true)
-						jk.Enabled = false;
-					if (jk.Checked == true)
-						jl.Enabled = false;
+					if (_chkOCOJoin.Checked == true)
+						_chkOCOSplit.Enabled = false;
+					if (_chkOCOSplit.Checked == true)
+						_chkOCOJoin.Enabled = false;
 
 					return;
 				}
 
 				// 逆指値の場合、オートプライスなし
-				if (lr.Checked == true)
+				if (_rdoStopLimit.Checked == true)
 				{
-					// jl and jk are cleared while jj stays available.
-					jl.Checked = false;
-					jk.Checked = false;
+					// _chkOCOJoin and _chkOCOSplit are cleared while _chkOCOShave stays available.
+					_chkOCOJoin.Checked = false;
+					_chkOCOSplit.Checked = false;
 
-					jl.Enabled = false;
-					jk.Enabled = false;
-					jj.Enabled = true;
+					_chkOCOJoin.Enabled = false;
+					_chkOCOSplit.Enabled = false;
+					_chkOCOShave.Enabled = true;
 
 					return;
 				}
@@ -112,33 +112,33 @@ namespace EvdeTia
 			try
 			{
 				// 逆指値以外は指定不可
-				if (ls.Checked == false)
+				if (_rdoStop.Checked == false)
 				{
-					ji.Checked = false;
-					ji.Enabled = false;
+					_chkOCOShow.Checked = false;
+					_chkOCOShow.Enabled = false;
 				}
 				else
 				{
-					ji.Enabled = true;
+					_chkOCOShow.Enabled = true;
 				}
 
-				if (ji.Checked == true)
+				if (_chkOCOShow.Checked == true)
 				{
-					jh.Enabled = true;
+					_numOCORange.Enabled = true;
 					// Rewriting Text from Value restores the display after it was blanked while
 					// disabled.
-					jh.Text = jh.Value.ToString();
+					_numOCORange.Text = _numOCORange.Value.ToString();
 
-					jz.Enabled = true;
-					jy.Enabled = true;
+					_cbTrigger.Enabled = true;
+					_rdoTriggerAsk.Enabled = true;
 				}
 				else
 				{
-					jh.Enabled = false;
-					jh.Text = string.Empty;
+					_numOCORange.Enabled = false;
+					_numOCORange.Text = string.Empty;
 
-					jz.Enabled = false;
-					jy.Enabled = false;
+					_cbTrigger.Enabled = false;
+					_rdoTriggerAsk.Enabled = false;
 				}
 			}
 			catch (Exception ex)
@@ -156,32 +156,32 @@ namespace EvdeTia
 			{
 				// An earlier symbol's tick size (SetNumericInfo) is no floor for a percent or a
 				// symbol-less value.
-				jh.Minimum = 0;
-				if (jz.Checked == true)
+				_numOCORange.Minimum = 0;
+				if (_cbTrigger.Checked == true)
 				{
-					jh.DecimalPlaces = 2;
+					_numOCORange.DecimalPlaces = 2;
 					if (resetValue)
-						jh.Value = 1;
+						_numOCORange.Value = 1;
 					// Maximum is set after Value. When resetValue is false, a value above 99 is
 					// clamped down to 99.
-					jh.Maximum = 99;
-					jh.Increment = 1;
+					_numOCORange.Maximum = 99;
+					_numOCORange.Increment = 1;
 				}
-				else if (string.IsNullOrWhiteSpace(go.Symbol))
+				else if (string.IsNullOrWhiteSpace(_SymbolInfo.Symbol))
 				{
-					jh.DecimalPlaces = 0;
+					_numOCORange.DecimalPlaces = 0;
 					if (resetValue)
-						jh.Value = 5;
-					jh.Maximum = 9999999999;
-					jh.Increment = 1;
+						_numOCORange.Value = 5;
+					_numOCORange.Maximum = 9999999999;
+					_numOCORange.Increment = 1;
 				}
 				else
 				{
 					// Tick size and decimals come from the current price, falling back to the
 					// previous-day price before any trade. A tick above 5 is the least value.
-					SetNumericInfo(jh, go.StockType, go.Price > 0 ? go.Price : go.PrePrice);
+					SetNumericInfo(_numOCORange, _SymbolInfo.StockType, _SymbolInfo.Price > 0 ? _SymbolInfo.Price : _SymbolInfo.PrePrice);
 					if (resetValue)
-						jh.Value = Math.Max(5, jh.Minimum);
+						_numOCORange.Value = Math.Max(5, _numOCORange.Minimum);
 				}
 			}
 			catch (Exception ex)
@@ -198,14 +198,14 @@ namespace EvdeTia
 			try
 			{
 				// 単元数
-				if (jq.Checked == true)
+				if (_rdoFACash.Checked == true)
 				{
 					// Unit-count mode disables all four priority options; other modes leave them
 					// as they are.
-					kb.Enabled = false;
-					kd.Enabled = false;
-					kc.Enabled = false;
-					ka.Enabled = false;
+					_rdoExecNormal.Enabled = false;
+					_rdoExecNegotiated.Enabled = false;
+					_rdoExecPreMarket.Enabled = false;
+					_rdoExecAfterHours.Enabled = false;
 				}
 			}
 			catch (Exception ex)
@@ -221,23 +221,23 @@ namespace EvdeTia
 		{
 			try
 			{
-				int _y = 0;
-				Panel _p = null;
+				int top = 0;
+				Panel panel = null;
 
-				for (var i = 0; i < gi.Count; ++i)
+				for (var i = 0; i < _RelativeFormsArray.Count; ++i)
 				{
-					_p = (Panel)gi[i];
+					panel = (Panel)_RelativeFormsArray[i];
 					// Hidden panes take no space.
-					if (!_p.Visible)
+					if (!panel.Visible)
 						continue;
 
-					_p.Top = _y;
+					panel.Top = top;
 					// Each pane overlaps the previous one by one pixel so that adjacent borders
-					// merge. For example, two visible 30-pixel panes give _y = 58 and a container
+					// merge. For example, two visible 30-pixel panes give top = 58 and a container
 					// height of 63.
-					_y += (_p.Height - 1);
+					top += (panel.Height - 1);
 				}
-				hb.Height = (_y + 5);
+				pnlMain.Height = (top + 5);
 
 				frmMain_Layout(this, new EventArgs());
 			}
@@ -254,7 +254,7 @@ namespace EvdeTia
 		{
 			try
 			{
-				if (string.IsNullOrWhiteSpace(go.Symbol))
+				if (string.IsNullOrWhiteSpace(_SymbolInfo.Symbol))
 					return;
 
 				Label _price_lbl = null;
@@ -262,13 +262,13 @@ namespace EvdeTia
 				switch (priceType)
 				{
 					case PriceType.Last:	// 現値
-						_price_lbl = ht;
+						_price_lbl = _lblLastPrice;
 						break;
 					case PriceType.Bid:		// Bid
-						_price_lbl = hy;
+						_price_lbl = _lblBidPrice;
 						break;
 					case PriceType.Ask:		// Ask
-						_price_lbl = hz;
+						_price_lbl = _lblAskPrice;
 						break;
 					default:
 						return;
@@ -280,37 +280,37 @@ namespace EvdeTia
 					return;
 
 				// 指値通常
-				if (lp.Checked == true)
+				if (_rdoLimit.Checked == true)
 				{
 					// A price taken from the board replaces auto-pricing on that side.
-					gs = AutoPriceMenuItem.Off;
-					SetPrice(ln, lm, _price);
+					_LimitMenuItem = AutoPriceMenuItem.Off;
+					SetPrice(_numericUpDownLimit, _lblLimitPriceCheck, _price);
 				}
 				// 逆指値
-				else if (ls.Checked == true)
+				else if (_rdoStop.Checked == true)
 				{
-					gt = AutoPriceMenuItem.Off;
-					SetPrice(lo, ll, _price);
+					_StopMenuItem = AutoPriceMenuItem.Off;
+					SetPrice(_numericUpDownStop, _lblStopPriceCheck, _price);
 				}
 				// 指値逆
-				else if (lr.Checked == true)
+				else if (_rdoStopLimit.Checked == true)
 				{
-					// With lr checked, both the limit and stop boxes are filled from the same
+					// With _rdoStopLimit checked, both the limit and stop boxes are filled from the same
 					// board price.
-					gs = AutoPriceMenuItem.Off;
-					SetPrice(ln, lm, _price);
+					_LimitMenuItem = AutoPriceMenuItem.Off;
+					SetPrice(_numericUpDownLimit, _lblLimitPriceCheck, _price);
 
-					gt = AutoPriceMenuItem.Off;
-					SetPrice(lo, ll, _price);
+					_StopMenuItem = AutoPriceMenuItem.Off;
+					SetPrice(_numericUpDownStop, _lblStopPriceCheck, _price);
 				}
 				// それ以外は指値通常に切り替え
 				else
 				{
-					// With no price radio checked, lp is selected so the price has a place to go.
-					lp.Checked = true;
+					// With no price radio checked, _rdoLimit is selected so the price has a place to go.
+					_rdoLimit.Checked = true;
 
-					gs = AutoPriceMenuItem.Off;
-					SetPrice(ln, lm, _price);
+					_LimitMenuItem = AutoPriceMenuItem.Off;
+					SetPrice(_numericUpDownLimit, _lblLimitPriceCheck, _price);
 				}
 			}
 			catch (Exception ex)
@@ -358,16 +358,16 @@ namespace EvdeTia
 				if (menuType == AutoPriceMenuType.Limit)
 				{
 					// 指値通常の時の表示変更
-					if (lp.Checked == true)
+					if (_rdoLimit.Checked == true)
 						SwitchMenuDisp(AutoPriceMenuDispType.Standard);
 
 					// 指値板寄せの時の表示変更
-					if (lr.Checked == true)
+					if (_rdoStopLimit.Checked == true)
 						SwitchMenuDisp(AutoPriceMenuDispType.Special);
 
 					// 設定状態を反映
-					CheckAutoPriceMenu(gs);
-					CheckIncrementMenu(gu);
+					CheckAutoPriceMenu(_LimitMenuItem);
+					CheckIncrementMenu(_LimitIncrementMenuItem);
 				}
 				// 逆指値の場合
 				else
@@ -376,18 +376,18 @@ namespace EvdeTia
 					SwitchMenuDisp(AutoPriceMenuDispType.Standard);
 
 					// 設定状態を反映
-					CheckAutoPriceMenu(gt);
-					CheckIncrementMenu(gv);
+					CheckAutoPriceMenu(_StopMenuItem);
+					CheckIncrementMenu(_StopIncrementMenuItem);
 				}
 
 				// ペイン8メニュー用別変数に格納
-				gr = menuType;
+				_LimitMenuType = menuType;
 
 				// 数値の表示
 				UpdateMenuIncrementText(menuType);
 
 				// メニュー表示
-				kq.Show(owner, 0, owner.Height);
+				_cmsAutoPrice.Show(owner, 0, owner.Height);
 			}
 			catch (Exception ex)
 			{
@@ -409,24 +409,24 @@ namespace EvdeTia
 				if (menuType == AutoPriceMenuType.Limit)  // 指値
 				{
 					// 差損
-					_incr_sub = gw;
+					_incr_sub = _LimitPriceIncValue;
 					// 差損（その他の値）
-					_incr_oth = gy;
+					_incr_oth = _LimitPriceCheckValue;
 				}
 				else    // 逆指値
 				{
 					// 差損
-					_incr_sub = gx;
+					_incr_sub = _StopPriceIncValue;
 					// 差損（その他の値）
-					_incr_oth = gz;
+					_incr_oth = _StopPriceCheckValue;
 				}
 
 				// 数値を表示
-				ku.Text = string.Format(ed.eu.ag(), _incr_sub);
-				kw.Text = string.Format(ed.eu.aH(), _incr_sub);
-				ky.Text = string.Format(ed.eu.ah(), _incr_sub);
-				kz.Text = string.Format(ed.eu.aI(), _incr_sub.ToString(ed.eu.ai()));
-				mi.Text = string.Format(ed.eu.aJ(), _incr_oth);
+				_mnuAutoPriceImprove.Text = string.Format(ed.eu.ag(), _incr_sub);
+				_mnuAutoPriceShave.Text = string.Format(ed.eu.aH(), _incr_sub);
+				_mnuAutoPriceHitTakePlus.Text = string.Format(ed.eu.ah(), _incr_sub);
+				_mnuAutoPriceTriggerPlus.Text = string.Format(ed.eu.aI(), _incr_sub.ToString(ed.eu.ai()));
+				_mnuAutoPriceOtherPip.Text = string.Format(ed.eu.aJ(), _incr_oth);
 			}
 			catch (Exception ex)
 			{
@@ -444,24 +444,24 @@ namespace EvdeTia
 				// 通常時
 				if (dispType == AutoPriceMenuDispType.Standard)
 				{
-					kt.Visible = true;
-					ku.Visible = true;
-					kv.Visible = true;
-					kw.Visible = true;
-					kx.Visible = true;
-					ky.Visible = true;
-					kz.Visible = false;
+					_mnuAutoPriceJoin.Visible = true;
+					_mnuAutoPriceImprove.Visible = true;
+					_mnuAutoPriceSplit.Visible = true;
+					_mnuAutoPriceShave.Visible = true;
+					_mnuAutoPriceHitTake.Visible = true;
+					_mnuAutoPriceHitTakePlus.Visible = true;
+					_mnuAutoPriceTriggerPlus.Visible = false;
 				}
 				// Shift時
 				else
 				{
-					kt.Visible = false;
-					ku.Visible = false;
-					kv.Visible = false;
-					kw.Visible = false;
-					kx.Visible = false;
-					ky.Visible = false;
-					kz.Visible = true;
+					_mnuAutoPriceJoin.Visible = false;
+					_mnuAutoPriceImprove.Visible = false;
+					_mnuAutoPriceSplit.Visible = false;
+					_mnuAutoPriceShave.Visible = false;
+					_mnuAutoPriceHitTake.Visible = false;
+					_mnuAutoPriceHitTakePlus.Visible = false;
+					_mnuAutoPriceTriggerPlus.Visible = true;
 				}
 			}
 			catch (Exception ex)
@@ -478,14 +478,14 @@ namespace EvdeTia
 			try
 			{
 				// 全てメニューのCheckedをOFF
-				ks.Checked = false;
-				kt.Checked = false;
-				ku.Checked = false;
-				kv.Checked = false;
-				kw.Checked = false;
-				kx.Checked = false;
-				ky.Checked = false;
-				kz.Checked = false;
+				_mnuAutoPriceOff.Checked = false;
+				_mnuAutoPriceJoin.Checked = false;
+				_mnuAutoPriceImprove.Checked = false;
+				_mnuAutoPriceSplit.Checked = false;
+				_mnuAutoPriceShave.Checked = false;
+				_mnuAutoPriceHitTake.Checked = false;
+				_mnuAutoPriceHitTakePlus.Checked = false;
+				_mnuAutoPriceTriggerPlus.Checked = false;
 
 				// 指定からToolStripMenuItemを取得、メニューのCheckedをON
 				GetAutoPriceMenu(item).Checked = true;
@@ -506,22 +506,22 @@ namespace EvdeTia
 				switch (item)
 				{
 					case AutoPriceMenuItem.Join:		// Join
-						return kt;
+						return _mnuAutoPriceJoin;
 					case AutoPriceMenuItem.Improve:		// Improve
-						return ku;
+						return _mnuAutoPriceImprove;
 					case AutoPriceMenuItem.Split:		// Split
-						return kv;
+						return _mnuAutoPriceSplit;
 					case AutoPriceMenuItem.Shave:		// Shave
-						return kw;
+						return _mnuAutoPriceShave;
 					case AutoPriceMenuItem.HitTake:		// Hit/Take
-						return kx;
+						return _mnuAutoPriceHitTake;
 					case AutoPriceMenuItem.HitTakePlus:	// Hit/Take +
-						return ky;
+						return _mnuAutoPriceHitTakePlus;
 					case AutoPriceMenuItem.TrrigerPlus:	// Trrigerr +
-						return kz;
+						return _mnuAutoPriceTriggerPlus;
 					default:
-						// Off and any unknown value map to ks.
-						return ks;
+						// Off and any unknown value map to _mnuAutoPriceOff.
+						return _mnuAutoPriceOff;
 				}
 			}
 			catch (Exception ex)
@@ -538,17 +538,17 @@ namespace EvdeTia
 			try
 			{
 				// 全てメニューのCheckedをOFF
-				ly.Checked = false;
-				lz.Checked = false;
-				ma.Checked = false;
-				mb.Checked = false;
-				mc.Checked = false;
-				md.Checked = false;
-				me.Checked = false;
-				mf.Checked = false;
-				mg.Checked = false;
-				mh.Checked = false;
-				mi.Checked = false;
+				_mnuAutoPrice1Pip.Checked = false;
+				_mnuAutoPrice2Pip.Checked = false;
+				_mnuAutoPrice3Pip.Checked = false;
+				_mnuAutoPrice4Pip.Checked = false;
+				_mnuAutoPrice5Pip.Checked = false;
+				_mnuAutoPrice10Pip.Checked = false;
+				_mnuAutoPrice12Pip.Checked = false;
+				_mnuAutoPrice25Pip.Checked = false;
+				_mnuAutoPrice50Pip.Checked = false;
+				_mnuAutoPrice100Pip.Checked = false;
+				_mnuAutoPriceOtherPip.Checked = false;
 
 				// 指定からToolStripMenuItemを取得、メニューのCheckedをON
 				GetIncrementMenu(item).Checked = true;
@@ -569,30 +569,30 @@ namespace EvdeTia
 				switch (item)
 				{
 					case AutoPriceIncrementMenuItem.I1:		// 1
-						return ly;
+						return _mnuAutoPrice1Pip;
 					case AutoPriceIncrementMenuItem.I2:		// 2
-						return lz;
+						return _mnuAutoPrice2Pip;
 					case AutoPriceIncrementMenuItem.I3:		// 3
-						return ma;
+						return _mnuAutoPrice3Pip;
 					case AutoPriceIncrementMenuItem.I4:		// 4
-						return mb;
+						return _mnuAutoPrice4Pip;
 					case AutoPriceIncrementMenuItem.I5:		// 5
-						return mc;
+						return _mnuAutoPrice5Pip;
 					case AutoPriceIncrementMenuItem.I10:		// 10
-						return md;
+						return _mnuAutoPrice10Pip;
 					case AutoPriceIncrementMenuItem.I12:		// 12
-						return me;
+						return _mnuAutoPrice12Pip;
 					case AutoPriceIncrementMenuItem.I25:		// 25
-						return mf;
+						return _mnuAutoPrice25Pip;
 					case AutoPriceIncrementMenuItem.I50:		// 50
-						return mg;
+						return _mnuAutoPrice50Pip;
 					case AutoPriceIncrementMenuItem.I100:		// 100
-						return mh;
+						return _mnuAutoPrice100Pip;
 					case AutoPriceIncrementMenuItem.IOther:	// Other
-						return mi;
+						return _mnuAutoPriceOtherPip;
 					default:
 						// Unknown values fall back to the first increment item.
-						return ly;
+						return _mnuAutoPrice1Pip;
 				}
 			}
 			catch (Exception ex)
@@ -609,15 +609,15 @@ namespace EvdeTia
 			try
 			{
 				// 指値？逆指値？
-				if (gr == AutoPriceMenuType.Limit)  // 指値
+				if (_LimitMenuType == AutoPriceMenuType.Limit)  // 指値
 				{
 					// オートプライス反映
-					gs = item;
+					_LimitMenuItem = item;
 				}
 				else    // 逆指値
 				{
 					// オートプライス反映
-					gt = item;
+					_StopMenuItem = item;
 				}
 
 				// ペイン8オートプライス反映
@@ -642,21 +642,21 @@ namespace EvdeTia
 				int _incr_oth = 0;
 
 				// 指値？逆指値？
-				if (gr == AutoPriceMenuType.Limit)  // 指値
+				if (_LimitMenuType == AutoPriceMenuType.Limit)  // 指値
 				{
 					// 差損値反映
-					gu = item;
+					_LimitIncrementMenuItem = item;
 
 					// その他値取得
-					_incr_oth = gy;
+					_incr_oth = _LimitPriceCheckValue;
 				}
 				else    // 逆指値
 				{
 					// 差損値反映
-					gv = item;
+					_StopIncrementMenuItem = item;
 
 					// その他値取得
-					_incr_oth = gz;
+					_incr_oth = _StopPriceCheckValue;
 				}
 
 				// その他は、数値ダイアログを表示
@@ -673,7 +673,7 @@ namespace EvdeTia
 					// 先のTopMost値をフォームに反映（2009/09/16 追加）
 					_autoPriceIncrement.TopMost = this.TopMost;
 					
-					// On Cancel, gu or gv still becomes IOther and the stored "other" value is
+					// On Cancel, _LimitIncrementMenuItem or _StopIncrementMenuItem still becomes IOther and the stored "other" value is
 					// reused unchanged.
 					if (_autoPriceIncrement.ShowDialog() == DialogResult.OK)
 					{
@@ -681,10 +681,10 @@ namespace EvdeTia
 						_incr_oth = _autoPriceIncrement.Increment;
 
 						// その他値反映
-						if (gr == AutoPriceMenuType.Limit)  // 指値
-							gy = _incr_oth;
+						if (_LimitMenuType == AutoPriceMenuType.Limit)  // 指値
+							_LimitPriceCheckValue = _incr_oth;
 						else    // 逆指値
-							gz = _incr_oth;
+							_StopPriceCheckValue = _incr_oth;
 
 						// 入力値を反映
 						_incr = _incr_oth;
@@ -700,19 +700,19 @@ namespace EvdeTia
 				}
 
 				// ペイン8反映
-				if (gr == AutoPriceMenuType.Limit)  // 指値
+				if (_LimitMenuType == AutoPriceMenuType.Limit)  // 指値
 				{
-					gw = _incr;
+					_LimitPriceIncValue = _incr;
 
 					// オートプライスの表示更新
-					UpdateAutoPriceDisplay(gs);
+					UpdateAutoPriceDisplay(_LimitMenuItem);
 				}
 				else    // 逆指値
 				{
-					gx = _incr;
+					_StopPriceIncValue = _incr;
 
 					// オートプライスの表示更新
-					UpdateAutoPriceDisplay(gt);
+					UpdateAutoPriceDisplay(_StopMenuItem);
 				}
 			}
 			catch (Exception ex)
@@ -733,19 +733,19 @@ namespace EvdeTia
 
 				int _incr = 0;
 
-				if (gr == AutoPriceMenuType.Limit)  // 指値
+				if (_LimitMenuType == AutoPriceMenuType.Limit)  // 指値
 				{
-					_type_ui_ctrl = ln;
-					_type_ui_lbl = lm;
+					_type_ui_ctrl = _numericUpDownLimit;
+					_type_ui_lbl = _lblLimitPriceCheck;
 
-					_incr = gw;
+					_incr = _LimitPriceIncValue;
 				}
 				else    // 逆指値
 				{
-					_type_ui_ctrl = lo;
-					_type_ui_lbl = ll;
+					_type_ui_ctrl = _numericUpDownStop;
+					_type_ui_lbl = _lblStopPriceCheck;
 
-					_incr = gx;
+					_incr = _StopPriceIncValue;
 				}
 
 				// コントロール有効化
@@ -809,31 +809,31 @@ namespace EvdeTia
 			{
 				// ペイン
 				// 1:銘柄入力
-				hc.Visible = gp.Pane1Visible;
+				pnlPriceHeader.Visible = _SettingInfo.Pane1Visible;
 				// 2:値段
-				hd.Visible = gp.Pane2Visible;
+				pnlSymbol.Visible = _SettingInfo.Pane2Visible;
 				// 3:注文種別
-				he.Visible = gp.Pane3Visible;
+				pnlPrice.Visible = _SettingInfo.Pane3Visible;
 				// 4:取引区分
-				hf.Visible = gp.Pane4Visible;
+				pnlSymbolHeader.Visible = _SettingInfo.Pane4Visible;
 				// 5:数量単位
-				hg.Visible = gp.Pane5Visible;
+				pnlQty.Visible = _SettingInfo.Pane5Visible;
 				// 6:国内決済区分
-				hh.Visible = gp.Pane6Visible;
+				pnlQtyHeader.Visible = _SettingInfo.Pane6Visible;
 				// 7:ペイン指定数量
-				hi.Visible = gp.Pane7Visible;
+				pnlLimit.Visible = _SettingInfo.Pane7Visible;
 				// 8:玉初期時オートプライス
-				hj.Visible = gp.Pane8Visible;
+				pnlLimitHeader.Visible = _SettingInfo.Pane8Visible;
 				// 9:発注方法
-				hk.Visible = gp.Pane9Visible;
+				pnlStop.Visible = _SettingInfo.Pane9Visible;
 				// 10:優先項目
-				hl.Visible = gp.Pane10Visible;
+				pnlStopHeader.Visible = _SettingInfo.Pane10Visible;
 				// 11:発注ボタン
-				hm.Visible = gp.Pane11Visible;
+				pnlTrade.Visible = _SettingInfo.Pane11Visible;
 				// 12:オートプライスチェック
-				hn.Visible = gp.Pane12Visible;
+				pnlTradeHeader.Visible = _SettingInfo.Pane12Visible;
 				// 13:リミット系オートプライス
-				ho.Visible = gp.Pane13Visible;
+				pnlExecSetting.Visible = _SettingInfo.Pane13Visible;
 			}
 			catch (Exception ex)
 			{
@@ -849,166 +849,166 @@ namespace EvdeTia
 			try
 			{
 				// ペイン5数量単位値反映
-				switch (gp.Pane5RdbIndex)
+				switch (_SettingInfo.Pane5RdbIndex)
 				{
 					// Unknown saved indexes fall back to the first option, as the other switches
 					// here do.
 					case 1:
-						jq.Checked = true;
+						_rdoFACash.Checked = true;
 						break;
 					case 2:
-						jp.Checked = true;
+						_rdoFABorrow.Checked = true;
 						break;
 					case 3:
-						jo.Checked = true;
+						_rdoFALoan.Checked = true;
 						break;
 					default:
-						jq.Checked = true;
+						_rdoFACash.Checked = true;
 						break;
 				}
 
 				// ペイン6決済区分反映
-				switch (gp.Pane6RdbIndex)
+				switch (_SettingInfo.Pane6RdbIndex)
 				{
 					case 1:
-						jm.Checked = true;
+						_rdoTaxLifo.Checked = true;
 						break;
 					case 2:
-						jn.Checked = true;
+						_rdoTaxFifo.Checked = true;
 						break;
 					default:
-						jm.Checked = true;
+						_rdoTaxLifo.Checked = true;
 						break;
 				}
 
 				// ペイン7指定数量反映
-				jr.Checked = gp.Pane7Checked;
-				// The saved quantity is applied only when the option is on; otherwise jf keeps its
+				_cbQtyFace.Checked = _SettingInfo.Pane7Checked;
+				// The saved quantity is applied only when the option is on; otherwise _numQty keeps its
 				// current value.
-				if (jr.Checked == true)
-					jf.Value = (decimal)gp.Pane7Value;
+				if (_cbQtyFace.Checked == true)
+					_numQty.Value = (decimal)_SettingInfo.Pane7Value;
 
 				// ペイン8玉初期時オートプライス反映
-				switch (gp.Pane8RdbIndex)
+				switch (_SettingInfo.Pane8RdbIndex)
 				{
 					case 1:
-						lp.Checked = true;
+						_rdoLimit.Checked = true;
 						break;
 					case 2:
-						lq.Checked = true;
+						_rdoMarket.Checked = true;
 						break;
 					case 3:
-						lr.Checked = true;
+						_rdoStopLimit.Checked = true;
 						break;
 					case 4:
-						ls.Checked = true;
+						_rdoStop.Checked = true;
 						break;
 					default:
-						lp.Checked = true;
+						_rdoLimit.Checked = true;
 						break;
 				}
 
 				// ペイン8指値差損値反映
-				gr = AutoPriceMenuType.Limit;
+				_LimitMenuType = AutoPriceMenuType.Limit;
 
-				gu = (AutoPriceIncrementMenuItem)gp.Pane8LimitAutoIncrementIndex;
-				gw = gp.Pane8LimitAutoIncrement;
-				gy = gp.Pane8LimitAutoOtherIncrement;
-				// gw and gy are assigned first because the label text is formatted from them.
-				HandleAutoPriceMenu((AutoPriceMenuItem)gp.Pane8LimitAutoIndex);
+				_LimitIncrementMenuItem = (AutoPriceIncrementMenuItem)_SettingInfo.Pane8LimitAutoIncrementIndex;
+				_LimitPriceIncValue = _SettingInfo.Pane8LimitAutoIncrement;
+				_LimitPriceCheckValue = _SettingInfo.Pane8LimitAutoOtherIncrement;
+				// _LimitPriceIncValue and _LimitPriceCheckValue are assigned first because the label text is formatted from them.
+				HandleAutoPriceMenu((AutoPriceMenuItem)_SettingInfo.Pane8LimitAutoIndex);
 
 				// ペイン8逆指値差損値反映
-				gr = AutoPriceMenuType.Stop;
+				_LimitMenuType = AutoPriceMenuType.Stop;
 
-				gv = (AutoPriceIncrementMenuItem)gp.Pane8StopAutoIncrementIndex;
-				gx = gp.Pane8StopAutoIncrement;
-				gz = gp.Pane8StopAutoOtherIncrement;
+				_StopIncrementMenuItem = (AutoPriceIncrementMenuItem)_SettingInfo.Pane8StopAutoIncrementIndex;
+				_StopPriceIncValue = _SettingInfo.Pane8StopAutoIncrement;
+				_StopPriceCheckValue = _SettingInfo.Pane8StopAutoOtherIncrement;
 
-				HandleAutoPriceMenu((AutoPriceMenuItem)gp.Pane8StopAutoIndex);
+				HandleAutoPriceMenu((AutoPriceMenuItem)_SettingInfo.Pane8StopAutoIndex);
 
 				// ペイン5、6切替
-				d();
+				HandleFundSourceControls();
 
 				// ペイン9発注方法反映
-				switch (gp.Pane9RdbIndex)
+				switch (_SettingInfo.Pane9RdbIndex)
 				{
 					case 1:
-						jx.Checked = true;
+						_rdoFOK.Checked = true;
 						break;
 					case 2:
-						jw.Checked = true;
+						_rdoGTC.Checked = true;
 						break;
 					case 3:
-						jv.Checked = true;
+						_rdoIOC.Checked = true;
 						break;
 					case 4:
-						ju.Checked = true;
+						_rdoTriggerBid.Checked = true;
 						break;
 					case 5:
-						jt.Checked = true;
+						_rdoTriggerMid.Checked = true;
 						break;
 					case 6:
-						js.Checked = true;
+						_rdoDay.Checked = true;
 						break;
 					default:
-						jx.Checked = true;
+						_rdoFOK.Checked = true;
 						break;
 				}
 
 				// ペイン10優先項目反映
-				switch (gp.Pane10RdbIndex)
+				switch (_SettingInfo.Pane10RdbIndex)
 				{
 					case 1:
-						kb.Checked = true;
+						_rdoExecNormal.Checked = true;
 						break;
 					case 2:
-						kd.Checked = true;
+						_rdoExecNegotiated.Checked = true;
 						break;
 					case 3:
-						kc.Checked = true;
+						_rdoExecPreMarket.Checked = true;
 						break;
 					case 4:
-						ka.Checked = true;
+						_rdoExecAfterHours.Checked = true;
 						break;
 					default:
-						kb.Checked = true;
+						_rdoExecNormal.Checked = true;
 						break;
 				}
 
 				// ペイン12オートプライス反映
-				jl.Checked = false;
-				jk.Checked = false;
-				jj.Checked = false;
-				switch (gp.Pane12ChkIndex)
+				_chkOCOJoin.Checked = false;
+				_chkOCOSplit.Checked = false;
+				_chkOCOShave.Checked = false;
+				switch (_SettingInfo.Pane12ChkIndex)
 				{
 					case 1:
-						jl.Checked = true;
+						_chkOCOJoin.Checked = true;
 						break;
 					case 2:
-						jk.Checked = true;
+						_chkOCOSplit.Checked = true;
 						break;
 					case 3:
-						jj.Checked = true;
+						_chkOCOShave.Checked = true;
 						break;
 				}
 
-				ji.Checked = gp.Pane13Checked;
-				if (gp.Pane13RdbIndex == 1)
+				_chkOCOShow.Checked = _SettingInfo.Pane13Checked;
+				if (_SettingInfo.Pane13RdbIndex == 1)
 				{
-					jz.Checked = true;
+					_cbTrigger.Checked = true;
 				}
 				else
 				{
-					jy.Checked = true;
+					_rdoTriggerAsk.Checked = true;
 				}
 
 				// The type must be applied before the saved value. It sets Maximum and
-				// DecimalPlaces, and a saved value above Maximum (99 when jz is checked) would
+				// DecimalPlaces, and a saved value above Maximum (99 when _cbTrigger is checked) would
 				// throw.
 				ApplyPane13PriceType(true);   // クリック相当処理
 
 				// ペイン13指定数量反映
-				jh.Value = gp.Pane13Value;
+				_numOCORange.Value = _SettingInfo.Pane13Value;
 			}
 			catch (Exception ex)
 			{
@@ -1042,14 +1042,14 @@ namespace EvdeTia
 			{
 				// When there is no last price yet (Price is zero or less), the previous-day price
 				// is used instead.
-				ln.Value = go.Price > 0 ? go.Price : go.PrePrice;
+				_numericUpDownLimit.Value = _SymbolInfo.Price > 0 ? _SymbolInfo.Price : _SymbolInfo.PrePrice;
 
-				lo.Value = go.Price > 0 ? go.Price : go.PrePrice;
+				_numericUpDownStop.Value = _SymbolInfo.Price > 0 ? _SymbolInfo.Price : _SymbolInfo.PrePrice;
 
 				// The boxes look empty but keep the reference price as Value, so the first spin
 				// click steps from that price.
-				ln.Text = string.Empty;
-				lo.Text = string.Empty;
+				_numericUpDownLimit.Text = string.Empty;
+				_numericUpDownStop.Text = string.Empty;
 			}
 			catch (Exception ex)
 			{
@@ -1064,7 +1064,7 @@ namespace EvdeTia
 		{
 			try
 			{
-				decimal _tsize = gq.GetTickSize(stockType, price);
+				decimal _tsize = _TickSizeInfo.GetTickSize(stockType, price);
 
 				// 刻値設定
 				numericCtrl.Minimum = _tsize;
@@ -1099,30 +1099,30 @@ namespace EvdeTia
 			{
 				// Only codes of 4, 5, 7 or 8 characters are looked up. Any other length is ignored
 				// with no message.
-				switch (hp.Text.Trim().Length)
+				switch (_txtSymbol.Text.Trim().Length)
 				{
 					case 4:   // 国内銘柄
 					case 5:   // カバードワラント（５桁銘柄）
 					case 7:   // 国内オプション
 					case 8:   // カバードワラント（８桁銘柄）
-						if (!CheckPriceFormat(hp.Text.Trim()))
+						if (!CheckPriceFormat(_txtSymbol.Text.Trim()))
 							return;
 
-						// Both feeds are stopped before go is replaced, so updates for the old
+						// Both feeds are stopped before _SymbolInfo is replaced, so updates for the old
 						// symbol cannot write into the new one.
-						gj.Stop();
-						gk.Stop();
+						_RegPolicyTransaction.Stop();
+						_BondInfoTransaction.Stop();
 
-						go = new SymbolInfo();
-						// The argument-less a() is called right after go is reset and before the
+						_SymbolInfo = new SymbolInfo();
+						// SetEmptyInfo is called right after _SymbolInfo is reset and before the
 						// new request.
 						SetEmptyInfo();
 
 						// This makes the first price update after a new symbol call InitValues
 						// once.
-						gh = true;
+						_IsInitialized = true;
 
-						RequestSymbolInfo(hp.Text.Trim());
+						RequestSymbolInfo(_txtSymbol.Text.Trim());
 						break;
 				}
 			}
@@ -1168,8 +1168,8 @@ namespace EvdeTia
 				string queryString = qBuilder.BuildQueryString();
 
 				// Symbol data comes back through OnSymbolData, which then requests prices through
-				// gk.
-				gj.Start(queryString);
+				// _BondInfoTransaction.
+				_RegPolicyTransaction.Start(queryString);
 			}
 			catch (Exception ex)
 			{
@@ -1208,14 +1208,14 @@ namespace EvdeTia
 				} while (data.MoveNextRow());
 
 				// If no field set the symbol, the price request and price setup are skipped.
-				if (string.IsNullOrEmpty(go.Symbol))
+				if (string.IsNullOrEmpty(_SymbolInfo.Symbol))
 					return;
 
 				// 銘柄情報問い合わせ
-				RequestPriceInfo(go.Symbol);
+				RequestPriceInfo(_SymbolInfo.Symbol);
 
 				// スプレッド情報
-				UpdateSymbolAndAdvise(go.Symbol);
+				UpdateSymbolAndAdvise(_SymbolInfo.Symbol);
 
 				// 値段初期化
 				SetEnabledControls(true);
@@ -1232,8 +1232,8 @@ namespace EvdeTia
 			{
 				// A symbol error also stops the price feed, so no prices arrive for a half-loaded
 				// symbol.
-				gj.Stop();
-				gk.Stop();
+				_RegPolicyTransaction.Stop();
+				_BondInfoTransaction.Stop();
 			}
 			catch (Exception ex)
 			{
@@ -1282,7 +1282,7 @@ namespace EvdeTia
 
 				// Price data comes back through OnPriceData. Each call builds a fresh query from
 				// the same CLSID.
-				gk.Start(queryString);
+				_BondInfoTransaction.Start(queryString);
 			}
 			catch (Exception ex)
 			{
@@ -1320,12 +1320,12 @@ namespace EvdeTia
 					} while (data.MoveNextField());
 				} while (data.MoveNextRow());
 
-				if (gh)
+				if (_IsInitialized)
 					InitValues();
 
 				// Cleared after one use, so later live updates do not overwrite prices the user
 				// has edited.
-				gh = false;
+				_IsInitialized = false;
 			} catch (Exception ex)
 			{
 				Log.OutputError(ex);

@@ -9,7 +9,7 @@ namespace EvdeTia {
  
         private void DispInfo(ITransactionData itd) {
             try {
-                // A null value changes neither the labels nor stckinfo.
+                // A null value changes neither the labels nor _SymbolInfo.
                 if (itd.FieldValue == null) return;
                 EField field = itd.FieldID;
                 string sFieldValue = string.Empty;
@@ -20,7 +20,7 @@ namespace EvdeTia {
                 // The price format depends on StockType, which is set only when a
                 // tsFieldJpTickSizeTable update arrives. Prices shown before that update keep the
                 // "#.#" format until their next update.
-                if (stckinfo.StockType == 3)
+                if (_SymbolInfo.StockType == 3)
                 {
                     sFormat = Common.WARI.sgetval(Common.WARI.enmSetVal.hyphen4FutOpt_ReplacedIP);
                 }
@@ -28,46 +28,46 @@ namespace EvdeTia {
                 switch (field)
                 {
                     case EField.tsFieldSymbolName:
-                        lblControl = Symbol;
+                        lblControl = _lblSymbol;
                         sFieldValue = itd.FieldValue.elm();
 
-                        stckinfo.Symbol = sFieldValue;
+                        _SymbolInfo.Symbol = sFieldValue;
 
                         // The text box is left alone while it has focus, so a symbol the user is
                         // typing is not overwritten.
-                        if (!hSzTrg.Focused) { 
-                            hSzTrg.Text = sFieldValue;
+                        if (!_txtSymbol.Focused) { 
+                            _txtSymbol.Text = sFieldValue;
                         }
                         break;
 
                     case EField.tsFieldExchangeListed:
-                        lblControl = ExchangeListed;
+                        lblControl = _lblLimitHeader;
                         sFieldValue = itd.FieldValue.elm();
-                        stckinfo.Exchange = sFieldValue;
+                        _SymbolInfo.Exchange = sFieldValue;
                         // ExchangeJP is read after Exchange is assigned, so the label shows the
                         // value derived from the new exchange.
-                        sFieldValue = stckinfo.ExchangeJP;
+                        sFieldValue = _SymbolInfo.ExchangeJP;
                         break;
 
                     //EX版から普通の銘柄名に変更するため
                     case EField.tsFieldDescriptionEx:
-                        lblControl = RacingName;
+                        lblControl = _lblTitle;
                         sFieldValue = itd.FieldValue.elm();
-                        stckinfo.Desciption = sFieldValue;
+                        _SymbolInfo.Desciption = sFieldValue;
                         break;
 
                     //EX版から普通の銘柄名に変更するため
                     case EField.tsFieldDescription:
-                        lblControl = RacingName;
+                        lblControl = _lblTitle;
                         sFieldValue = itd.FieldValue.elm();
-                        stckinfo.Desciption = sFieldValue;
+                        _SymbolInfo.Desciption = sFieldValue;
                         break;
 
                     case EField.tsFieldDailyLast:
-                        lblControl    = NowPrice;
+                        lblControl    = _lblLastPrice;
                         // Price is stored even when it is zero or negative. Only the label falls
                         // back to the placeholder.
-                        stckinfo.Price = (decimal)itd.FieldValue;
+                        _SymbolInfo.Price = (decimal)itd.FieldValue;
 
                         // Zero or negative prices show the Common.WARI placeholder instead of a
                         // number.
@@ -78,7 +78,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldDailyOpen:
-                        lblControl = OpenPrice;
+                        lblControl = _lblAskNet;
 
                         if ((decimal)itd.FieldValue > 0)
                             sFieldValue = itd.FieldValue.elm(sFormat);
@@ -88,7 +88,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldDailyHigh:
-                        lblControl = HighPrice;
+                        lblControl = _lblBidNet;
 
                         if ((decimal)itd.FieldValue > 0)
                             sFieldValue = itd.FieldValue.elm(sFormat);
@@ -97,7 +97,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldDailyLow:
-                        lblControl = LowPrice;
+                        lblControl = _lblPeso;
 
                         if ((decimal)itd.FieldValue > 0)
                             sFieldValue = itd.FieldValue.elm(sFormat);
@@ -106,9 +106,9 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldDailyPreviousClose:
-                        lblControl = YesterdayPrice;
+                        lblControl = _lblLimitPeso;
 
-                        stckinfo.PrePrice      = (decimal)itd.FieldValue;
+                        _SymbolInfo.PrePrice      = (decimal)itd.FieldValue;
 
 
                         if ((decimal)itd.FieldValue > 0)
@@ -118,13 +118,13 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldDailyVolumeTotal:
-                        lblControl = Volume;
+                        lblControl = _lblPrice;
                         // Volume always uses "#.#", whatever the stock type.
                         sFieldValue = itd.FieldValue.elm("#.#");
                         break;
 
                     case EField.tsFieldBid:
-                        lblControl = BidPrice;
+                        lblControl = _lblBidPrice;
 
                         if ((decimal)itd.FieldValue > 0)
                             sFieldValue = itd.FieldValue.elm(sFormat);
@@ -133,7 +133,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldAsk:
-                        lblControl = AskPrice;
+                        lblControl = _lblAskPrice;
 
                         if ((decimal)itd.FieldValue > 0)
                             sFieldValue = itd.FieldValue.elm(sFormat);
@@ -142,33 +142,33 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldJpUnitOfTrade:
-                        lblControl = NumberOfIssues;
+                        lblControl = _lblStopHeader;
                         sFieldValue = itd.FieldValue.elm("#.#");
 
-                        stckinfo.UnitsOfTrade = (decimal)itd.FieldValue;
+                        _SymbolInfo.UnitsOfTrade = (decimal)itd.FieldValue;
                         // The order button caption is rebuilt after UnitsOfTrade changes, so it
                         // reflects the new unit.
                         SetOrderButtonCaption();
                         break;
 
                     case EField.tsFieldJpMaxprice:
-                        lblControl = UpperLimit;
+                        lblControl = _lblStopPeso;
                         // The limits are formatted without the positive check, so a zero value
                         // reaches the label as it is.
                         sFieldValue = itd.FieldValue.elm(sFormat);
-                        stckinfo.MaxPrice = (decimal)itd.FieldValue;
+                        _SymbolInfo.MaxPrice = (decimal)itd.FieldValue;
                         break;
 
                     case EField.tsFieldJpMinprice:
-                        lblControl = LowerLimit;
+                        lblControl = _lblStopPip;
                         sFieldValue = itd.FieldValue.elm(sFormat);
-                        stckinfo.MinPrice = (decimal)itd.FieldValue;
+                        _SymbolInfo.MinPrice = (decimal)itd.FieldValue;
                         break;
 
                     // Returns before the shared label write at the end, because lblControl is
                     // still null for this field.
                     case EField.tsFieldJpTickSizeTable:
-                        stckinfo.StockType = (int)itd.FieldValue;
+                        _SymbolInfo.StockType = (int)itd.FieldValue;
                         return;
 
                     // A non-blank name extension sets the regulation flag and shows its label.
@@ -176,8 +176,8 @@ namespace EvdeTia {
                     case EField.tsFieldNameExtenstion:
                         sFieldValue = itd.FieldValue.elm();
                         if (!string.IsNullOrWhiteSpace(sFieldValue)) {
-                            stckinfo.IsRegulation  = true;
-                            lblRecuration.Visible = true;
+                            _SymbolInfo.IsRegulation  = true;
+                            _lblLimitPip.Visible = true;
                         }
                         return;
 
@@ -189,7 +189,7 @@ namespace EvdeTia {
                 lblControl.Text = sFieldValue;
 
                 // The panel colour is refreshed only on these two fields because they are the ones
-                // that write stckinfo.Price and stckinfo.PrePrice.
+                // that write _SymbolInfo.Price and _SymbolInfo.PrePrice.
                 if (itd.FieldID == EField.tsFieldDailyLast || itd.FieldID == EField.tsFieldDailyPreviousClose) {
                    
                     SetPanelColor();

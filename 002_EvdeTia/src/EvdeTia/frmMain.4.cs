@@ -16,13 +16,13 @@ namespace EvdeTia
         {
             try
             {
-                if (hx.Text == eng.Const.empty)
+                if (_lblLimitPeso.Text == eng.Const.empty)
                     return;
-                if (ht.Text == eng.Const.empty)
+                if (_lblLastPrice.Text == eng.Const.empty)
                     return;
                 // double.Parse uses the current culture and throws on text that is not a number.
-                double latest = double.Parse(ht.Text);
-                double closePrice = double.Parse(hx.Text);
+                double latest = double.Parse(_lblLastPrice.Text);
+                double closePrice = double.Parse(_lblLimitPeso.Text);
                 // Example: latest 105 and close 100 give change 5 and changePercent 0.05.
                 double change = latest - closePrice;
                 // A close of zero yields Infinity or NaN rather than an exception, since this is
@@ -30,29 +30,29 @@ namespace EvdeTia
                 double changePercent = change / closePrice;
 
                 string decimalFormat = eng.Const.comaDecimalZero;
-                if (go.StockType == (int)Global.STOCK_TYPE.STOCK_TYPE_FOREX)
+                if (_SymbolInfo.StockType == (int)Global.STOCK_TYPE.STOCK_TYPE_FOREX)
                     decimalFormat = eng.Const.comaDecimalComaDecimalTwo;
                 string changeShow = string.Format(eng.Const.changePriceFormat, change.ToString(decimalFormat), changePercent.ToString(eng.Const.comaDecimalComaDecimalTwo));
-                hw.Text = changeShow;
-                // With gh false the change text still updates, but the colors keep their previous
+                _lblLastNet.Text = changeShow;
+                // With _IsInitialized false the change text still updates, but the colors keep their previous
                 // values.
-                if (gh == false)
+                if (_IsInitialized == false)
                     return;
                 // A rise is red, a fall is DodgerBlue and no change is white.
                 if (change == 0)
                 {
-                    ht.ForeColor = Color.White;
-                    hw.ForeColor = Color.White;
+                    _lblLastPrice.ForeColor = Color.White;
+                    _lblLastNet.ForeColor = Color.White;
                 }
                 else if (change > 0)
                 {
-                    ht.ForeColor = Color.Red;
-                    hw.ForeColor = Color.Red;
+                    _lblLastPrice.ForeColor = Color.Red;
+                    _lblLastNet.ForeColor = Color.Red;
                 }
                 else
                 {
-                    ht.ForeColor = Color.DodgerBlue;
-                    hw.ForeColor = Color.DodgerBlue;
+                    _lblLastPrice.ForeColor = Color.DodgerBlue;
+                    _lblLastNet.ForeColor = Color.DodgerBlue;
                 }
             }
             catch (Exception ex)
@@ -148,7 +148,7 @@ namespace EvdeTia
                     return;
                 }
                 // Invoke blocks this callback until loadSymbolValue finishes on the UI thread.
-                Invoke(new ee(loadSymbolValue), new object[] { symbol });
+                Invoke(new Action<string>(loadSymbolValue), new object[] { symbol });
             }
             catch (Exception ex)
             {
@@ -164,10 +164,10 @@ namespace EvdeTia
                 {
                     return;
                 }
-                // A symbol that fails the check is ignored, and hp keeps its previous value.
+                // A symbol that fails the check is ignored, and _txtSymbol keeps its previous value.
                 if (CheckPriceFormat(newSymbol) == false)
                     return;
-                hp.Text = newSymbol;
+                _txtSymbol.Text = newSymbol;
                 UpdateSybmolInfo();
             }
             catch (Exception ex)
@@ -186,12 +186,12 @@ namespace EvdeTia
 
                 if (GlobalInfo.ConnectionState == ACCTMGRENGLib.EORConnectionState.STATE_CONNECTED_SIMULATOR || GlobalInfo.ConnectionState == ACCTMGRENGLib.EORConnectionState.STATE_CONNECTED_LIVE)
                 {
-                    // Runs before SetEnable so that gn, which GetPositions reads, holds the
+                    // Runs before SetEnable so that _AccountInfo, which GetPositions reads, holds the
                     // current account.
-                    Invoke(new eg(updateAccountInfo));
+                    Invoke(new MethodInvoker(updateAccountInfo));
                 }
-                // Runs for every status, so a disconnect disables hb and shows lv.
-                Invoke(new eg(SetEnable));
+                // Runs for every status, so a disconnect disables pnlMain and shows _lblDeal.
+                Invoke(new MethodInvoker(SetEnable));
             }
             catch (Exception ex)
             {
@@ -204,15 +204,15 @@ namespace EvdeTia
             try
             {
                 uint updateNumber = 0;
-                ACCTMGRENGLib.IEnumSmartPtr accountAccessor = gl.QueryAccountAndAdvise(null, null, null, null, null, out updateNumber);
+                ACCTMGRENGLib.IEnumSmartPtr accountAccessor = _Customer.QueryAccountAndAdvise(null, null, null, null, null, out updateNumber);
                 if (accountAccessor != null)
                 {
                     // Only the first account returned is used.
                     dynamic anAccount = accountAccessor.GetAt(0);
-                    gn = new AccountInfo();
-                    gn.AccountID = anAccount.IDString;
-                    gn.TaxationMethod = anAccount.TaxationMethod;
-                    gn.SupportFundSources = anAccount.SupportFundSources;
+                    _AccountInfo = new AccountInfo();
+                    _AccountInfo.AccountID = anAccount.IDString;
+                    _AccountInfo.TaxationMethod = anAccount.TaxationMethod;
+                    _AccountInfo.SupportFundSources = anAccount.SupportFundSources;
                     OnUpdateHolding(anAccount);
                 }
             }
@@ -228,16 +228,16 @@ namespace EvdeTia
             {
                 if (GlobalInfo.ConnectionState == ACCTMGRENGLib.EORConnectionState.STATE_CONNECTED_SIMULATOR || GlobalInfo.ConnectionState == ACCTMGRENGLib.EORConnectionState.STATE_CONNECTED_LIVE)
                 {
-                    hb.Enabled = true;
-                    lv.Visible = false;
+                    pnlMain.Enabled = true;
+                    _lblDeal.Visible = false;
                     UpdateSybmolInfo();
                     UpdatePolicyControls();
                     UpdateTaxationControls();
                 }
                 else
                 {
-                    hb.Enabled = false;
-                    lv.Visible = true;
+                    pnlMain.Enabled = false;
+                    _lblDeal.Visible = true;
                 }
             }
             catch (Exception ex)
@@ -262,7 +262,7 @@ namespace EvdeTia
                 }
 
                 ACCTMGRENGLib.IAccount oneHolding = (ACCTMGRENGLib.IAccount)symbolData;
-                Invoke(new ef(ShowHoldingResult), new object[] { oneHolding });
+                Invoke(new Action<ACCTMGRENGLib.IAccount>(ShowHoldingResult), new object[] { oneHolding });
             }
             catch (Exception ex)
             {
@@ -270,7 +270,7 @@ namespace EvdeTia
             }
         }
 
-        private void ShowHoldingResult(ACCTMGRENGLib.IAccount ha)
+        private void ShowHoldingResult(ACCTMGRENGLib.IAccount account)
         {
             try
             {
@@ -278,25 +278,25 @@ namespace EvdeTia
                 {
                     return;
                 }
-                dynamic bd = ha[eng.Const.BD];
+                dynamic bd = account[eng.Const.BD];
                 if (bd != null)
                 {
                     // Math.Round with 0 digits rounds halves to even, so 2.5 shows as 2 and 3.5 as
                     // 4.
-                    kl.Text = Math.Round(bd, 0).ToString(eng.Const.comaDecimalZero);
+                    _lblLimitValueDate.Text = Math.Round(bd, 0).ToString(eng.Const.comaDecimalZero);
                 }
                 else
                 {
-                    kl.Text = eng.Const.empty;
+                    _lblLimitValueDate.Text = eng.Const.empty;
                 }
-                dynamic qty = ha[eng.Const.Qty];
+                dynamic qty = account[eng.Const.Qty];
                 if (qty != null)
                 {
-                    ko.Text = Math.Round(qty, 0).ToString(eng.Const.comaDecimalZero);
+                    _lblStopValueDate.Text = Math.Round(qty, 0).ToString(eng.Const.comaDecimalZero);
                 }
                 else
                 {
-                    ko.Text = eng.Const.empty;
+                    _lblStopValueDate.Text = eng.Const.empty;
                 }
             }
             catch (Exception ex)
@@ -335,7 +335,7 @@ namespace EvdeTia
             {
                 // symbolData must be a PositionInfo or null, since ShowQuantityResult takes that
                 // type; anything else makes Invoke throw.
-                Invoke(new eh(ShowQuantityResult), new object[] { symbolData });
+                Invoke(new Action<ACCTMGRENGLib.PositionInfo>(ShowQuantityResult), new object[] { symbolData });
             }
             catch (Exception ex)
             {
@@ -356,25 +356,25 @@ namespace EvdeTia
                 //避免掛到別的股票
                 if (onePosition.FundingSource == (int)ACCTMGRENGLib.EORFundSrcTypeEnum.FST_ORDER)
                 {
-                    if (onePosition.Symbol != go.SymbolCode)
+                    if (onePosition.Symbol != _SymbolInfo.SymbolCode)
                         return;
                 }
                 else
                 {
-                    if (onePosition.Symbol != go.Symbol)
+                    if (onePosition.Symbol != _SymbolInfo.Symbol)
                         return;
                 }
 
                 // Only a position whose funding source matches the checked source option is shown.
-                if (jq.Checked == true && onePosition.FundingSource != (int)ACCTMGRENGLib.EORFundSrcTypeEnum.FST_ORDER)
+                if (_rdoFACash.Checked == true && onePosition.FundingSource != (int)ACCTMGRENGLib.EORFundSrcTypeEnum.FST_ORDER)
                 {
                     return;
                 }
-                if (jp.Checked == true && onePosition.FundingSource != (int)ACCTMGRENGLib.EORFundSrcTypeEnum.FST_INVENTORY)
+                if (_rdoFABorrow.Checked == true && onePosition.FundingSource != (int)ACCTMGRENGLib.EORFundSrcTypeEnum.FST_INVENTORY)
                 {
                     return;
                 }
-                if (jo.Checked == true && onePosition.FundingSource != (int)ACCTMGRENGLib.EORFundSrcTypeEnum.FST_DAY_TRADING_INVENTORY)
+                if (_rdoFALoan.Checked == true && onePosition.FundingSource != (int)ACCTMGRENGLib.EORFundSrcTypeEnum.FST_DAY_TRADING_INVENTORY)
                 {
                     return;
                 }
@@ -388,75 +388,75 @@ namespace EvdeTia
                     DisableQuantityComponent();
                     if (onePosition.Qty > 0)
                     {
-                        kk.Text = string.Format(eng.Const.availableFeeFormat, Math.Abs(onePosition.QuantityAvailable), Math.Abs(onePosition.Qty));
-                        iz.Enabled = true;
+                        _lblSellProceed.Text = string.Format(eng.Const.availableFeeFormat, Math.Abs(onePosition.QuantityAvailable), Math.Abs(onePosition.Qty));
+                        _btnSell.Enabled = true;
                     }
                     else
                     {
-                        kk.Text = eng.Const.empty;
-                        iz.Enabled = false;
+                        _lblSellProceed.Text = eng.Const.empty;
+                        _btnSell.Enabled = false;
                     }
                 }
                 if (onePosition.FundingSource == (int)ACCTMGRENGLib.EORFundSrcTypeEnum.FST_INVENTORY || onePosition.FundingSource == (int)ACCTMGRENGLib.EORFundSrcTypeEnum.FST_DAY_TRADING_INVENTORY)
                 {
                     // The sign of Qty picks the side. Zero enables both opening buttons. A
-                    // positive Qty shows the buy label and enables jb only when some quantity is
-                    // available. A negative Qty enables je only when QuantityAvailable is also
+                    // positive Qty shows the buy label and enables _btnSellToClose only when some quantity is
+                    // available. A negative Qty enables _btnBuyToCover only when QuantityAvailable is also
                     // negative.
                     if (onePosition.Qty == 0)
                     {
 
-                        km.Text = eng.Const.empty;
-                        kn.Text = eng.Const.empty;
-                        km.ForeColor = Color.Black;
-                        jc.Enabled = true;
-                        jd.Enabled = true;
-                        je.Enabled = false;
-                        jb.Enabled = false;
+                        _lblPosition.Text = eng.Const.empty;
+                        _lblRequiredMargin.Text = eng.Const.empty;
+                        _lblPosition.ForeColor = Color.Black;
+                        _btnBuyToOpen.Enabled = true;
+                        _btnSellShort.Enabled = true;
+                        _btnBuyToCover.Enabled = false;
+                        _btnSellToClose.Enabled = false;
                         return;
                     }
                     else if (onePosition.Qty > 0)
                     {
-                        km.Text = eng.Const.buy;
-                        km.ForeColor = Color.Crimson;
+                        _lblPosition.Text = eng.Const.buy;
+                        _lblPosition.ForeColor = Color.Crimson;
 
-                        jc.Enabled = true;
-                        jd.Enabled = false;
-                        je.Enabled = false;
+                        _btnBuyToOpen.Enabled = true;
+                        _btnSellShort.Enabled = false;
+                        _btnBuyToCover.Enabled = false;
 
                         if (onePosition.QuantityAvailable > 0)
                         {
-                            jb.Enabled = true;
+                            _btnSellToClose.Enabled = true;
                         }
                     }
                     else
                     {
-                        km.Text = eng.Const.ssd;
-                        km.ForeColor = Color.DodgerBlue;
+                        _lblPosition.Text = eng.Const.ssd;
+                        _lblPosition.ForeColor = Color.DodgerBlue;
 
-                        jc.Enabled = false;
-                        jd.Enabled = true;
-                        jb.Enabled = false;
+                        _btnBuyToOpen.Enabled = false;
+                        _btnSellShort.Enabled = true;
+                        _btnSellToClose.Enabled = false;
 
                         if (onePosition.QuantityAvailable < 0)
                         {
-                            je.Enabled = true;
+                            _btnBuyToCover.Enabled = true;
                         }
                     }
 
-                    // kb, kd, kc and ka stay disabled after the reset unless some quantity is
+                    // _rdoExecNormal, _rdoExecNegotiated, _rdoExecPreMarket and _rdoExecAfterHours stay disabled after the reset unless some quantity is
                     // available. For example, Qty 1000 with QuantityAvailable 0 leaves them off.
                     if (Math.Abs(onePosition.QuantityAvailable) > 0)
                     {
-                        kb.Enabled = true;
-                        kd.Enabled = true;
-                        kc.Enabled = true;
-                        ka.Enabled = true;
+                        _rdoExecNormal.Enabled = true;
+                        _rdoExecNegotiated.Enabled = true;
+                        _rdoExecPreMarket.Enabled = true;
+                        _rdoExecAfterHours.Enabled = true;
                     }
 
                     // Both values are shown as absolute values, so a short of -2000 with -500
                     // available formats as 500 and 2000.
-                    kn.Text = string.Format(eng.Const.availableFeeFormat, Math.Abs(onePosition.QuantityAvailable), Math.Abs(onePosition.Qty));
+                    _lblRequiredMargin.Text = string.Format(eng.Const.availableFeeFormat, Math.Abs(onePosition.QuantityAvailable), Math.Abs(onePosition.Qty));
                 }
             }
             catch (Exception ex)
@@ -471,25 +471,25 @@ namespace EvdeTia
             {
                 // With the margin option checked, only the margin display is reset and the
                 // inventory controls keep their state.
-                if (jq.Checked == true)
+                if (_rdoFACash.Checked == true)
                 {
-                    kk.Text = eng.Const.empty;
-                    iz.Enabled = false;
+                    _lblSellProceed.Text = eng.Const.empty;
+                    _btnSell.Enabled = false;
                 }
                 else
                 {
-                    km.Text = eng.Const.empty;
-                    kn.Text = eng.Const.empty;
-                    km.ForeColor = Color.Black;
-                    jc.Enabled = true;
-                    jd.Enabled = true;
-                    je.Enabled = false;
-                    jb.Enabled = false;
+                    _lblPosition.Text = eng.Const.empty;
+                    _lblRequiredMargin.Text = eng.Const.empty;
+                    _lblPosition.ForeColor = Color.Black;
+                    _btnBuyToOpen.Enabled = true;
+                    _btnSellShort.Enabled = true;
+                    _btnBuyToCover.Enabled = false;
+                    _btnSellToClose.Enabled = false;
 
-                    kb.Enabled = false;
-                    kd.Enabled = false;
-                    kc.Enabled = false;
-                    ka.Enabled = false;
+                    _rdoExecNormal.Enabled = false;
+                    _rdoExecNegotiated.Enabled = false;
+                    _rdoExecPreMarket.Enabled = false;
+                    _rdoExecAfterHours.Enabled = false;
                 }
             }
             catch (Exception ex)
@@ -508,11 +508,11 @@ namespace EvdeTia
                 string quantityType = string.Empty;
                 // When both options are checked the later check wins. With neither checked the
                 // result is an empty string.
-                if (jm.Checked == true)
+                if (_rdoTaxLifo.Checked == true)
                 {
                     quantityType = eng.Const.seventyPercent;
                 }
-                if (jn.Checked == true)
+                if (_rdoTaxFifo.Checked == true)
                 {
                     quantityType = eng.Const.twentyPercent;
                 }
@@ -531,15 +531,15 @@ namespace EvdeTia
                 string fundingSourceType = string.Empty;
                 // Later checks override earlier ones, and with none checked the result is an empty
                 // string.
-                if (jq.Checked == true)
+                if (_rdoFACash.Checked == true)
                 {
                     fundingSourceType = eng.Const.margin;
                 }
-                if (jp.Checked == true)
+                if (_rdoFABorrow.Checked == true)
                 {
                     fundingSourceType = eng.Const.iStock;
                 }
-                if (jo.Checked == true)
+                if (_rdoFALoan.Checked == true)
                 {
                     fundingSourceType = eng.Const.dStock;
                 }
@@ -551,17 +551,17 @@ namespace EvdeTia
             }
         }
 
-        private void SubmitOrder(OrderAction oa)
+        private void SubmitOrder(OrderAction orderAction)
         {
             try
             {
                 // Validation runs on the calling thread, so any warning box opens before a task
                 // starts.
-                if (IsCheckInputOK(oa) == false)
+                if (IsCheckInputOK(orderAction) == false)
                     return;
                 // The order is sent on a thread-pool task that is never awaited, so an exception
                 // inside OnBuySendOrder is not caught by the handler below.
-                Task taskB = new Task(() => OnBuySendOrder(oa));
+                Task taskB = new Task(() => OnBuySendOrder(orderAction));
                 taskB.Start();
             }
             catch (Exception ex)
@@ -570,24 +570,24 @@ namespace EvdeTia
             }
         }
 
-        private Boolean IsCheckInputOK(OrderAction oa)
+        private Boolean IsCheckInputOK(OrderAction orderAction)
         {
             try
             {
                 // Only a blank quantity is rejected here; the value itself is not parsed.
-                if (string.IsNullOrWhiteSpace(jf.Text))
+                if (string.IsNullOrWhiteSpace(_numQty.Text))
                 {
                     MsgBox.ShowWarning(eng.Const.sharesRangeMsg, eng.Const.orderResult, this.TopMost);
                     return false;
                 }
                 // The price boxes are required only while enabled. The first empty field stops the
                 // order with its own warning.
-                if (ln.Enabled && string.IsNullOrWhiteSpace(ln.Text))
+                if (_numericUpDownLimit.Enabled && string.IsNullOrWhiteSpace(_numericUpDownLimit.Text))
                 {
                     MsgBox.ShowWarning(eng.Const.inputLmtPrice, eng.Const.orderResult, this.TopMost);
                     return false;
                 }
-                if (lo.Enabled && string.IsNullOrWhiteSpace(lo.Text))
+                if (_numericUpDownStop.Enabled && string.IsNullOrWhiteSpace(_numericUpDownStop.Text))
                 {
                     MsgBox.ShowWarning(eng.Const.inputStopPrice, eng.Const.orderResult, this.TopMost);
                     return false;
@@ -602,7 +602,7 @@ namespace EvdeTia
 
         /// <summary>
         /// This is an iterator, so nothing in it runs until the caller enumerates the result,
-        /// including the go.Symbol assignment and the account query. A caller that takes only the
+        /// including the _SymbolInfo.Symbol assignment and the account query. A caller that takes only the
         /// first item stops the loop after one yielded position.
         /// </summary>
         private IEnumerable<ACCTMGRENGLib.PositionInfo> GetPositions(string str)
@@ -613,34 +613,34 @@ namespace EvdeTia
             }
             if (CheckPriceFormat(str) == false)
                 yield break;
-            // go.Symbol is overwritten before the query, and the symbol match in
+            // _SymbolInfo.Symbol is overwritten before the query, and the symbol match in
             // ShowQuantityResult compares against it.
-            go.Symbol = str;
+            _SymbolInfo.Symbol = str;
             uint nTotal = 0;
-            // Reads gn.AccountID, so gn must already be set by updateAccountInfo, or enumeration
+            // Reads _AccountInfo.AccountID, so _AccountInfo must already be set by updateAccountInfo, or enumeration
             // throws a NullReferenceException.
-            dynamic accountAccessor = gl.QueryAccountAndAdvise(gn.AccountID, (int)ACCTMGRENGLib.EORMainType.MAIN_ALL, go.Symbol, null, null, out nTotal);
+            dynamic accountAccessor = _Customer.QueryAccountAndAdvise(_AccountInfo.AccountID, (int)ACCTMGRENGLib.EORMainType.MAIN_ALL, _SymbolInfo.Symbol, null, null, out nTotal);
 
             if (accountAccessor != null && accountAccessor.GetAt(0) != null)
             {
-                foreach (ACCTMGRENGLib.PositionInfo sd in accountAccessor.GetAt(0).GetPositionInfoFinder().GetPositionInfoDictionary().Values)
+                foreach (ACCTMGRENGLib.PositionInfo position in accountAccessor.GetAt(0).GetPositionInfoFinder().GetPositionInfoDictionary().Values)
                 {
                     //每次查詢只會有一靻,不符合可以略過。
-                    if (jq.Checked == true && sd.FundingSource != Convert.ToInt32(ACCTMGRENGLib.EORFundSrcTypeEnum.FST_ORDER))
+                    if (_rdoFACash.Checked == true && position.FundingSource != Convert.ToInt32(ACCTMGRENGLib.EORFundSrcTypeEnum.FST_ORDER))
                     {
                         continue;
                     }
-                    if (jp.Checked == true && sd.FundingSource != Convert.ToInt32(ACCTMGRENGLib.EORFundSrcTypeEnum.FST_INVENTORY))
+                    if (_rdoFABorrow.Checked == true && position.FundingSource != Convert.ToInt32(ACCTMGRENGLib.EORFundSrcTypeEnum.FST_INVENTORY))
                     {
                         continue;
                     }
-                    if (jo.Checked == true && sd.FundingSource != Convert.ToInt32(ACCTMGRENGLib.EORFundSrcTypeEnum.FST_DAY_TRADING_INVENTORY))
+                    if (_rdoFALoan.Checked == true && position.FundingSource != Convert.ToInt32(ACCTMGRENGLib.EORFundSrcTypeEnum.FST_DAY_TRADING_INVENTORY))
                     {
                         continue;
                     }
-                    if (sd.Qty != null)
+                    if (position.Qty != null)
                     {
-                        yield return sd;
+                        yield return position;
                     }
                     else
                     {

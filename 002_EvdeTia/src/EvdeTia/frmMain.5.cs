@@ -14,13 +14,13 @@ namespace EvdeTia
         {
             try
             {
-                if (this.jr.Checked)
+                if (this._cbQtyFace.Checked)
                 {
-                    // The quantity type is only set here, never cleared. When jr is unchecked,
+                    // The quantity type is only set here, never cleared. When _cbQtyFace is unchecked,
                     // whatever type the collection already holds stays in place.
                     properties.set_Property(EOROrderBarProperties.ORDERPROP_QUANTITYTYPE, '$');
                 }
-                properties.set_Property(EOROrderBarProperties.ORDERPROP_QUANTITY, this.jf.Value);
+                properties.set_Property(EOROrderBarProperties.ORDERPROP_QUANTITY, this._numQty.Value);
             }
             catch (Exception ex)
             {
@@ -42,26 +42,26 @@ namespace EvdeTia
                 //set value depending on order type
                 if (orderType == EOROrderType.ORDER_TYPE_LIMIT)
                 {
-                    // The fixed limit price is written only when gs is None. Otherwise the
+                    // The fixed limit price is written only when _LimitMenuItem is None. Otherwise the
                     // auto-price keys are written instead, so this method never sets both for the
                     // same order.
-                    if (this.gs == AutoPriceMenuItem.Off)
+                    if (this._LimitMenuItem == AutoPriceMenuItem.Off)
                     {
-                        properties.set_Property(EOROrderBarProperties.ORDERPROP_LIMITPRICE, this.ln.Value);
+                        properties.set_Property(EOROrderBarProperties.ORDERPROP_LIMITPRICE, this._numericUpDownLimit.Value);
                     }
                     else
                     {
-                        SetPriceForAllOtherOptions(properties, EOROrderBarProperties.ORDERPROP_AUTOPRICE, EOROrderBarProperties.ORDERPROP_INCREMENT, this.gs, this.gw.ToString());
+                        SetPriceForAllOtherOptions(properties, EOROrderBarProperties.ORDERPROP_AUTOPRICE, EOROrderBarProperties.ORDERPROP_INCREMENT, this._LimitMenuItem, this._LimitPriceIncValue.ToString());
                     }
                 }
                 else if (orderType == EOROrderType.ORDER_TYPE_STOPMARKET)
                 {
-                    // A trailing stop takes precedence: when ji is checked, neither the fixed stop
-                    // price nor the gt auto-price is written. jz picks percent over absolute for
-                    // the trailing value in jh.
-                    if (this.ji.Checked)
+                    // A trailing stop takes precedence: when _chkOCOShow is checked, neither the fixed stop
+                    // price nor the _StopMenuItem auto-price is written. _cbTrigger picks percent over absolute for
+                    // the trailing value in _numOCORange.
+                    if (this._chkOCOShow.Checked)
                     {
-                        if (this.jz.Checked)
+                        if (this._cbTrigger.Checked)
                         {
                             properties.set_Property(EOROrderBarProperties.ORDERPROP_TRAILING_STOP, EnumTrailingStop.TRAILING_STOP_PERCENT);
                         }
@@ -69,37 +69,37 @@ namespace EvdeTia
                         {
                             properties.set_Property(EOROrderBarProperties.ORDERPROP_TRAILING_STOP, EnumTrailingStop.TRAILING_STOP_ABSOLUTE);
                         }
-                        properties.set_Property(EOROrderBarProperties.ORDERPROP_TRAILING_STOP_VALUE, this.jh.Value);
+                        properties.set_Property(EOROrderBarProperties.ORDERPROP_TRAILING_STOP_VALUE, this._numOCORange.Value);
                     }
-                    else if (this.gt == AutoPriceMenuItem.Off)
+                    else if (this._StopMenuItem == AutoPriceMenuItem.Off)
                     {
-                        properties.set_Property(EOROrderBarProperties.ORDERPROP_STOPPRICE, this.lo.Value);
+                        properties.set_Property(EOROrderBarProperties.ORDERPROP_STOPPRICE, this._numericUpDownStop.Value);
                     }
                     else
                     {
-                        SetPriceForAllOtherOptions(properties, EOROrderBarProperties.ORDERPROP_STOPAUTOPRICE, EOROrderBarProperties.ORDERPROP_STOPDELTA, this.gt, this.gx.ToString());
+                        SetPriceForAllOtherOptions(properties, EOROrderBarProperties.ORDERPROP_STOPAUTOPRICE, EOROrderBarProperties.ORDERPROP_STOPDELTA, this._StopMenuItem, this._StopPriceIncValue.ToString());
                     }
                 }
                 else if (orderType == EOROrderType.ORDER_TYPE_STOPLIMIT)
                 {
                     // Stop-limit sets its limit side and stop side independently, each by its own
-                    // menu item (gs, gt). The trailing-stop option is not consulted for this type.
-                    if (this.gs == AutoPriceMenuItem.Off)
+                    // menu item (_LimitMenuItem, _StopMenuItem). The trailing-stop option is not consulted for this type.
+                    if (this._LimitMenuItem == AutoPriceMenuItem.Off)
                     {
-                        properties.set_Property(EOROrderBarProperties.ORDERPROP_LIMITPRICE, this.ln.Value);
+                        properties.set_Property(EOROrderBarProperties.ORDERPROP_LIMITPRICE, this._numericUpDownLimit.Value);
                     }
                     else
                     {
-                        SetPriceForAllOtherOptions(properties, EOROrderBarProperties.ORDERPROP_AUTOPRICE, EOROrderBarProperties.ORDERPROP_INCREMENT, this.gs, this.gw.ToString());
+                        SetPriceForAllOtherOptions(properties, EOROrderBarProperties.ORDERPROP_AUTOPRICE, EOROrderBarProperties.ORDERPROP_INCREMENT, this._LimitMenuItem, this._LimitPriceIncValue.ToString());
                     }
 
-                    if (this.gt == AutoPriceMenuItem.Off)
+                    if (this._StopMenuItem == AutoPriceMenuItem.Off)
                     {
-                        properties.set_Property(EOROrderBarProperties.ORDERPROP_STOPPRICE, this.lo.Value);
+                        properties.set_Property(EOROrderBarProperties.ORDERPROP_STOPPRICE, this._numericUpDownStop.Value);
                     }
                     else
                     {
-                        SetPriceForAllOtherOptions(properties, EOROrderBarProperties.ORDERPROP_STOPAUTOPRICE, EOROrderBarProperties.ORDERPROP_STOPDELTA, this.gt, this.gx.ToString());
+                        SetPriceForAllOtherOptions(properties, EOROrderBarProperties.ORDERPROP_STOPAUTOPRICE, EOROrderBarProperties.ORDERPROP_STOPDELTA, this._StopMenuItem, this._StopPriceIncValue.ToString());
                     }
                 }
             }
@@ -168,8 +168,8 @@ namespace EvdeTia
         {
             try
             {
-                // A checked jq skips capacity entirely, before the order action is looked at.
-                if (this.jq.Checked)
+                // A checked _rdoFACash skips capacity entirely, before the order action is looked at.
+                if (this._rdoFACash.Checked)
                 {
                     return;
                 }
@@ -186,15 +186,15 @@ namespace EvdeTia
                 // When more than one box is checked, the first in this order wins. With none
                 // checked, the instruction falls back to s_I_By_Specialist, so a qualifying sell
                 // always gets a value.
-                if (this.kb.Checked)
+                if (this._rdoExecNormal.Checked)
                 {
                     myInstructionString = OrderCommonStrings.s_I_Index_Arb;
                 }
-                else if (this.kd.Checked)
+                else if (this._rdoExecNegotiated.Checked)
                 {
                     myInstructionString = OrderCommonStrings.s_I_Member_Liquidity_Program;
                 }
-                else if (this.kc.Checked)
+                else if (this._rdoExecPreMarket.Checked)
                 {
                     myInstructionString = OrderCommonStrings.s_I_By_Others;
                 }
@@ -224,27 +224,27 @@ namespace EvdeTia
                 // is returned, and callers must handle that case.
                 string myDurationString = string.Empty;
 
-                if (this.jx.Checked)
+                if (this._rdoFOK.Checked)
                 {
                     myDurationString = OrderCommonStrings.s_DurationFOK;
                 }
-                else if (this.js.Checked)
+                else if (this._rdoDay.Checked)
                 {
                     myDurationString = OrderCommonStrings.s_DurationDay;
                 }
-                else if (this.jv.Checked)
+                else if (this._rdoIOC.Checked)
                 {
                     myDurationString = OrderCommonStrings.s_DurationIOC;
                 }
-                else if (this.jw.Checked)
+                else if (this._rdoGTC.Checked)
                 {
                     myDurationString = OrderCommonStrings.s_DurationIoA;
                 }
-                else if (this.ju.Checked)
+                else if (this._rdoTriggerBid.Checked)
                 {
                     myDurationString = OrderCommonStrings.s_DurationOpg;
                 }
-                else if (this.jt.Checked)
+                else if (this._rdoTriggerMid.Checked)
                 {
                     myDurationString = OrderCommonStrings.s_DurationPeg;
                 }
@@ -268,19 +268,19 @@ namespace EvdeTia
                 // Passed to SetPriceForVariousOrderTypes, that value writes no price.
                 EOROrderType orderType = EOROrderType.ORDER_TYPE_UNKNOWN;
 
-                if (this.lq.Checked)
+                if (this._rdoMarket.Checked)
                 {
                     orderType = EOROrderType.ORDER_TYPE_MARKET;
                 }
-                else if (this.lp.Checked)
+                else if (this._rdoLimit.Checked)
                 {
                     orderType = EOROrderType.ORDER_TYPE_LIMIT;
                 }
-                else if (this.ls.Checked)
+                else if (this._rdoStop.Checked)
                 {
                     orderType = EOROrderType.ORDER_TYPE_STOPMARKET;
                 }
-                else if (this.lr.Checked)
+                else if (this._rdoStopLimit.Checked)
                 {
                     orderType = EOROrderType.ORDER_TYPE_STOPLIMIT;
                 }
@@ -302,15 +302,15 @@ namespace EvdeTia
             {
                 // At most one outside flag is set, chosen in this order. Unchecked options are not
                 // written as false, so flags already in the collection are left as they were.
-                if (this.jl.Checked)
+                if (this._chkOCOJoin.Checked)
                 {
                     properties.set_Property(OrderCommonStrings.s_Outside_Day, true);
                 }
-                else if (this.jk.Checked)
+                else if (this._chkOCOSplit.Checked)
                 {
                     properties.set_Property(OrderCommonStrings.s_Outside, true);
                 }
-                else if (this.jj.Checked)
+                else if (this._chkOCOShave.Checked)
                 {
                     properties.set_Property(OrderCommonStrings.s_Outside_Reg, true);
                 }
@@ -323,11 +323,11 @@ namespace EvdeTia
 
         protected override void Dispose(bool disposing)
         {
-            // ha is released only on the explicit dispose path, not when called from a finalizer,
+            // components is released only on the explicit dispose path, not when called from a finalizer,
             // and the base class is always disposed afterwards.
-            if (disposing && (ha != null))
+            if (disposing && (components != null))
             {
-                ha.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -64,7 +64,7 @@ namespace EvdeTia
         /// <summary>
         /// Buy cost of the order: quantity times the limit price, or the last price when no limit
         /// price is entered. No symbol, price or quantity shows NoData. (The cash panel's other
-        /// value, kk, shows the cash position.)
+        /// value, _lblSellProceed, shows the cash position.)
         /// </summary>
         private void UpdateCostInfo()
         {
@@ -165,7 +165,7 @@ namespace EvdeTia
         /// <summary>
         /// Pane 5/6 switch: the fund source decides which cost panel and which order buttons show.
         /// </summary>
-        private void d()
+        private void HandleFundSourceControls()
         {
             this.HandleFATypeControls();
             this.UpdateTransactionTypeControls();

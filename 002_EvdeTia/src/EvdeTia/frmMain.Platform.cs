@@ -58,13 +58,13 @@ namespace EvdeTia
                     return;
 
                 Customer customer = macroBar.Customer;
-                if (customer == null || customer == gl)
+                if (customer == null || customer == _Customer)
                     return;
 
                 customer.ConnectionState2 += this.StrategyLink_ConnectCallback;
                 customer.UpdateAccount += this.OnUpdateHolding;
                 customer.UpdatePosition += this.OnUpdateQuantity;
-                gl = customer;
+                _Customer = customer;
             }
             catch (Exception ex)
             {
@@ -74,7 +74,7 @@ namespace EvdeTia
 
         /// <summary>
         /// Keeps the macro bar, subscribes its window-linking symbol changes, and opens the symbol
-        /// feed (gj) and the price feed (gk). A macro bar already held keeps its link and feeds.
+        /// feed (_RegPolicyTransaction) and the price feed (_BondInfoTransaction). A macro bar already held keeps its link and feeds.
         /// </summary>
         private void InitializePlatformActiveManagerInfo()
         {
@@ -94,8 +94,8 @@ namespace EvdeTia
                 priceFeed.TransactionDataReceived += this.OnPriceData;
                 priceFeed.TransactionFailed += this.OnPriceError;
 
-                gj = symbolFeed;
-                gk = priceFeed;
+                _RegPolicyTransaction = symbolFeed;
+                _BondInfoTransaction = priceFeed;
                 this._MacroBarData = macroBar;
             }
             catch (Exception ex)
@@ -119,19 +119,19 @@ namespace EvdeTia
         /// Runs on the order task (SubmitOrder): builds the order's properties from the bar's
         /// choices and sends them through the account manager in one call.
         /// </summary>
-        private void OnBuySendOrder(OrderAction oa)
+        private void OnBuySendOrder(OrderAction orderAction)
         {
             try
             {
-                ORProperties properties = gl.CreateOrderProperties();
+                ORProperties properties = _Customer.CreateOrderProperties();
                 EOROrderType orderType = this.GetOrderType();
 
-                properties.set_Property(EOROrderBarProperties.ORDERPROP_ACCOUNT, gn.AccountID);
-                properties.set_Property(EOROrderBarProperties.ORDERPROP_SYMBOL, go.Symbol);
-                properties.set_Property(EOROrderBarProperties.ORDERPROP_ORDERACTION, oa);
+                properties.set_Property(EOROrderBarProperties.ORDERPROP_ACCOUNT, _AccountInfo.AccountID);
+                properties.set_Property(EOROrderBarProperties.ORDERPROP_SYMBOL, _SymbolInfo.Symbol);
+                properties.set_Property(EOROrderBarProperties.ORDERPROP_ORDERACTION, orderAction);
                 properties.set_Property(EOROrderBarProperties.ORDERPROP_ORDERTYPE, orderType);
                 this.SetPriceForVariousOrderTypes(properties, orderType);
-                this.SetOrderCapacityParameters(properties, oa);
+                this.SetOrderCapacityParameters(properties, orderAction);
                 // GetDurationString is empty when no duration is chosen; the order then has none.
                 string duration = this.GetDurationString();
                 if (duration.Length > 0)
@@ -141,7 +141,7 @@ namespace EvdeTia
                 properties.set_Property(EOROrderBarProperties.ORDERPROP_FUNDING_SOURCE, this.GetFundingSourceTypeString());
                 properties.set_Property(EOROrderBarProperties.ORDERPROP_TAXATION_METHOD, this.GetQuantityTypeString());
 
-                gl.SendOrder(properties);
+                _Customer.SendOrder(properties);
             }
             catch (Exception ex)
             {
@@ -159,8 +159,8 @@ namespace EvdeTia
             {
                 if (button.Tag == null)
                     button.Tag = button.Text;
-                button.Text = stckinfo.UnitsOfTrade > 0
-                    ? button.Tag + " " + stckinfo.UnitsOfTrade.ToString(eng.Const.comaDecimalZero)
+                button.Text = _SymbolInfo.UnitsOfTrade > 0
+                    ? button.Tag + " " + _SymbolInfo.UnitsOfTrade.ToString(eng.Const.comaDecimalZero)
                     : (string)button.Tag;
             }
         }
@@ -172,7 +172,7 @@ namespace EvdeTia
         /// </summary>
         private void SetPanelColor()
         {
-            if (stckinfo.Price <= 0 || stckinfo.PrePrice <= 0)
+            if (_SymbolInfo.Price <= 0 || _SymbolInfo.PrePrice <= 0)
                 return;
 
             this.CalculateChangePrice();
