@@ -50,12 +50,12 @@ namespace EvdeTia
 
     public static class ObjectExtensions
     {
-        public static string elm(this object value)
+        public static string ToText(this object value)
         {
             return Convert.ToString(value);
         }
 
-        public static string elm(this object value, string format)
+        public static string ToText(this object value, string format)
         {
             var formattable = value as IFormattable;
             return formattable != null ? formattable.ToString(format, null) : Convert.ToString(value);

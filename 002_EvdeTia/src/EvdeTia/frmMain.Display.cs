@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace EvdeTia
 {
     /// <summary>
-    /// Methods that frmMain.cs calls and no file wrote; each does what its name and its callers
-    /// show.
+    /// What frmMain.cs calls to refresh the bar: menu texts, settings, the symbol's look, tick sizes
+    /// and cost, pane 13 and the fund-source panels.
     /// </summary>
     public partial class frmMain
     {

@@ -9,7 +9,7 @@ namespace EvdeTia
 {
     /// <summary>
     /// The platform path: the bar reaches the platform's macro bar, takes the account manager and
-    /// two data feeds from it, subscribes the handlers the other files wrote, and sends orders
+    /// two data feeds from it, subscribes the bar's handlers to them, and sends orders
     /// through the account manager.
     /// </summary>
     public partial class frmMain

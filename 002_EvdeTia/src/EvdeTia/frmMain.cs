@@ -287,7 +287,7 @@ namespace EvdeTia
         }
 
         /// <summary>
-        /// Wired to the box's KeyUp (frmMain.6), so the symbol update sees the text with the key
+        /// Wired to the box's KeyUp (InitializeComponent), so the symbol update sees the text with the key
         /// just typed.
         /// </summary>
         private void _txtSymbol_KeyDown(object sender, KeyEventArgs e)

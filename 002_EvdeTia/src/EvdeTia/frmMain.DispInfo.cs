@@ -29,7 +29,7 @@ namespace EvdeTia {
                 {
                     case EField.tsFieldSymbolName:
                         lblControl = _lblSymbol;
-                        sFieldValue = itd.FieldValue.elm();
+                        sFieldValue = itd.FieldValue.ToText();
 
                         _SymbolInfo.Symbol = sFieldValue;
 
@@ -42,7 +42,7 @@ namespace EvdeTia {
 
                     case EField.tsFieldExchangeListed:
                         lblControl = _lblLimitHeader;
-                        sFieldValue = itd.FieldValue.elm();
+                        sFieldValue = itd.FieldValue.ToText();
                         _SymbolInfo.Exchange = sFieldValue;
                         // ExchangeJP is read after Exchange is assigned, so the label shows the
                         // value derived from the new exchange.
@@ -52,14 +52,14 @@ namespace EvdeTia {
                     //EX版から普通の銘柄名に変更するため
                     case EField.tsFieldDescriptionEx:
                         lblControl = _lblTitle;
-                        sFieldValue = itd.FieldValue.elm();
+                        sFieldValue = itd.FieldValue.ToText();
                         _SymbolInfo.Desciption = sFieldValue;
                         break;
 
                     //EX版から普通の銘柄名に変更するため
                     case EField.tsFieldDescription:
                         lblControl = _lblTitle;
-                        sFieldValue = itd.FieldValue.elm();
+                        sFieldValue = itd.FieldValue.ToText();
                         _SymbolInfo.Desciption = sFieldValue;
                         break;
 
@@ -72,7 +72,7 @@ namespace EvdeTia {
                         // Zero or negative prices show the Common.WARI placeholder instead of a
                         // number.
                         if ((decimal)itd.FieldValue > 0)
-                            sFieldValue = itd.FieldValue.elm(sFormat);
+                            sFieldValue = itd.FieldValue.ToText(sFormat);
                         else
                             sFieldValue = sEmpty;
                         break;
@@ -81,7 +81,7 @@ namespace EvdeTia {
                         lblControl = _lblAskNet;
 
                         if ((decimal)itd.FieldValue > 0)
-                            sFieldValue = itd.FieldValue.elm(sFormat);
+                            sFieldValue = itd.FieldValue.ToText(sFormat);
                         else
                             sFieldValue = sEmpty;
 
@@ -91,7 +91,7 @@ namespace EvdeTia {
                         lblControl = _lblBidNet;
 
                         if ((decimal)itd.FieldValue > 0)
-                            sFieldValue = itd.FieldValue.elm(sFormat);
+                            sFieldValue = itd.FieldValue.ToText(sFormat);
                         else
                             sFieldValue = sEmpty;
                         break;
@@ -100,7 +100,7 @@ namespace EvdeTia {
                         lblControl = _lblPeso;
 
                         if ((decimal)itd.FieldValue > 0)
-                            sFieldValue = itd.FieldValue.elm(sFormat);
+                            sFieldValue = itd.FieldValue.ToText(sFormat);
                         else
                             sFieldValue = sEmpty;
                         break;
@@ -112,7 +112,7 @@ namespace EvdeTia {
 
 
                         if ((decimal)itd.FieldValue > 0)
-                            sFieldValue = itd.FieldValue.elm(sFormat);
+                            sFieldValue = itd.FieldValue.ToText(sFormat);
                         else
                             sFieldValue = sEmpty;
                         break;
@@ -120,14 +120,14 @@ namespace EvdeTia {
                     case EField.tsFieldDailyVolumeTotal:
                         lblControl = _lblPrice;
                         // Volume always uses "#.#", whatever the stock type.
-                        sFieldValue = itd.FieldValue.elm("#.#");
+                        sFieldValue = itd.FieldValue.ToText("#.#");
                         break;
 
                     case EField.tsFieldBid:
                         lblControl = _lblBidPrice;
 
                         if ((decimal)itd.FieldValue > 0)
-                            sFieldValue = itd.FieldValue.elm(sFormat);
+                            sFieldValue = itd.FieldValue.ToText(sFormat);
                         else
                             sFieldValue = sEmpty;
                         break;
@@ -136,14 +136,14 @@ namespace EvdeTia {
                         lblControl = _lblAskPrice;
 
                         if ((decimal)itd.FieldValue > 0)
-                            sFieldValue = itd.FieldValue.elm(sFormat);
+                            sFieldValue = itd.FieldValue.ToText(sFormat);
                         else
                             sFieldValue = sEmpty;
                         break;
 
                     case EField.tsFieldJpUnitOfTrade:
                         lblControl = _lblStopHeader;
-                        sFieldValue = itd.FieldValue.elm("#.#");
+                        sFieldValue = itd.FieldValue.ToText("#.#");
 
                         _SymbolInfo.UnitsOfTrade = (decimal)itd.FieldValue;
                         // The order button caption is rebuilt after UnitsOfTrade changes, so it
@@ -155,13 +155,13 @@ namespace EvdeTia {
                         lblControl = _lblStopPeso;
                         // The limits are formatted without the positive check, so a zero value
                         // reaches the label as it is.
-                        sFieldValue = itd.FieldValue.elm(sFormat);
+                        sFieldValue = itd.FieldValue.ToText(sFormat);
                         _SymbolInfo.MaxPrice = (decimal)itd.FieldValue;
                         break;
 
                     case EField.tsFieldJpMinprice:
                         lblControl = _lblStopPip;
-                        sFieldValue = itd.FieldValue.elm(sFormat);
+                        sFieldValue = itd.FieldValue.ToText(sFormat);
                         _SymbolInfo.MinPrice = (decimal)itd.FieldValue;
                         break;
 
@@ -174,7 +174,7 @@ namespace EvdeTia {
                     // A non-blank name extension sets the regulation flag and shows its label.
                     // Nothing here clears them when a later value is blank.
                     case EField.tsFieldNameExtenstion:
-                        sFieldValue = itd.FieldValue.elm();
+                        sFieldValue = itd.FieldValue.ToText();
                         if (!string.IsNullOrWhiteSpace(sFieldValue)) {
                             _SymbolInfo.IsRegulation  = true;
                             _lblLimitPip.Visible = true;
