@@ -76,7 +76,7 @@ namespace Tests.EvdeTia
                     ((PlatformStandIn.Application)platform.ActiveApplication).MacroBarData = null;
                 else
                     platform.ActiveApplication = null;
-                Ui.Raise(form, "_mnuPinAlwaysOnTop_Click", "_tmrConnection");
+                Ui.Raise(form, "_tmrConnection_Tick", "_tmrConnection");
 
                 Assert.Equal(application, form.Visible);
                 if (!application)
@@ -411,7 +411,7 @@ namespace Tests.EvdeTia
         {
             var box = Ui.Get<TextBox>(form, "_txtSymbol");
             box.Text = symbol;
-            Ui.Call(form, "_txtSymbol_KeyDown", box, new KeyEventArgs((Keys)symbol[symbol.Length - 1]));
+            Ui.Call(form, "_txtSymbol_KeyUp", box, new KeyEventArgs((Keys)symbol[symbol.Length - 1]));
         }
 
         private void LoadSymbol(Transaction symbolFeed, Transaction priceFeed)

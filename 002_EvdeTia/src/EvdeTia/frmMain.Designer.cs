@@ -135,7 +135,7 @@ namespace EvdeTia
 			this._mnuAutoPriceHitTakePlus = new ToolStripMenuItem();
 			this._mnuAutoPriceTriggerPlus = new ToolStripMenuItem();
 			this._mnuSeparator2 = new ToolStripSeparator();
-			this._mnuPinAlwaysOnTop = new ToolStripMenuItem();
+			this._mnuAutoPriceIncrement = new ToolStripMenuItem();
 			this._mnuAutoPrice1Pip = new ToolStripMenuItem();
 			this._mnuAutoPrice2Pip = new ToolStripMenuItem();
 			this._mnuAutoPrice3Pip = new ToolStripMenuItem();
@@ -618,8 +618,8 @@ namespace EvdeTia
 			this._txtSymbol.Size = new Size(55, 19);
 			this._txtSymbol.TabIndex = 1;
 			this._txtSymbol.Click += new EventHandler(this._txtSymbol_Click);
-			this._txtSymbol.KeyUp += new KeyEventHandler(this._txtSymbol_KeyDown);
-			this._txtSymbol.Leave += new EventHandler(this._btnSymbol_Click);
+			this._txtSymbol.KeyUp += new KeyEventHandler(this._txtSymbol_KeyUp);
+			this._txtSymbol.Leave += new EventHandler(this._txtSymbol_Leave);
 			this._lblSymbolCaption.AutoSize = true;
 			this._lblSymbolCaption.Location = new Point(7, 7);
 			this._lblSymbolCaption.Name = "_lblSymbolCaption";
@@ -1063,7 +1063,7 @@ namespace EvdeTia
 			this._cbQtyFace.TabIndex = 8;
 			this._cbQtyFace.Text = "単価指定";
 			this._cbQtyFace.UseVisualStyleBackColor = true;
-			this._cbQtyFace.CheckedChanged += new EventHandler(this._tmrFlicker_Elapsed);
+			this._cbQtyFace.CheckedChanged += new EventHandler(this._cbQtyFace_CheckedChanged);
 			this._numQty.BackColor = Color.AliceBlue;
 			this._numQty.Location = new Point(110, 3);
 			this._numQty.Maximum = new decimal(new int[] { 0x5f5e0ff, 0, 0, 0 });
@@ -1242,7 +1242,7 @@ namespace EvdeTia
 			this._linklblMoneyEasyLink.TabIndex = 7;
 			this._linklblMoneyEasyLink.Click += new EventHandler(this.onClick_lblMoneyEasyLink);
 			this._cmsAutoPrice.BackColor = SystemColors.GradientInactiveCaption;
-			this._cmsAutoPrice.Items.AddRange(new ToolStripItem[] { this._mnuAutoPriceOff, this._mnuSeparator1, this._mnuAutoPriceJoin, this._mnuAutoPriceImprove, this._mnuAutoPriceSplit, this._mnuAutoPriceShave, this._mnuAutoPriceHitTake, this._mnuAutoPriceHitTakePlus, this._mnuAutoPriceTriggerPlus, this._mnuSeparator2, this._mnuPinAlwaysOnTop });
+			this._cmsAutoPrice.Items.AddRange(new ToolStripItem[] { this._mnuAutoPriceOff, this._mnuSeparator1, this._mnuAutoPriceJoin, this._mnuAutoPriceImprove, this._mnuAutoPriceSplit, this._mnuAutoPriceShave, this._mnuAutoPriceHitTake, this._mnuAutoPriceHitTakePlus, this._mnuAutoPriceTriggerPlus, this._mnuSeparator2, this._mnuAutoPriceIncrement });
 			this._cmsAutoPrice.Name = "_cmsAutoPrice";
 			this._cmsAutoPrice.Size = new Size(354, 214);
 			this._mnuAutoPriceOff.Name = "_mnuAutoPriceOff";
@@ -1281,10 +1281,10 @@ namespace EvdeTia
 			this._mnuAutoPriceTriggerPlus.Click += new EventHandler(this._mnuAutoPriceTriggerPlus_Click);
 			this._mnuSeparator2.Name = "_mnuSeparator2";
 			this._mnuSeparator2.Size = new Size(350, 6);
-			this._mnuPinAlwaysOnTop.DropDownItems.AddRange(new ToolStripItem[] { this._mnuAutoPrice1Pip, this._mnuAutoPrice2Pip, this._mnuAutoPrice3Pip, this._mnuAutoPrice4Pip, this._mnuAutoPrice5Pip, this._mnuAutoPrice10Pip, this._mnuAutoPrice12Pip, this._mnuAutoPrice25Pip, this._mnuAutoPrice50Pip, this._mnuAutoPrice100Pip, this._mnuAutoPriceOtherPip });
-			this._mnuPinAlwaysOnTop.Name = "_mnuPinAlwaysOnTop";
-			this._mnuPinAlwaysOnTop.Size = new Size(353, 22);
-			this._mnuPinAlwaysOnTop.Text = ed.eu.Dg();
+			this._mnuAutoPriceIncrement.DropDownItems.AddRange(new ToolStripItem[] { this._mnuAutoPrice1Pip, this._mnuAutoPrice2Pip, this._mnuAutoPrice3Pip, this._mnuAutoPrice4Pip, this._mnuAutoPrice5Pip, this._mnuAutoPrice10Pip, this._mnuAutoPrice12Pip, this._mnuAutoPrice25Pip, this._mnuAutoPrice50Pip, this._mnuAutoPrice100Pip, this._mnuAutoPriceOtherPip });
+			this._mnuAutoPriceIncrement.Name = "_mnuAutoPriceIncrement";
+			this._mnuAutoPriceIncrement.Size = new Size(353, 22);
+			this._mnuAutoPriceIncrement.Text = ed.eu.Dg();
 			this._mnuAutoPrice1Pip.BackColor = SystemColors.GradientInactiveCaption;
 			this._mnuAutoPrice1Pip.Name = "_mnuAutoPrice1Pip";
 			this._mnuAutoPrice1Pip.Size = new Size(124, 22);
@@ -1402,7 +1402,7 @@ namespace EvdeTia
 			this._lblTitle.Text = "Made By ";
 			this._tmrConnection.Enabled = true;
 			this._tmrConnection.Interval = 1000;
-			this._tmrConnection.Tick += new EventHandler(this._mnuPinAlwaysOnTop_Click);
+			this._tmrConnection.Tick += new EventHandler(this._tmrConnection_Tick);
 			this.AutoScaleDimensions = new SizeF(6f, 12f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.AutoScroll = true;

@@ -181,7 +181,7 @@ namespace EvdeTia
         private ToolStripMenuItem _mnuAutoPrice50Pip;
         private ToolStripMenuItem _mnuAutoPrice100Pip;
         private ToolStripMenuItem _mnuAutoPriceOtherPip;
-        private ToolStripMenuItem _mnuPinAlwaysOnTop;
+        private ToolStripMenuItem _mnuAutoPriceIncrement;
         private CheckBox _chkTopMost;
         private ToolTip _toolTip;
         private Panel pnlAll;
@@ -290,7 +290,7 @@ namespace EvdeTia
         /// Wired to the box's KeyUp (InitializeComponent), so the symbol update sees the text with the key
         /// just typed.
         /// </summary>
-        private void _txtSymbol_KeyDown(object sender, KeyEventArgs e)
+        private void _txtSymbol_KeyUp(object sender, KeyEventArgs e)
         {
             try
             {
@@ -333,7 +333,7 @@ namespace EvdeTia
         /// <summary>
         /// Puts the loaded symbol back into the text box. Does nothing when no symbol is loaded.
         /// </summary>
-        private void _btnSymbol_Click(object sender, EventArgs e)
+        private void _txtSymbol_Leave(object sender, EventArgs e)
         {
             try
             {
@@ -560,7 +560,7 @@ namespace EvdeTia
             }
         }
 
-        private void _tmrFlicker_Elapsed(object sender, EventArgs e)
+        private void _cbQtyFace_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
@@ -1155,7 +1155,7 @@ namespace EvdeTia
         /// When MacroBarData is present and the bar is not connected, it re-initializes the account
         /// and connection and returns. When already connected, it returns without changes.
         /// </summary>
-        private void _mnuPinAlwaysOnTop_Click(object sender, EventArgs e)
+        private void _tmrConnection_Tick(object sender, EventArgs e)
         {
             try
             {
