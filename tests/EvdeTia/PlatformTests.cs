@@ -118,11 +118,11 @@ namespace Tests.EvdeTia
 
                 Assert.Equal("7203", Ui.Get<Label>(form, "_lblSymbol").Text);
                 Assert.Equal("TOYOTA", Ui.Get<Label>(form, "_lblTitle").Text);
-                Assert.Equal("100", Ui.Get<Label>(form, "_lblStopHeader").Text);
+                Assert.Equal("100", Ui.Get<Label>(form, "_lblUnitOfTrade").Text);
                 Assert.Equal("3500", Ui.Get<Label>(form, "_lblLastPrice").Text);
                 Assert.Equal("3495", Ui.Get<Label>(form, "_lblBidPrice").Text);
                 Assert.Equal("3505", Ui.Get<Label>(form, "_lblAskPrice").Text);
-                Assert.Equal("4200", Ui.Get<Label>(form, "_lblStopPeso").Text);
+                Assert.Equal("4200", Ui.Get<Label>(form, "_lblUpperLimit").Text);
                 Assert.Equal(string.Format("{0} ({1})", 550.ToString("#,0"), (550 / 2950d).ToString("#,0.00")), Ui.Get<Label>(form, "_lblLastNet").Text);
                 var limit = Ui.Get<NumericUpDown>(form, "_numericUpDownLimit");
                 Assert.Equal(3500m, limit.Value);

@@ -16,13 +16,13 @@ namespace EvdeTia
         {
             try
             {
-                if (_lblLimitPeso.Text == eng.Const.empty)
+                if (_lblPreviousClose.Text == eng.Const.empty)
                     return;
                 if (_lblLastPrice.Text == eng.Const.empty)
                     return;
                 // double.Parse uses the current culture and throws on text that is not a number.
                 double latest = double.Parse(_lblLastPrice.Text);
-                double closePrice = double.Parse(_lblLimitPeso.Text);
+                double closePrice = double.Parse(_lblPreviousClose.Text);
                 // Example: latest 105 and close 100 give change 5 and changePercent 0.05.
                 double change = latest - closePrice;
                 // A close of zero yields Infinity or NaN rather than an exception, since this is

@@ -41,7 +41,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldExchangeListed:
-                        lblControl = _lblLimitHeader;
+                        lblControl = _lblExchange;
                         sFieldValue = itd.FieldValue.ToText();
                         _SymbolInfo.Exchange = sFieldValue;
                         // ExchangeJP is read after Exchange is assigned, so the label shows the
@@ -78,7 +78,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldDailyOpen:
-                        lblControl = _lblAskNet;
+                        lblControl = _lblOpenPrice;
 
                         if ((decimal)itd.FieldValue > 0)
                             sFieldValue = itd.FieldValue.ToText(sFormat);
@@ -88,7 +88,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldDailyHigh:
-                        lblControl = _lblBidNet;
+                        lblControl = _lblHighPrice;
 
                         if ((decimal)itd.FieldValue > 0)
                             sFieldValue = itd.FieldValue.ToText(sFormat);
@@ -97,7 +97,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldDailyLow:
-                        lblControl = _lblPeso;
+                        lblControl = _lblLowPrice;
 
                         if ((decimal)itd.FieldValue > 0)
                             sFieldValue = itd.FieldValue.ToText(sFormat);
@@ -106,7 +106,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldDailyPreviousClose:
-                        lblControl = _lblLimitPeso;
+                        lblControl = _lblPreviousClose;
 
                         _SymbolInfo.PrePrice      = (decimal)itd.FieldValue;
 
@@ -118,7 +118,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldDailyVolumeTotal:
-                        lblControl = _lblPrice;
+                        lblControl = _lblVolume;
                         // Volume always uses "#.#", whatever the stock type.
                         sFieldValue = itd.FieldValue.ToText("#.#");
                         break;
@@ -142,7 +142,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldJpUnitOfTrade:
-                        lblControl = _lblStopHeader;
+                        lblControl = _lblUnitOfTrade;
                         sFieldValue = itd.FieldValue.ToText("#.#");
 
                         _SymbolInfo.UnitsOfTrade = (decimal)itd.FieldValue;
@@ -152,7 +152,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldJpMaxprice:
-                        lblControl = _lblStopPeso;
+                        lblControl = _lblUpperLimit;
                         // The limits are formatted without the positive check, so a zero value
                         // reaches the label as it is.
                         sFieldValue = itd.FieldValue.ToText(sFormat);
@@ -160,7 +160,7 @@ namespace EvdeTia {
                         break;
 
                     case EField.tsFieldJpMinprice:
-                        lblControl = _lblStopPip;
+                        lblControl = _lblLowerLimit;
                         sFieldValue = itd.FieldValue.ToText(sFormat);
                         _SymbolInfo.MinPrice = (decimal)itd.FieldValue;
                         break;
@@ -177,7 +177,7 @@ namespace EvdeTia {
                         sFieldValue = itd.FieldValue.ToText();
                         if (!string.IsNullOrWhiteSpace(sFieldValue)) {
                             _SymbolInfo.IsRegulation  = true;
-                            _lblLimitPip.Visible = true;
+                            _lblRegulation.Visible = true;
                         }
                         return;
 

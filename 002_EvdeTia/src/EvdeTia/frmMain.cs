@@ -66,24 +66,24 @@ namespace EvdeTia
         private Label _lblSymbolCaption;
         private Button _btnSymbolLookup;
         private Button _btnSymbol;
-        private Label _lblPrice;
-        private Label _lblLimitPip;
+        private Label _lblVolume;
+        private Label _lblRegulation;
         private Label _lblSymbol;
-        private Label _lblPeso;
+        private Label _lblLowPrice;
         private Label _lblLastPrice;
-        private Label _lblAskNet;
+        private Label _lblOpenPrice;
         private Label _lblAvailableContract;
         private Label _lblLastNet;
         private Label _lblBuyCost;
         private Label _lblBidPrice;
         private Label _lblAskPrice;
-        private Label _lblBidNet;
-        private Label _lblStopPeso;
-        private Label _lblStopHeader;
+        private Label _lblHighPrice;
+        private Label _lblUpperLimit;
+        private Label _lblUnitOfTrade;
         private Label _lblDeal;
         private Label _lblLimitValueDate;
         private Label _lblStopValueDate;
-        private Label _lblLimitPeso;
+        private Label _lblPreviousClose;
         private Label _lblLastCaption;
         private Label _lblBidCaption;
         private Label _lblAskCaption;
@@ -91,7 +91,7 @@ namespace EvdeTia
         private Label _lblBuyCostCaption;
         private Label _lblSellProceedCaption;
         private Label _lblRequiredMarginCaption;
-        private Label _lblStopPip;
+        private Label _lblLowerLimit;
         private Panel _pnlFA_Cash;
         private Panel _pnlFA_BorrowLoan;
         private Button _btnBuy;
@@ -136,7 +136,7 @@ namespace EvdeTia
         private Label _lblRequiredMargin;
         private Label _lblPosition;
         private Label _lblTIFCaption;
-        private Label _lblLimitHeader;
+        private Label _lblExchange;
         private ContextMenuStrip _cmsAutoPrice;
         private ToolStripSeparator _mnuSeparator1;
         private ToolStripMenuItem _mnuAutoPriceOff;
@@ -516,8 +516,8 @@ namespace EvdeTia
         {
             try
             {
-                this._lblLimitPip.Left = this._lblLimitHeader.Left + this._lblLimitHeader.Width;
-                this._lblSymbol.Left = this._lblLimitPip.Left + this._lblLimitPip.Width;
+                this._lblRegulation.Left = this._lblExchange.Left + this._lblExchange.Width;
+                this._lblSymbol.Left = this._lblRegulation.Left + this._lblRegulation.Width;
             }
             catch (Exception ex)
             {
@@ -532,8 +532,8 @@ namespace EvdeTia
         {
             try
             {
-                this._lblStopPip.Left = this._lblStopHeader.Left + this._lblStopHeader.Width;
-                this._lblStopPeso.Left = this._lblStopPip.Left + this._lblStopPip.Width;
+                this._lblLowerLimit.Left = this._lblUnitOfTrade.Left + this._lblUnitOfTrade.Width;
+                this._lblUpperLimit.Left = this._lblLowerLimit.Left + this._lblLowerLimit.Width;
             }
             catch (Exception ex)
             {
@@ -1051,8 +1051,8 @@ namespace EvdeTia
 
         /// <summary>
         /// Flashes a label when its text changes. The label first gets a light scheme and then,
-        /// after 500 ms, returns to the dark scheme in _tmrLabelBackColor_Tick. For _lblPrice and
-        /// _lblPeso, the flash colour follows the price move: red when Price rose above PrePrice,
+        /// after 500 ms, returns to the dark scheme in _tmrLabelBackColor_Tick. For _lblVolume and
+        /// _lblLowPrice, the flash colour follows the price move: red when Price rose above PrePrice,
         /// DodgerBlue when it fell, white when unchanged. The flash only happens while
         /// _IsInitialized is false.
         /// </summary>
@@ -1074,7 +1074,7 @@ namespace EvdeTia
                 // thread, and the tick handler also reads the label back from it.
                 var timer = new System.Timers.Timer { Interval = 500, SynchronizingObject = label };
                 timer.Elapsed += this._tmrLabelBackColor_Tick;
-                if (label.Equals(this._lblPrice) || label.Equals(this._lblPeso))
+                if (label.Equals(this._lblVolume) || label.Equals(this._lblLowPrice))
                 {
                     label.ForeColor = Color.Black;
                     if (this._SymbolInfo.Price == this._SymbolInfo.PrePrice)
@@ -1117,7 +1117,7 @@ namespace EvdeTia
                 // its SynchronizingObject.
                 var label = (Label)timer.SynchronizingObject;
 
-                if (label.Equals(this._lblPrice) || label.Equals(this._lblPeso))
+                if (label.Equals(this._lblVolume) || label.Equals(this._lblLowPrice))
                 {
                     label.BackColor = Color.Black;
                     if (this._SymbolInfo.Price == this._SymbolInfo.PrePrice)
@@ -1225,26 +1225,26 @@ namespace EvdeTia
         {
             try
             {
-                this._lblLimitPip.Text = NoDataText.NoData;
-                this._lblLimitHeader.Text = NoDataText.NoData;
+                this._lblRegulation.Text = NoDataText.NoData;
+                this._lblExchange.Text = NoDataText.NoData;
                 this._lblSymbol.Text = NoDataText.NoData;
-                this._lblPrice.Text = NoDataText.NoData;
-                this._lblPeso.Text = NoDataText.NoData;
+                this._lblVolume.Text = NoDataText.NoData;
+                this._lblLowPrice.Text = NoDataText.NoData;
                 this._lblLastPrice.Text = NoDataText.NoData;
                 this._lblLastNet.Text = NoDataText.NoData;
                 this._lblBidPrice.Text = NoDataText.NoData;
-                this._lblBidNet.Text = NoDataText.NoData;
+                this._lblHighPrice.Text = NoDataText.NoData;
                 this._lblAskPrice.Text = NoDataText.NoData;
-                this._lblAskNet.Text = NoDataText.NoData;
+                this._lblOpenPrice.Text = NoDataText.NoData;
                 this._lblAvailableContract.Text = NoDataText.NoData;
                 this._lblBuyCost.Text = NoDataText.NoData;
-                this._lblStopHeader.Text = NoDataText.NoData;
-                this._lblStopPeso.Text = NoDataText.NoData;
+                this._lblUnitOfTrade.Text = NoDataText.NoData;
+                this._lblUpperLimit.Text = NoDataText.NoData;
                 this._lblSellProceed.Text = NoDataText.NoData;
                 this._lblRequiredMargin.Text = NoDataText.NoData;
                 this._lblPosition.Text = NoDataText.NoData;
-                this._lblPrice.ForeColor = Color.White;
-                this._lblPeso.ForeColor = Color.White;
+                this._lblVolume.ForeColor = Color.White;
+                this._lblLowPrice.ForeColor = Color.White;
                 this._lblSymbol.Font = new Font(this._lblSymbol.Font.FontFamily, 11.25f, this._lblSymbol.Font.Style);
                 this._lblSymbol.Top = 6;
 
