@@ -95,8 +95,8 @@ namespace Tests.EvdeTia
             {
                 this._account.Positions["7203/1"] = new Position { Symbol = "7203", FundingSource = (int)EORFundSrcTypeEnum.FST_ORDER, Qty = 500, QuantityAvailable = 300 };
                 this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
-                var symbolFeed = (Transaction)Ui.Get<transaction>(form, "_RegPolicyTransaction");
-                var priceFeed = (Transaction)Ui.Get<transaction>(form, "_BondInfoTransaction");
+                var symbolFeed = (Transaction)Ui.Get<transaction>(form, "_SymbolTransaction");
+                var priceFeed = (Transaction)Ui.Get<transaction>(form, "_PriceTransaction");
 
                 TypeSymbol(form, "7203");
                 Assert.Equal(1, symbolFeed.Stops);
@@ -149,7 +149,7 @@ namespace Tests.EvdeTia
                 this._macroBar.ApplySymbolContextChangeToWindowLinkingGroup("green", ORTrade.ETSSymbolContextChange.tsSymbolContextChangePrimaryActive, "6758");
 
                 Assert.Equal("6758", Ui.Get<TextBox>(form, "_txtSymbol").Text);
-                var symbolFeed = (Transaction)Ui.Get<transaction>(form, "_RegPolicyTransaction");
+                var symbolFeed = (Transaction)Ui.Get<transaction>(form, "_SymbolTransaction");
                 Assert.Equal(1, symbolFeed.Stops);
                 Assert.EndsWith("WHERE tsFieldSymbolName='6758'", symbolFeed.Queries.Single());
             });
@@ -251,7 +251,7 @@ namespace Tests.EvdeTia
             this.RunMain(form =>
             {
                 this.ConnectWithSymbol(form);
-                ((Transaction)Ui.Get<transaction>(form, "_BondInfoTransaction")).Send(Tuple.Create(EField.tsFieldDailyLast, (object)6000m));
+                ((Transaction)Ui.Get<transaction>(form, "_PriceTransaction")).Send(Tuple.Create(EField.tsFieldDailyLast, (object)6000m));
                 Ui.Get<RadioButton>(form, "_rdoStop").Checked = true;
                 Ui.Get<NumericUpDown>(form, "_numQty").Value = 200;
                 Ui.Get<NumericUpDown>(form, "_numericUpDownStop").Text = "3400";
@@ -287,8 +287,8 @@ namespace Tests.EvdeTia
                 {
                     Ui.Get<NumericUpDown>(form, "_numQty").Value = 200;
                     TypeSymbol(form, "6758");
-                    ((Transaction)Ui.Get<transaction>(form, "_RegPolicyTransaction")).Send(Tuple.Create(EField.tsFieldSymbolName, (object)"6758"), Tuple.Create(EField.tsFieldJpTickSizeTable, (object)1));
-                    ((Transaction)Ui.Get<transaction>(form, "_BondInfoTransaction")).Send(Tuple.Create(EField.tsFieldDailyLast, (object)2000m));
+                    ((Transaction)Ui.Get<transaction>(form, "_SymbolTransaction")).Send(Tuple.Create(EField.tsFieldSymbolName, (object)"6758"), Tuple.Create(EField.tsFieldJpTickSizeTable, (object)1));
+                    ((Transaction)Ui.Get<transaction>(form, "_PriceTransaction")).Send(Tuple.Create(EField.tsFieldDailyLast, (object)2000m));
                 }
 
                 string seen = null;
@@ -385,7 +385,7 @@ namespace Tests.EvdeTia
             {
                 this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
                 TypeSymbol(form, "1301");
-                ((Transaction)Ui.Get<transaction>(form, "_RegPolicyTransaction")).Send(Tuple.Create(EField.tsFieldSymbolName, (object)"1301"), Tuple.Create(EField.tsFieldJpTickSizeTable, (object)stockType));
+                ((Transaction)Ui.Get<transaction>(form, "_SymbolTransaction")).Send(Tuple.Create(EField.tsFieldSymbolName, (object)"1301"), Tuple.Create(EField.tsFieldJpTickSizeTable, (object)stockType));
                 var box = Ui.Get<NumericUpDown>(form, "_numericUpDownLimit");
                 box.Value = price;
 
@@ -401,7 +401,7 @@ namespace Tests.EvdeTia
         {
             this._customer.SetConnectionState("fdcn", EORConnectionState.STATE_CONNECTED_LIVE);
             TypeSymbol(form, "7203");
-            this.LoadSymbol((Transaction)Ui.Get<transaction>(form, "_RegPolicyTransaction"), (Transaction)Ui.Get<transaction>(form, "_BondInfoTransaction"));
+            this.LoadSymbol((Transaction)Ui.Get<transaction>(form, "_SymbolTransaction"), (Transaction)Ui.Get<transaction>(form, "_PriceTransaction"));
         }
 
         /// <summary>

@@ -1110,8 +1110,8 @@ namespace EvdeTia
 
 						// Both feeds are stopped before _SymbolInfo is replaced, so updates for the old
 						// symbol cannot write into the new one.
-						_RegPolicyTransaction.Stop();
-						_BondInfoTransaction.Stop();
+						_SymbolTransaction.Stop();
+						_PriceTransaction.Stop();
 
 						_SymbolInfo = new SymbolInfo();
 						// SetEmptyInfo is called right after _SymbolInfo is reset and before the
@@ -1168,8 +1168,8 @@ namespace EvdeTia
 				string queryString = qBuilder.BuildQueryString();
 
 				// Symbol data comes back through OnSymbolData, which then requests prices through
-				// _BondInfoTransaction.
-				_RegPolicyTransaction.Start(queryString);
+				// _PriceTransaction.
+				_SymbolTransaction.Start(queryString);
 			}
 			catch (Exception ex)
 			{
@@ -1232,8 +1232,8 @@ namespace EvdeTia
 			{
 				// A symbol error also stops the price feed, so no prices arrive for a half-loaded
 				// symbol.
-				_RegPolicyTransaction.Stop();
-				_BondInfoTransaction.Stop();
+				_SymbolTransaction.Stop();
+				_PriceTransaction.Stop();
 			}
 			catch (Exception ex)
 			{
@@ -1282,7 +1282,7 @@ namespace EvdeTia
 
 				// Price data comes back through OnPriceData. Each call builds a fresh query from
 				// the same CLSID.
-				_BondInfoTransaction.Start(queryString);
+				_PriceTransaction.Start(queryString);
 			}
 			catch (Exception ex)
 			{

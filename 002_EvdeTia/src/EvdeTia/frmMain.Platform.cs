@@ -74,7 +74,7 @@ namespace EvdeTia
 
         /// <summary>
         /// Keeps the macro bar, subscribes its window-linking symbol changes, and opens the symbol
-        /// feed (_RegPolicyTransaction) and the price feed (_BondInfoTransaction). A macro bar already held keeps its link and feeds.
+        /// feed (_SymbolTransaction) and the price feed (_PriceTransaction). A macro bar already held keeps its link and feeds.
         /// </summary>
         private void InitializePlatformActiveManagerInfo()
         {
@@ -94,8 +94,8 @@ namespace EvdeTia
                 priceFeed.TransactionDataReceived += this.OnPriceData;
                 priceFeed.TransactionFailed += this.OnPriceError;
 
-                _RegPolicyTransaction = symbolFeed;
-                _BondInfoTransaction = priceFeed;
+                _SymbolTransaction = symbolFeed;
+                _PriceTransaction = priceFeed;
                 this._MacroBarData = macroBar;
             }
             catch (Exception ex)

@@ -34,8 +34,8 @@ namespace EvdeTia
         AutoPriceMenuItem _StopMenuItem;
         AutoPriceIncrementMenuItem _StopIncrementMenuItem = AutoPriceIncrementMenuItem.I1;
         private ArrayList _RelativeFormsArray;
-        private transaction _RegPolicyTransaction;
-        private transaction _BondInfoTransaction;
+        private transaction _SymbolTransaction;
+        private transaction _PriceTransaction;
         private Customer _Customer;
         ORWPMacroBarData _MacroBarData;
         private int _LimitPriceCheckValue = 1;
