@@ -92,12 +92,10 @@ namespace TSSinglePatchInstaller
         /// </summary>
         public static string GetUpgradeVersion(string _activeVersion)
         {
-            string upgradedFrom = string.Empty;
-
             object upgradeFromValue = GetSettingsKeyValue("UpgradeFrom", _activeVersion);
             if (upgradeFromValue == null)
             {
-                return upgradedFrom;
+                return string.Empty;
             }
             else
             {
@@ -256,7 +254,7 @@ namespace TSSinglePatchInstaller
            IEnumerable<ProductInstallation> products = ProductInstallation.GetProducts((productCode.StartsWith("{")) ? productCode : "{" + productCode + "}", null, UserContexts.All);
 
            if (products != null && products.Count() > 0)
-               return (ProductInstallation)products.First();
+               return products.First();
            else
                return null;
         }
@@ -264,12 +262,10 @@ namespace TSSinglePatchInstaller
 
         public static object GetMSIProperty(string localMsiPath, string propertyName)
         {
-            object retValue = null;
             using (Database db = new Database(localMsiPath, DatabaseOpenMode.ReadOnly))
             {
-                retValue = db.ExecutePropertyQuery(propertyName);
+                return db.ExecutePropertyQuery(propertyName);
             }
-            return retValue;
         }
 
         public static bool IsProductInstalled(ProductInstallation pi)
