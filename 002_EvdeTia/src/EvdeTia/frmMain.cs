@@ -783,8 +783,7 @@ namespace EvdeTia
             try
             {
                 this.HandleAutoPriceIncrementMenu();
-                this.HandleFATypeControls();
-                this.UpdateTransactionTypeControls();
+                this.HandleFundSourceControls();
                 this.UpdatePriceForBond();
             }
             catch (Exception ex)
